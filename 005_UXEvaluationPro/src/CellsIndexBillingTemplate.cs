@@ -1,0 +1,9 @@
+/// <summary>
+/// Holds a row and column index pair. The indices are not validated.
+/// </summary>
+class CellsIndexBillingTemplate
+{
+    public int RowIndex { get; set; }
+
+    public int ColunmIndex { get; set; }
+}
