@@ -7,7 +7,7 @@ using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
 using Gurux.DLMS;
-using SC2000_Main;
+using static UX_EvaluationPro.SC2000_Main;
 
 namespace UX_EvaluationPro
 {

@@ -1,7 +1,7 @@
 using DevExpress.Data;
 using DevExpress.Spreadsheet;
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro
 {

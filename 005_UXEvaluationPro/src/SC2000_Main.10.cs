@@ -13,24 +13,18 @@ using Gurux.DLMS.Objects;
 using System.Data.SqlClient;
 using MEATH;
 using MySqlConnector;
-using System.Data.SQLite;
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
 using System.Net.NetworkInformation;
 
 
 
-using System.Data.SqlServerCe;
 
 using DevExpress.Spreadsheet;
 using System.Xml.Serialization;
 using DevExpress.XtraCharts;
-using MDL;
 using System.ServiceProcess;
 using System.Globalization;
 
 using System.Data.Common;
-using System.Data.Entity;
 using System.Runtime.CompilerServices;
 
 using System.Data.SqlClient;
@@ -47,8 +41,6 @@ using DevExpress.XtraEditors.Controls;
 using System.Linq;
 
 
-using Application = Microsoft.Office.Interop.Excel.Application;
-using Range = Microsoft.Office.Interop.Excel.Range;
 using DataTable = System.Data.DataTable;
 using DataTypes = Gurux.DLMS.Enums.DataType;
 using DLMSConvert = MEATH.DLMSMeter.DLMSConvert;

@@ -8,9 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using UX_EvaluationPro.Models;
-using UX_EvaluationPro.BL;
-using CommonTools;
 using System.Configuration;
 using System.Xml;
 

@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using MySqlConnector;
 using System;
 using System.Configuration;
@@ -30,7 +30,6 @@ namespace UX_EvaluationPro
             COMPORTFAIL = 1,
             BLEFAIL = 2
         }
-        private delegate void OverdrawnEventHandler(object sender, EventArgs args);
         static SC2000_Main _MainSC = new SC2000_Main();
         static SC1000_Login _LoginSC = new SC1000_Login();
         static SC4000_LicenseActivation _LicenseActivationSC = new SC4000_LicenseActivation();

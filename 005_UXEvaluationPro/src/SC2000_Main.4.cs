@@ -17,7 +17,7 @@ using DevExpress;
 using MEATH;
 namespace UX_EvaluationPro
 {
-    public partial class SC2000_Main : DevExpress.XtraEditors.XtraForm
+    public partial class SC2000_Main : Form
     {
         /// <summary>
         /// Sets up the meter link for the SX4 family from the chosen communication type, then

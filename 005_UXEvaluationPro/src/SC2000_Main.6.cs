@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
 using MEATH;
-using MEATH.DLMSMeter;
-using UX_Evaluation.SX4;
-using UX_EvaluationPro.Utilities;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro
 {

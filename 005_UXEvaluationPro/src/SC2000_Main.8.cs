@@ -3,10 +3,7 @@ using DevExpress.Skins;
 using DevExpress.UserSkins;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using MeetingMasterHelper;
-using MEATH.DLMS;
-using MEATH.DLMSMeter;
-using MEATH.Services;
+using static MEATH.DLMSMeter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,11 +11,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Reflection;
 using System.Windows.Forms;
-using UX_EvaluationPro.DataClass;
-using UX_EvaluationPro.DataClass.AMR;
-using UX_EvaluationPro.DataClass.HHU;
-using UX_EvaluationPro.Services;
-using UX_EvaluationPro.SpecialScreen;
 
 namespace UX_EvaluationPro
 {

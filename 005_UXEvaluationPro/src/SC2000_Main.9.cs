@@ -4,9 +4,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
-using UX_EvaluationPro.CommonClass;
 
-using SMTemplateGenerator;
 using MEATH;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +12,6 @@ using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using UX_EvaluationPro.Gurux.DLMSWrap;
 
 namespace UX_EvaluationPro
 {

@@ -1892,50 +1892,5 @@ namespace UX_EvaluationPro
 
         #endregion
 
-        private DevExpress.XtraBars.BarButtonItem btnMeterSetting;
-        private DevExpress.XtraBars.BarButtonItem btnMeterReading;
-        private DevExpress.XtraBars.BarButtonItem btnMeterOption;
-        private DevExpress.XtraBars.BarButtonItem btnAbout;
-        private DevExpress.XtraBars.BarButtonItem btnBillingData;
-        private DevExpress.XtraEditors.SimpleButton btnLog;
-        private DevExpress.XtraBars.BarButtonGroup grpHeaderButton;
-        private DevExpress.XtraBars.BarButtonItem btnUserManual;
-        private DevExpress.XtraBars.BarStaticItem txtUserInUse;
-        private DevExpress.XtraBars.BarButtonItem btnLicense;
-        private DevExpress.XtraBars.BarButtonItem btnMultiProcess;
-        private DevExpress.XtraBars.BarButtonItem btnAreaDefine;
-        private DevExpress.XtraBars.BarButtonItem btnMeterInfoSetting;
-        private DevExpress.XtraBars.BarButtonItem btnHHUSetting;
-        private DevExpress.XtraBars.BarButtonItem btnDownload;
-        private DevExpress.XtraBars.BarButtonItem btnExportReport;
-        private DevExpress.XtraBars.BarButtonItem btnIssueBilling;
-        private DevExpress.XtraBars.BarButtonItem btnGroupDefine;
-        private DevExpress.XtraBars.BarButtonItem btnExport;
-        private DevExpress.XtraBars.BarButtonItem btnCustomerInfo;
-        private DevExpress.XtraBars.BarButtonItem btnMeterMapping;
-        private DevExpress.Utils.ImageCollection imgStatusBar;
-        private DevExpress.XtraBars.BarEditItem barEditItemLanguage;
-        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repoComboBoxLanguageSetting;
-        private DevExpress.XtraBars.BarButtonItem btnMultipleData;
-        private DevExpress.XtraBars.BarButtonItem btnFlatRateBilling;
-        private DevExpress.XtraBars.BarButtonItem btnMultipleSettingReading;
-        private DevExpress.XtraBars.BarButtonItem btnMultipleLoadProfileData;
-        private DevExpress.XtraBars.BarButtonItem btnMultipleCustomDataReading;
-        private DevExpress.XtraBars.BarButtonItem btnTOUBilling;
-        private DevExpress.XtraBars.BarButtonItem btnProgressiveBilling;
-        private DevExpress.XtraBars.BarButtonItem btnMeterReadingForBilling;
-        private DevExpress.XtraBars.BarButtonItem btnCompareLoadProfile;
-        private System.Windows.Forms.Label lblComportScaner;
-        private System.Windows.Forms.ProgressBar prgMFGProcess;
-        private System.Windows.Forms.Label lblComportRS485;
-        private System.Windows.Forms.Label lblMeterSerialNumber;
-        private System.Windows.Forms.Label lblBaudRate;
-        private System.Windows.Forms.Label lblReadStatus;
-        private System.Windows.Forms.Label lblComportRS232;
-        private DevExpress.XtraBars.BarStaticItem barStaticChangeRS485Protocol;
-        private DevExpress.XtraBars.BarStaticItem barStaticAMRStatus;
-        private DevExpress.XtraBars.BarStaticItem barStaticStartStopAMR;
-        private DevExpress.XtraBars.BarStaticItem barStaticSynTimeStatus;
-        private DevExpress.XtraBars.BarStaticItem barStaticStartStopSyncTime;
     }
 }

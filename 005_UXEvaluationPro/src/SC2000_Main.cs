@@ -1,7 +1,6 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Spreadsheet;
@@ -379,24 +378,11 @@ namespace UX_EvaluationPro
         SMTemplate.TemplateItem MeterClearDataItem;
         SMTemplate.TemplateItem MeterClearEventAndAlarmItem;
 
-        /// <summary>
-        /// States of opening and closing the COM port used for the manufacturing run. The field
-        /// below starts at READYTOOPEN, so the first action is an open.
-        /// </summary>
-        enum OPENCLOSEMFGRESULT
-        {
-            READYTOOPEN,
-            OPENSUCCESS,
-            READYTOCLOSE,
-            OPENFAILED,
-            CLOSEFAILED,
-            STOPSUCCESS
-        }
 
         /// <summary>
         /// This is to set the process
         /// </summary>
-        OPENCLOSEMFGRESULT OpenCloseComportMFGResult = OPENCLOSEMFGRESULT.READYTOOPEN;
+        OPENCLOSEMFGRESULT OpenCloseComportMFGResult = OPENCLOSEMFGRESULT.OK;
         /// <summary>
         /// Opens or closes the manufacturing COM port off the UI thread. The result is kept in
         /// OpenCloseComportMFGResult.

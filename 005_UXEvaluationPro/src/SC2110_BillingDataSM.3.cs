@@ -8,11 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using MEATH;
-using UX_EvaluationPro.Base;
-using UX_EvaluationPro.Base.Communication;
-using UX_EvaluationPro.Data;
-using UX_EvaluationPro.Data.Dto;
-using UX_EvaluationPro.Data.Dao;
 
 using DevExpress.XtraSpreadsheet;
 

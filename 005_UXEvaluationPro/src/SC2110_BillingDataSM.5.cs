@@ -4,9 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.ServiceProcess;
 
-using UserControlLibrary;
-using UXC5000_TemplateCreator;
-using UXC5000_Library;
 using UX_EvaluationPro;
 
 namespace UX_EvaluationPro

@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using Gurux.Common;
 using Gurux.DLMS;
 using Gurux.DLMS.Objects;
-using GXCommon;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using UX_EvaluationPro.Classes;
 
 namespace UX_EvaluationPro
 {

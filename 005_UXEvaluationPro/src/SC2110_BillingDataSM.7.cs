@@ -10,8 +10,6 @@ namespace UX_EvaluationPro
     using Gurux.DLMS.ManufacturerSettings;
     using System.Collections.Concurrent;
     using DevExpress.XtraCharts;
-    using Excel = Microsoft.Office.Interop.Excel;
-    using Survey_Template_Creator;
 
     public partial class SC2110_BillingDataSM : UserControl
     {

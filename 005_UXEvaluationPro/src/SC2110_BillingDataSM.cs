@@ -13,8 +13,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.Spreadsheet;
 using MEATH;
-using Excel = Microsoft.Office.Interop.Excel;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using UX_EvaluationPro.Properties;
 
 namespace UX_EvaluationPro

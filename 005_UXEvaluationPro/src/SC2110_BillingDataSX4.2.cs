@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data;
 using System.ComponentModel;
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 
 namespace UX_EvaluationPro

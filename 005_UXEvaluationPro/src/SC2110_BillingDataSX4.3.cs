@@ -13,14 +13,8 @@ namespace UX_EvaluationPro
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using MEATH.DLMSMeter;
-    using MEATH.DLMSMeter.DLMS301;
-    using MEATH.DLMSMeter.DLMS302;
-    using MEATH.Meter;
-    using MEATH.PowerMeter;
-    using MEATH.SMTemplate;
-    using MEATH.SmUtil;
-    using UX_EvaluationPro.Smart_MeSX4;
+    using static MEATH.DLMSMeter;
+    using static MEATH.SMTemplate;
 
     public partial class SC2110_BillingDataSX4 : UserControl
     {

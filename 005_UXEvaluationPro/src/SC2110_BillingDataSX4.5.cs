@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using UX_EvaluationPro.Utils;
 using MEATH;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Gurux.DLMS;
 using Gurux.DLMS.Enums;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Base;

@@ -6,7 +6,7 @@ namespace UX_EvaluationPro
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
     using MEATH;
-    using MEATH.DLMSMeter;
+    using static MEATH.DLMSMeter;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -3,16 +3,13 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using Gurux.Common;
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using UX_EvaluationPro.CommunicationSupportLib;
-using UX_EvaluationPro.Resource;
-using UX_EvaluationPro.Utilities;
 using SC = UX_EvaluationPro.MeterReadingSC;
 using IO = System.IO;
 
@@ -600,13 +597,5 @@ namespace UX_EvaluationPro
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

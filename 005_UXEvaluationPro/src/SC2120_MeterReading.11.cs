@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
-using WClassStringUty = TaskFct.Clsstring;
 using WStringList = System.Collections.Generic.List<string>;
 
 
@@ -13,15 +12,9 @@ using DevExpress.XtraGrid.Columns;
 using System.Data.OleDb;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using Dymelor.Zen;
 using DevExpress.XtraEditors.Controls;
-using WItem = DevExpress.XtraEditors.Controls.ImageComboBoxItem;
-using WListItem = System.Collections.Generic.List<DevExpress.XtraEditors.Controls.ImageComboBoxItem>;
-using WGroupItem = DevExpress.XtraEditors.Controls.ImageComboBoxGroupItem;
 using DevExpress.Data;
 using WClosing = System.ComponentModel.CancelEventArgs;
-using DMLS_Model_Client;
-using MyExtension.MyTools;
 using DevExpress.XtraEditors.Repository;
 
 namespace UX_EvaluationPro

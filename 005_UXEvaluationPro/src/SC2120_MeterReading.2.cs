@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro
 {

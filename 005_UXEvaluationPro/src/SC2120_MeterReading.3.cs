@@ -5,13 +5,9 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using System.Data.SqlServerCe;
-using SMTemplateCreator;
-using SC2000_Main;
 using UX_EvaluationPro.MeterReadingSC;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraCharts;
-using UX_EvaluationPro.RemoteMeterMode;
 
 
 namespace UX_EvaluationPro

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MEATH;
 using System.Threading;
 using System.Globalization;
-using MeatherLibrary;
 using UX_EvaluationPro.MeterReadingSC;
 
 namespace UX_EvaluationPro

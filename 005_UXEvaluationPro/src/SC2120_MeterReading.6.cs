@@ -6,12 +6,10 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using System.Data.SQLite;
 using System.Linq.Expressions;
 
-using MEATH.SMTemplate;
-using MEATH.DLMSProtocol;
-using MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 using MEATH;
 using System.Net.NetworkInformation;
 using DevExpress.Office.Utils;

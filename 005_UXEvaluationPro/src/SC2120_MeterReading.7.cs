@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro
 {

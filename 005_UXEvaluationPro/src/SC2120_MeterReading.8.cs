@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml;
 using UX_EvaluationPro.MeterReadingSC;
 
-using SMTemplateCreator;
 
 namespace UX_EvaluationPro
 {

@@ -1,15 +1,12 @@
 using DevExpress.XtraBars.Navigation;
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.GUXMeter;
-using MEATH.VellaDor;
+using static MEATH.DLMSMeter;
 using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using UX_EvaluationPro.Utilities.DataNameList;
 using UX_EvaluationPro.MeterReadingSC;
 
 namespace UX_EvaluationPro

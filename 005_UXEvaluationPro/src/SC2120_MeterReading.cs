@@ -11,7 +11,6 @@ namespace UX_EvaluationPro
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
-    using UX_EvaluationPro.DataBase;
     using UX_EvaluationPro.MeterReadingSC;
 
     public partial class SC2120_MeterReading : UserControl
@@ -45,54 +44,6 @@ namespace UX_EvaluationPro
         private BackgroundWorker bgwgExportCSV;
         private BackgroundWorker bgwMeterDetecting;
         private BackgroundWorker bgwgExportXLSX;
-        private IContainer components;
-        private Panel pnlBackGround;
-        private XtraTabControl tbcReading;
-        private XtraTabPage tbpMeterData;
-        private Panel pnlMeterData;
-        private XtraTabPage tbpLoadProfile;
-        private Panel pnlLoadProfile;
-        private XtraTabPage tbpPQMData;
-        private Panel pnlPQMData;
-        private XtraTabPage tbpEventData;
-        private Panel pnlEventData;
-        private Panel pnlButton;
-        private GroupBox grpFile;
-        private SimpleButton btnBrowse;
-        private GroupBox grpMeter;
-        private SimpleButton btnRead;
-        private GroupBox grpReport;
-        private SimpleButton btnExportCSV;
-        private ProgressControl pgbReadingControl;
-        private LabelControl lblTemplateName;
-        private XtraTabPage tbpPreviousData;
-        private Panel pnlPreviousData;
-        private SimpleButton btnSave;
-        private SimpleButton btnExportXLSX;
-        private System.Windows.Forms.Timer timerReadManyData;
-        private XtraTabPage tbpProgramInfo;
-        private Panel pnlProgramInfo;
-        private XtraTabPage tbpInstantaneousData;
-        private XtraTabPage tbpEventDataSX4;
-        private XtraTabPage tbpLoadProfileSX4;
-        private Panel pnlInstantaneousData;
-        private XtraTabPage tbpPreviousDataSX4;
-        private Panel pnlPreviousDataSX4;
-        private Panel pnlLoadProfileSX4;
-        private Panel pnlEventDataSX4;
-        private XtraTabPage tbpMeterDataSX4;
-        private Panel pnlMeterDataSX4;
-        public static XtraTabPage MeterDataTabPageSMW110;
-        public static XtraTabPage MeterDataTabPageSX4;
-        public static XtraTabPage LoadProfileTabPageSMW110;
-        public static XtraTabPage LoadProfileTabPageSX4;
-        public static XtraTabPage EventTabPageSMW110;
-        public static XtraTabPage EventTabPageSX4;
-        public static XtraTabPage PQMTabPageSMW110;
-        public static XtraTabPage InstantaneousValueTabPageSX4;
-        public static XtraTabPage PreviousTabPageSMW110;
-        public static XtraTabPage PreviousTabPageSX4;
-        public static XtraTabPage ProgramInfoTabPageSMW110;
 
         public static bool isAutoSyncTimeEnabled
         {

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections.Generic;
 using System.Data;

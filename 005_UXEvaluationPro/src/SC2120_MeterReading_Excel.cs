@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
-using MySql.Data.MySqlClient;
 using UX_EvaluationPro.MeterReadingSC;
 using SC2120_MeterReading = UX_EvaluationPro.SC2120_MeterReading;
 using DevExpress.Data;
@@ -17,7 +16,6 @@ using DevExpress.XtraCharts;
 
 using Z2000 = UX_EvaluationPro.SC2000_Main;
 using DevExpress.XtraEditors;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace UX_EvaluationPro {
     public partial class SC2120_MeterReading : UserControl {

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Globalization;
 using System.Configuration;
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro
 {

@@ -5,26 +5,13 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Xml;
 using System.Configuration;
-using Excel;
 using MEATH;
-using MEATH.StaticFunction;
-using MEATH.DLMS;
-using MEATH.GUXS;
-using MEATH.Variable;
-using MEATH.SMTemplate;
-using MEATH.SMTemplate.ReportConfig;
-using MEATH.DLMS.Services.SNRQ.Results;
-using MEATH.DLMS.Services.GBCS.Results;
-using MEATH.DLMS.Services.GBCS;
-using MEATH.DLMS.Services.SNRQ;
-using MEATH.GuruxLibrary;
+using static MEATH.SMTemplate;
 using Gurux.DLMS.Objects;
 using Gurux.DLMS.Enums;
 using Gurux.DLMS.ManufacturerSettings;
 using DevExpress.Spreadsheet;
 using System.IO;
-using System.Data.SQLite;
-using SMTemplateCreator;
 using System.ServiceProcess;
 
 namespace UX_EvaluationPro

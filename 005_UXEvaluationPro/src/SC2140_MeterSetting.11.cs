@@ -12,12 +12,11 @@ using Gurux.DLMS.Objects;
 using Gurux.DLMS;
 using System.Data;
 using MEATH;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using Item = MEATH.SMTemplate.TemplateItem;
-using System.Data.SqlServerCe;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro
 {

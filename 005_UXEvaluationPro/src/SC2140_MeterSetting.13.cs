@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.DLMSMeter.DLMSService;
+using static MEATH.DLMSMeter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

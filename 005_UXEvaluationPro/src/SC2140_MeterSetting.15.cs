@@ -3,16 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using UX_EvaluationPro.Class;
-using UX_EvaluationPro.Config;
-using UX_EvaluationPro.Constraint;
-using UX_EvaluationPro.Controller;
-using UX_EvaluationPro.Datalog;
-using UX_EvaluationPro.LoggingApplication;
-using UX_EvaluationPro.Models;
-using UX_EvaluationPro.Security;
-using UX_EvaluationPro.Setting;
-using UX_EvaluationPro.Template;
 
 namespace UX_EvaluationPro
 {

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System.Windows.Forms;
 using UX_EvaluationPro.MeterSettingSC;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System.Linq;
 using MEATH;
 using DevExpress.XtraSpreadsheet;
@@ -12,7 +12,7 @@ using DevExpress.XtraSpreadsheet.Commands.Runtime;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraSpreadsheet.Services.Implementation;
 using DevExpress.XtraSpreadsheet.Commands.Internal;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using DevExpress.XtraCharts.Native;
 using System.Reflection;
 

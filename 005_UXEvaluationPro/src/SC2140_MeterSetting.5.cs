@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro
 {

@@ -7,12 +7,9 @@ using DevExpress.XtraCharts;
 using System.Text.RegularExpressions;
 using System.IO.Ports;
 using System.Globalization;
-using MEATH.DLMSMeter;
-using MEATH.SMEva;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using MEATH;
-using MEATH.SmDbSql;
-using UX_EvaluationPro.SC3000_DataProgress;
 
 namespace UX_EvaluationPro
 {

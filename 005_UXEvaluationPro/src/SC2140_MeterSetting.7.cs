@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using MEATH.SMParameter;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,19 +10,11 @@ using System.Media;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using UX_EvaluationPro.ReadWriteThreadFanctions;
-using UX_EvaluationPro.ReadWriteFunctionsDLMS;
-using UX_EvaluationPro.Threads;
-using UX_EvaluationPro.LogTrace;
-using System.Data.SQLite;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.DXErrorProvider;
 using MySqlConnector;
-using UX_EvaluationPro.PLCCmpLib.Detector;
-using Excel = Microsoft.Office.Interop.Excel;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
-using UX_EvaluationPro.SMX110L;
 
 
 namespace UX_EvaluationPro

@@ -5,13 +5,10 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
-using Excel;
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.DLMSMeter.SX4;
-using MEATH.ProfileSetting;
-using MEATH.SMTemplate;
-using SC2000_Main;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+using static UX_EvaluationPro.SC2000_Main;
 
 namespace UX_EvaluationPro
 {
@@ -122,7 +119,7 @@ namespace UX_EvaluationPro
                         // The serial comes from the template item with OBIS 0.0.96.1.0.255, not
                         // from the value used in the file name. FirstOrDefault followed by member
                         // access needs this item to be present, or an exception is thrown.
-                        file.WriteLine("Meter Serial Number,{0}", MEATH.DLMSMeter.DLMSMeter.ConvertMeterSerialNumber(SettingTemplate.ItemList.Where(i => i.Obis == "0.0.96.1.0.255").FirstOrDefault().AttributeList[1].Value.ByteValue));
+                        file.WriteLine("Meter Serial Number,{0}", MEATH.DLMSMeter.ConvertMeterSerialNumber(SettingTemplate.ItemList.Where(i => i.Obis == "0.0.96.1.0.255").FirstOrDefault().AttributeList[1].Value.ByteValue));
                         // Dates use literal slashes, so the output is dd/MM/yyyy whatever the
                         // culture's date separator is.
                         file.WriteLine("Meter Date/Time,{0}", (meterTime == DateTime.MinValue ? string.Empty : meterTime.ToString("dd'/'MM'/'yyyy HH:mm:ss")));

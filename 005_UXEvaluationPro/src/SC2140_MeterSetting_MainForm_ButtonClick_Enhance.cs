@@ -1,16 +1,14 @@
 using DevExpress.XtraGrid.Views.Grid;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
-using Model;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using SC2000_Main._Function;
+using static UX_EvaluationPro.SC2000_Main;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
-using SC2000_Main.UX;
 using System.Globalization;
 using System.Text;
 

@@ -4,13 +4,11 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using UX_EvaluationPro.Common;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using UX_EvaluationPro.Languages;
 using System.Xml;
 
 namespace UX_EvaluationPro

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

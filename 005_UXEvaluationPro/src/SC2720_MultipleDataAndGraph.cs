@@ -1,4 +1,4 @@
-using FENVITIA.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 using System;
 using System.Collections.Generic;

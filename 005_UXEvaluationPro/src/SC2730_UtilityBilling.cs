@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using SMTemplateCreator;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

@@ -15,14 +15,9 @@ using System.Data.Common;
 using DevExpress.XtraGrid.Views.Layout;
 using System.Data.OleDb;
 using System.Data.Sql;
-using System.Data.SqlServerCe;
-using System.Data.SQLite;
-using MySql.Data.MySqlClient;
 using System.Reflection;
-using Excel;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Printing;
-using SMTemplateCreator;
 
 namespace UX_EvaluationPro
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using UX_EvaluationPro.Interface;
 using DevExpress.XtraCharts;
 using System.ComponentModel;
 using System.Globalization;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 using DevExpress.Utils;
 using DevExpress.XtraCharts;

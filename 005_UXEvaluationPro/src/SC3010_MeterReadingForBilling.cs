@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Configuration;
 using System.Timers;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro
 {

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using UX_EvaluationPro.SC._2000_Main;
 using System.IO;
 
 namespace UX_EvaluationPro

@@ -14,7 +14,6 @@ namespace UX_EvaluationPro
     {
         #region " Fields "
 
-        private static DBCommunication DB;
 
         #endregion
 

@@ -19,8 +19,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Views.Grid;
 
-using EvaluationCommon;
-using MySql.Data.MySqlClient;
 using DevExpress.Utils.Controls;
 
 namespace UX_EvaluationPro
@@ -29,7 +27,6 @@ namespace UX_EvaluationPro
     {
         //######################################################################################
 
-        static DBCommunication DB = new DBCommunication(SMLogin.SCHEMA_MAIN);
 
         //######################################################################################
 

@@ -11,15 +11,12 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Columns;
 using System.Data.Sql;
-using Excel;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Base;
-using SMTemplateCreator;
 using DevExpress.XtraEditors.Repository;
 using System.Linq;
-using UX_EvaluationPro.Models;
 
 namespace UX_EvaluationPro
 {

@@ -1,10 +1,6 @@
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Commands;
 using System.Windows.Forms;
-using EvaluationPro;
-using static Excel.Application;
-using ParkingAssistSystem;
-using static UX_EvaluationPro.Function_Class;
 
 namespace UX_EvaluationPro
 {

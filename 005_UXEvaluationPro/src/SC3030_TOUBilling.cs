@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
-using UxEvaluationProXMLConfigFile;
-using UDC.Communication;
 using System.Diagnostics;
-using Excel;
 using DevExpress.XtraEditors;
 using System.Globalization;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -39,10 +36,6 @@ namespace UX_EvaluationPro
 
         bool ShowDisplaySettingColumn;
 
-        /// <summary>
-        /// DataBase Connection Class Object
-        /// </summary>
-        static DBCommunication DB;
 
         /// <summary>
         /// Property สำหรับ เรียกใช้ Function ใน Class นี้ ต่อจาก SC2000_Main

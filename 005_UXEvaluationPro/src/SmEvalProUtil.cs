@@ -3,8 +3,8 @@ using System.Configuration;
 using System.Linq;
 using System.Collections.Specialized;
 
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro
 {

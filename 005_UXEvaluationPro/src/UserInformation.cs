@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System;
 using System.Globalization;
 

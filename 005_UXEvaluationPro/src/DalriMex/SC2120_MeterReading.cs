@@ -11,14 +11,7 @@ using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSpreadsheet;
-using DalriMex.AllResource;
-using DalriMex.CommonSC;
-using DalriMex.DLMSLib;
-using DalriMex.MeterReadingSC;
-using DalriMex.UtilitySC;
-using SMTemplateCreator;
-using SMTemplateCreator.SmFormula;
-namespace DalriMex
+namespace UX_EvaluationPro
 {
     public partial class SC2120_MeterReading : UserControl
     {

@@ -5,15 +5,13 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SMDataAccessLayer;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
-using SMCommunication;
 
-namespace DalriMex
+namespace UX_EvaluationPro
 {
     public class SC2320_MeterMapping : UserControl
     {

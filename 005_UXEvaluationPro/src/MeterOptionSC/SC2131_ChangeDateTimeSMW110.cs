@@ -3,8 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using DevExpress.XtraEditors;
 
 namespace UX_EvaluationPro.MeterOptionSC

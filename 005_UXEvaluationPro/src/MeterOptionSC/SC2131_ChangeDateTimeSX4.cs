@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

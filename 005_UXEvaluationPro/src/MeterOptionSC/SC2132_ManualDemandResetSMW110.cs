@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter.DLMSService;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter.DLMSService;
 using System.Linq;
-using MEATH.DLMSMeter.DLMSCommunication;
+using static MEATH.DLMSMeter.DLMSCommunication;
 using UX_EvaluationPro.MeterOptionSC;
 
 namespace UX_EvaluationPro.MeterOptionSC

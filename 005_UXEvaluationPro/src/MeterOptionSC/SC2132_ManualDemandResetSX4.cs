@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter;
-using MEATH.DLMSMeter.DLMSCommunication;
-using MEATH.DLMSMeter.DLMSService;
-using MEATH.DLMSMeter.DLMSService.MeterOptionDataStructure;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.DLMSMeter.DLMSCommunication;
+using static MEATH.DLMSMeter.DLMSService;
 using System.Configuration.Internal;
 using System.Configuration;
 using System.Configuration.Provider;

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterOptionSC
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro.MeterOptionSC
 {

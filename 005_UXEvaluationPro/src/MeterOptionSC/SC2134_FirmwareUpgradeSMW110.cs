@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using System.Threading;
 using System.ComponentModel;
 using System.Linq;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
-using MEATH.SMTemplate.TemplateTypes;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using MeterResultConnectionError = MEATH.DLMSMeter.DLMSCommunication.MeterResultConnectionError;
 
 namespace UX_EvaluationPro.MeterOptionSC

@@ -1,5 +1,5 @@
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using UX_EvaluationPro;
-using UX_EvaluationPro.MeterOption;
 
 namespace UX_EvaluationPro.MeterOptionSC
 {

@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using MEATH;
-using MEATH.DLMSMeter.DLMSCommunication;
-using MEATH.DLMSMeter.DLMSService;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter.DLMSCommunication;
+using static MEATH.DLMSMeter.DLMSService;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterOptionSC
 {

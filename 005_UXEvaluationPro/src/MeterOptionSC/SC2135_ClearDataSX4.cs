@@ -1,11 +1,6 @@
-using FENVITIA;
-using FENVITIA.DLMSMeter.DLMSBaseClass;
-using FENVITIA.DLMSMeter.DLMSCommunication;
-using FENVITIA.DLMSMeter.DLMSService;
-using FENVITIA.DLMSMeter.GXDLMSMeter;
-using FENVITIA.NETHandle.EventArg;
-using FENVITIA.SC.DataHelper;
-using FENVITIA.SMData.SMGrid;
+using MEATH;
+using static MEATH.DLMSMeter.DLMSCommunication;
+using static MEATH.DLMSMeter.DLMSService;
 using System;
 using System.Linq;
 
@@ -20,12 +15,12 @@ namespace UX_EvaluationPro.MeterOptionSC
     public class SC2135_ClearDataSX4: System.Windows.Forms.UserControl
     {
         //Load clear data command
-        FENVITIA.SMTemplate.TemplateItem ClearDataCommand;
-        FENVITIA.SMTemplate.TemplateItem ClearEventCommand;
-        FENVITIA.SMTemplate.TemplateItem ClearEventFatal;
-        FENVITIA.SMTemplate.TemplateItem ClearTofactory;
-        FENVITIA.SMTemplate.TemplateItem ResetNotdetect1stand2ndtimeTcoverItem;
-        FENVITIA.SMTemplate.TemplateItem LoadProfileSX4Item;
+        MEATH.SMTemplate.TemplateItem ClearDataCommand;
+        MEATH.SMTemplate.TemplateItem ClearEventCommand;
+        MEATH.SMTemplate.TemplateItem ClearEventFatal;
+        MEATH.SMTemplate.TemplateItem ClearTofactory;
+        MEATH.SMTemplate.TemplateItem ResetNotdetect1stand2ndtimeTcoverItem;
+        MEATH.SMTemplate.TemplateItem LoadProfileSX4Item;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
@@ -91,7 +86,7 @@ namespace UX_EvaluationPro.MeterOptionSC
         {
             // The template is read once, at construction. Items added to
             // SC2130_MeterOption.ExecuteTemp later are not picked up by this control.
-            FENVITIA.SMTemplate template = SC2130_MeterOption.ExecuteTemp;
+            MEATH.SMTemplate template = SC2130_MeterOption.ExecuteTemp;
 
             //IC9 - Meter Data Clear
             ClearDataCommand = (from i in template.ItemList

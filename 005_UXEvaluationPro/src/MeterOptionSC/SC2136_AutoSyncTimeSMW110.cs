@@ -1,4 +1,4 @@
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System;
 using System.Windows.Forms;
 using Gurux.DLMS;

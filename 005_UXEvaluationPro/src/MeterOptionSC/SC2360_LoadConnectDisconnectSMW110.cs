@@ -1,6 +1,6 @@
 using System;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System.Windows.Forms;
 using System.Linq;
 

@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System.Text.RegularExpressions;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterOptionSC
 {

@@ -3,8 +3,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterOptionSC
 {

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Data;
 using System.Threading;
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.DLMSMeter.DC;
-using Microsoft.Office.Interop.Excel;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using DevExpress.XtraEditors;
 
 
@@ -50,7 +48,7 @@ namespace UX_EvaluationPro.MeterOptionSC
         {
             // ExecuteTemp must be loaded before this control is built. Otherwise this throws in
             // the constructor.
-            Template ExeTemp = SC2130_MeterOption.ExecuteTemp;
+            SMTemplate ExeTemp = SC2130_MeterOption.ExecuteTemp;
 
             // FirstOrDefault leaves the item null when the template lacks it, and then read and
             // set return without any message.

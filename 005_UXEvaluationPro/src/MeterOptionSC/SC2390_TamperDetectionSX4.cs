@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System.Linq;
 
 

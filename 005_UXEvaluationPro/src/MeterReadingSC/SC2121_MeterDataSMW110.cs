@@ -7,8 +7,8 @@ using System.Data;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using System.Linq;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterReadingSC
 {

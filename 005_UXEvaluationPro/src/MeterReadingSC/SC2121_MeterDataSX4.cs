@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System.Configuration;
 using DevExpress.XtraEditors.Repository;
 

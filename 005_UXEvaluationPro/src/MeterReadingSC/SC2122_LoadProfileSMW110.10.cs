@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 
-using SC2000_Main;
-using SC2220_3_LoadProfileVZ0;
 
-using XYchart;
 
 using DevExpress.XtraCharts;
 

@@ -11,7 +11,6 @@ using Gurux.DLMS;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Grid;
-using System.Data.SqlServerCe;
 using DevExpress;
 using DevExpress.XtraCharts;
 

@@ -7,8 +7,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using DevExpress.XtraGrid.Columns;
 
 namespace UX_EvaluationPro.MeterReadingSC

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using SMEvaPro.UX.Component;
-using UX_EvaluationPro.Class.ClassReportSC;
 
 namespace UX_EvaluationPro.MeterReadingSC
 {

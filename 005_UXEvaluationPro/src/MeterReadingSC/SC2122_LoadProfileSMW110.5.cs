@@ -1,11 +1,9 @@
 using DevExpress.XtraCharts;
-using Excel;
 using MEATH;
 using MySqlConnector;
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;

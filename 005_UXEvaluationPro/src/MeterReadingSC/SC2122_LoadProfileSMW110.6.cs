@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data.Odbc;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraEditors;

@@ -8,10 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using System.Drawing.Text;
-using MySql.Data;
-using MySql.Data.MySqlClient;
 using System.Data.OleDb;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Globalization;
 
 namespace UX_EvaluationPro.MeterReadingSC

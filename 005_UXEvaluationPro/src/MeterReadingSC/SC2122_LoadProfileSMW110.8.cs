@@ -4,24 +4,18 @@ using System.Globalization;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
-using UX_EvaluationPro.Class_Manager;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Designer;
 using System.Collections;
-using UX_EvaluationPro.MeterIndexSC;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using System.Data.SqlClient;
-using UX_EvaluationPro.Parameter_Database;
 using DevExpress.LookAndFeel;
 
-using UX_EvaluationPro.Project_F1DialogBox_Sc;
-using UX_EvaluationPro.Vendor;
 using System.Net.NetworkInformation;
-using UX_EvaluationPro.MeterReadingSM;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars.Ribbon.Handler;
 

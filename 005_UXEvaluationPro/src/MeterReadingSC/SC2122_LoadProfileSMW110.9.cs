@@ -7,53 +7,12 @@ using System.IO.Ports;
 using System.IO;
 using DevExpress.XtraEditors;
 using UX_EvaluationPro.MeterReadingSC;
-using SC2000_Main;
-using static SC2000_Main.MainSC;
 using UX_EvaluationPro;
 
 namespace UX_EvaluationPro.MeterReadingSC
 {
     public partial class SC2122_LoadProfileSMW110 : UserControl
     {
-		private DevExpress.XtraEditors.ComboBoxEdit cboUnitPrimary;
-		private MEATHCHART meathchart;
-        private DataTable _DtbDemandEnergyDisplay;
-        private DataTable _DtbDemandEnergyDisplayFillMissingData;
-        private SC2220_3_LoadProfileDataGridSMW110 LoadProfileDataGrid_AllData;
-        private SC2220_3_LoadProfileDataGridSMW110 LoadProfileDataGrid_GraphData;
-
-        public DataTable EnegyDemandAllData
-        {
-            get { return _DtbDemandEnergyDisplay; }
-        }
-        public DataTable EnegyDemandFillData
-        {
-            get { return _DtbDemandEnergyDisplayFillMissingData; }
-        }
-
-        public string interval_textbox
-        {
-            get;
-
-			set;
-        }
-
-
-        public string DecimalPlaceEnergySelectedText
-        {
-
-            get;
-
-            set;
-        }
-
-        public string DecimalPlaceDemandSelectedText
-        {
-
-            get;
-
-            set;
-        }
 
         #region Graph Only
 

@@ -1,7 +1,7 @@
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using MEATH;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections;
 using System.Linq;

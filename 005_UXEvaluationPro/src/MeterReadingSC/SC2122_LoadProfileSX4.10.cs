@@ -3,19 +3,18 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using UX_EvaluationPro.Classes;
-using UX_EvaluationPro.Common;
-using UX_EvaluationPro.Report;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using SC2000_Main;
-using static SC2000_Main.MainSC;
+using static UX_EvaluationPro.SC2000_Main;
 
 namespace UX_EvaluationPro.MeterReadingSC
 {
     public partial class SC2122_LoadProfileSX4 : UserControl
     {
+        LanguageSetting Langauge => MainSC.Langauge;
+        string CountryCode => MainSC.CountryCode;
+
         /// <summary>
         /// Export Load Profile data to CSV
         /// </summary>

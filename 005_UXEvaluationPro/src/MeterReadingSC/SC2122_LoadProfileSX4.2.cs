@@ -8,20 +8,16 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraSpreadsheet;
-using MEATH.DLMSMeter;
-using MEATH.MeterAccessSX2;
-using MEATH.SMTemplate;
-using MySql.Data.MySqlClient;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SQLite;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.SqlServerCe;
 using DevExpress.XtraBars;
 
 namespace UX_EvaluationPro.MeterReadingSC

@@ -13,7 +13,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid;
 
 using UX_EvaluationPro;
-using UX_EvaluationPro.PublicClass;
 using UX_EvaluationPro.MeterReadingSC;
 
 namespace UX_EvaluationPro.MeterReadingSC

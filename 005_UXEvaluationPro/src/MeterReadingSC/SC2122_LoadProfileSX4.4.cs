@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using System.Globalization;
 using DevExpress.XtraGrid.Views.Grid;
-using SC2000_Main;
+using static UX_EvaluationPro.SC2000_Main;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Drawing.Printing;
-using SC2000_Main;
+using static UX_EvaluationPro.SC2000_Main;
 
 using UX_EvaluationPro.MeterReadingSC;
 

@@ -11,8 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
 using MEATH;
-using MEATH.STDObject;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 
 
 namespace UX_EvaluationPro.MeterReadingSC

@@ -17,7 +17,7 @@ using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 
 using MEATH;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro.MeterReadingSC
 {

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors.Controls;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

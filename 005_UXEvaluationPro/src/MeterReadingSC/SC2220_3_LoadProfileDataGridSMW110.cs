@@ -14,9 +14,6 @@ using DevExpress.Utils;
 
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
-using SC2000_Main;
-using UtilityLibrary;
-using Excel = Microsoft.Office.Interop.Excel;
 using MEATH;
 
 namespace UX_EvaluationPro.MeterReadingSC

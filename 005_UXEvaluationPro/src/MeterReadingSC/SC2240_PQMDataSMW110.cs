@@ -12,13 +12,9 @@ using System.IO;
 using System.Linq;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraRichEdit.API.Native;
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 using System.Collections.Concurrent;
-using MEATH.DLMSMeter.MX3;
-using ErrorCodeABBDLMS;
-using MEATH.Tables.IntervalProfile;
-using MEATH.Tables.DemandMaximum;
 using DevExpress.Spreadsheet;
 using System.Threading;
 

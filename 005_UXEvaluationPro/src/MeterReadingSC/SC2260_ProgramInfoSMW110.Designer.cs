@@ -1,9 +1,9 @@
-using FENVITIA;
+using MEATH;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using FENVITIA.SMTemplate;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterReadingSC
 {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using FENVITIA;
-using FENVITIA.DLMSMeter;
+using MEATH;
+using static MEATH.DLMSMeter;
 using System.Data;
 using System.Text;
 using System.Drawing;
-using FENVITIA.SMTemplate;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterReadingSC
 {

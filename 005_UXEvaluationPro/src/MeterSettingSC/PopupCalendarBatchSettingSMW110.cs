@@ -6,13 +6,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Excel=Microsoft.Office.Interop.Excel;
 using System.Configuration;
 using System.Xml;
 using DevExpress.XtraGrid.Columns;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using DevExpress.XtraGrid.Views.Base;
-using MEATH.Services;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

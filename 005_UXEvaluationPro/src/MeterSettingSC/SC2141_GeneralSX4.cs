@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MEATH;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System.Configuration;
 
 using System.Data.OleDb;

@@ -1,5 +1,5 @@
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,8 +1,8 @@
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using MEATH.SMDLMS;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System;
 using System.Collections.Generic;
 using System.Data;

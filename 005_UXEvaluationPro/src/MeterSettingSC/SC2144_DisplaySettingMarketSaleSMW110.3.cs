@@ -8,17 +8,11 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Utils;
 
-using SMTemplateCreator;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using MEATH;
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter.Gurux;
-using MEATH.DLMSMeter.Gurux.Object;
-using MEATH.DLMSMeter.Gurux.Enums;
+using static MEATH.SMTemplate;
 
-using UX_EvaluationPro.MeterSettingSC.Forms;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Reflection;
 #endregion
 

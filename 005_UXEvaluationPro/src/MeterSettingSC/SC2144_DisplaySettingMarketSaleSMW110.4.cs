@@ -1,7 +1,7 @@
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using FENVITIA.DLMSMeter;
-using FENVITIA.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -10,7 +10,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using UX_EvaluationPro.Common;
 using UX_EvaluationPro.Properties;
 
 namespace UX_EvaluationPro.MeterSettingSC

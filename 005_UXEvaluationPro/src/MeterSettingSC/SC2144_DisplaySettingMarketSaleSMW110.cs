@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System.Configuration;
 
 namespace UX_EvaluationPro.MeterSettingSC

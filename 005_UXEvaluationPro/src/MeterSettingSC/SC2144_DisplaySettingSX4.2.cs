@@ -4,13 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 
-using UX_EvaluationPro.Entity;
-using UX_EvaluationPro.Reader;
-using UX_EvaluationPro.RepetitiveTask;
-using UX_EvaluationPro.Writer;
 using System.Text.RegularExpressions;
 
 namespace UX_EvaluationPro.MeterSettingSC

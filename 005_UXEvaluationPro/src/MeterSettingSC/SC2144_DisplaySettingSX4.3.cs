@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using SC2000_Main;
+using static UX_EvaluationPro.SC2000_Main;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

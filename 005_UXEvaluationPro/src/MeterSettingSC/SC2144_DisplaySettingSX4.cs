@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Data;
 using System.Collections.Generic;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 using System.Linq;
 
 namespace UX_EvaluationPro.MeterSettingSC

@@ -1129,7 +1129,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         public System.Data.DataTable DtbDisplayItemAlternateMode;
         public System.Data.DataTable DtbDisplayItemBackupMode;
 
-        public System.Collections.Generic.List<FENVITIA.SMTemplate.TemplateItem> DisplaySettingItemList;
+        public System.Collections.Generic.List<MEATH.SMTemplate.TemplateItem> DisplaySettingItemList;
 
         public string DisplayScrollingTime;
         public string EnergyDigitString;

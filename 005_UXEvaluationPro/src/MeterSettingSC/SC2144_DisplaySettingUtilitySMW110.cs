@@ -1,5 +1,5 @@
-using FENVITIA.DLMSMeter;
-using FENVITIA.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System.Data;
 using System.IO;
 using System.Text.RegularExpressions;

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using FENVITIA.SMTemplate;
-using FENVITIA.DLMSMeter;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

@@ -15,8 +15,8 @@ using DevExpress.XtraEditors.Controls;
 using System.Configuration;
 
 using MEATH;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

@@ -17,9 +17,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using FENVITIA;
-using FENVITIA.SMTemplate;
-using FENVITIA.DLMSMeter;
+using MEATH;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

@@ -6,8 +6,8 @@ using System.IO;
 using System.Configuration;
 using System.Windows.Forms;
 using System.Linq;
-using MEATH.DLMSMeter;
-using MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

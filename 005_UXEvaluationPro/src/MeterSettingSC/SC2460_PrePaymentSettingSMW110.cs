@@ -9,8 +9,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Configuration;
 using DevExpress.XtraGrid.Views.Grid;
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

@@ -3,8 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
-using MEATH.SMTemplate;
-using MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+using static MEATH.DLMSMeter;
 
 namespace UX_EvaluationPro.MeterSettingSC
 {

@@ -1,8 +1,8 @@
 namespace UX_EvaluationPro.MeterSettingSC
 {
     using DevExpress.XtraEditors;
-    using MEATH.DLMSMeter;
-    using MEATH.SMTemplate;
+    using static MEATH.DLMSMeter;
+    using static MEATH.SMTemplate;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UX_EvaluationPro.Constant;
-using UX_EvaluationPro.ConfigurationForm;
 using System.Linq;
 using System.Configuration;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

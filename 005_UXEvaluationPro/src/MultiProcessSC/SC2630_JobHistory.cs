@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
-using UX_EvaluationPro.Classes;
 using System.Globalization;
 using System.IO;
 using System.Diagnostics;

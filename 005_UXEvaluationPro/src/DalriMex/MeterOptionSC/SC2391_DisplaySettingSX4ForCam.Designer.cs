@@ -1,4 +1,4 @@
-namespace DalriMex.MeterOptionSC
+namespace UX_EvaluationPro.MeterOptionSC
 {
     partial class SC2391_DisplaySettingSX4ForCam
     {

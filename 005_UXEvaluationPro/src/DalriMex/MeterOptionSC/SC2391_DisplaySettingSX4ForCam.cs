@@ -3,12 +3,12 @@ using Gurux.Common;
 using Gurux.DLMS;
 using Gurux.DLMS.Enums;
 using Gurux.DLMS.Objects;
-using MEATH.DLMSMeter;
+using static MEATH.DLMSMeter;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-namespace DalriMex.MeterOptionSC
+namespace UX_EvaluationPro.MeterOptionSC
 {
     public partial class SC2391_DisplaySettingSX4ForCam : UserControl
     {
