@@ -8,9 +8,9 @@ namespace TOU_Report
         {
         }
 
-        public static DialogResult Show(string msg, MessageBoxIcon icn, MessageBoxButtons btn)
+        public static DialogResult Show(string msg, MessageBoxIcon icon = MessageBoxIcon.None, MessageBoxButtons buttons = MessageBoxButtons.OK)
         {
-            return MessageBox.Show(msg, TouReportMain.Instance.APP_NAME, btn, icn);
+            return MessageBox.Show(msg, TouReportMain.Instance.APP_NAME, buttons, icon);
         }
 
         /// <summary>
