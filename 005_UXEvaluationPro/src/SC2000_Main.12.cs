@@ -38,6 +38,11 @@ namespace UX_EvaluationPro
         {
             SMW110,
             SX4,
+            // Compared with by model-specific branches; no login selects them.
+            SMC2_5,
+            SC4_SMW_110,
+            DP,
+            STROTT1,
         }
         //CONTROL SWITCH
         public static MeterModel MeterModels = MeterModel.SMW110;

@@ -51,7 +51,7 @@ namespace UX_EvaluationPro
       this.pnlRelayControlSetting = new System.Windows.Forms.Panel();
       this.tbpOtherSMW110 = new DevExpress.XtraTab.XtraTabPage();
       this.pnlOtherSetting = new System.Windows.Forms.Panel();
-      this.pgbSettingControl = new UX_EvaluationPro.Controls.ProgressControl();
+      this.pgbSettingControl = new UX_EvaluationPro.ProgressControl();
       this.grpFile = new System.Windows.Forms.GroupBox();
       this.btnBrowse = new DevExpress.XtraEditors.SimpleButton();
       this.btnSave = new DevExpress.XtraEditors.SimpleButton();
@@ -475,7 +475,7 @@ namespace UX_EvaluationPro
       this.pgbSettingControl.Name = "pgbSettingControl";
       this.pgbSettingControl.Size = new System.Drawing.Size(676, 80);
       this.pgbSettingControl.TabIndex = 0;
-      this.pgbSettingControl.Type = UX_EvaluationPro.Controls.ProgressControl.ProgressType.Percentage;
+      this.pgbSettingControl.Type = UX_EvaluationPro.ProgressControl.ProgressType.Percentage;
       // 
       // grpFile
       // 

@@ -237,7 +237,7 @@ namespace UX_EvaluationPro.MeterOptionSC
             {
                 // Only the STROTT1 model records the user name in the meter's program-information
                 // log after a write.
-                if (SC2000_Main.MeterModels == ModelList.STROTT1)
+                if (SC2000_Main.MeterModels == SC2000_Main.MeterModel.STROTT1)
                     SC2000_Main.Meter.Service.SetProgramInformationLog(SC2000_Main.UserName);
             }
 

@@ -255,7 +255,7 @@ namespace UX_EvaluationPro.MeterOptionSC
 
             // Only the DP meter model gets a program log entry with the user name, and it is
             // written while the connection is still open, after a successful write.
-            if (SC2000_Main.MeterModels == SC2000_Main.MeterModelsValue.DP)
+            if (SC2000_Main.MeterModels == SC2000_Main.MeterModel.DP)
             {
                 //Program Log
                 SC2000_Main.Meter.Service.SetProgramInformationLog(SC2000_Main.UserName);

@@ -25,7 +25,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             byte resultByte = 0;
 
             // This is the letter table for codes that are not hex digits. A letter's position here
-            // is its 4-bit code. ConvertDisplayIdBit uses the same list, so both must keep the
+            // is its 4-bit code. ConvertByteToStringDisplay uses the same list, so both must keep the
             // same order.
             string[] arrayForH = new[] { "h", "i", "J", "L", "n", "o", "P", "r", "t", "U", "Y", "-", "_" };
 
@@ -351,7 +351,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         /// Decodes segment bytes back into display text, the reverse of CreateDisplayDigitByte. If
         /// any of the first four bytes is 0xFF the result is empty. Fewer than four bytes throws.
         /// </summary>
-        private string ConvertDisplayIdBit(byte[] DisplayIdDigit)
+        private string ConvertByteToStringDisplay(byte[] DisplayIdDigit)
         {
             string result = string.Empty;
 

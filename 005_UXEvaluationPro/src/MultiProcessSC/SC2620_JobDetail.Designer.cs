@@ -63,7 +63,7 @@ namespace UX_EvaluationPro.MultiProcessSC
             this.chkAutoRefresh = new DevExpress.XtraEditors.CheckEdit();
             this.timerAutoRefresh = new System.Windows.Forms.Timer(this.components);
             this.btnProcessManager = new DevExpress.XtraEditors.SimpleButton();
-            this.pgbControl = new MultiProcessSC.ProgressControl();
+            this.pgbControl = new ProgressControl();
             this.pnlBtnGroup = new DevExpress.XtraEditors.PanelControl();
             this.col_FullFilePath = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgcJob)).BeginInit();
@@ -520,7 +520,7 @@ namespace UX_EvaluationPro.MultiProcessSC
             this.pgbControl.Name = "pgbControl";
             this.pgbControl.Size = new System.Drawing.Size(676, 47);
             this.pgbControl.TabIndex = 31;
-            this.pgbControl.Type = MultiProcessSC.ProgressControl.ProgressType.Marquee;
+            this.pgbControl.Type = ProgressControl.ProgressType.Marquee;
             // 
             // pnlBtnGroup
             // 
@@ -605,7 +605,7 @@ namespace UX_EvaluationPro.MultiProcessSC
         private DevExpress.XtraEditors.CheckEdit chkAutoRefresh;
         private System.Windows.Forms.Timer timerAutoRefresh;
         private DevExpress.XtraEditors.SimpleButton btnProcessManager;
-        private MultiProcessSC.ProgressControl pgbControl;
+        private ProgressControl pgbControl;
         private DevExpress.XtraEditors.PanelControl pnlBtnGroup;
         private DevExpress.Utils.ToolTipController toolTipCtrlJobDetail;
         private DevExpress.XtraGrid.Columns.GridColumn col_FullFilePath;
