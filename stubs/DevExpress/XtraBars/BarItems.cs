@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
@@ -127,7 +128,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    // An editor in a bar: a caption and a drop-down list of its repository combo's items.
+    // An editor in a bar: its caption and the editor its repository item creates.
     public class BarEditItem : BarItem
     {
         private object editValue;
@@ -150,24 +151,16 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem[] CreateTools(BarItemLink link)
         {
-            ToolStripComboBox combo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            if (Width > 0) combo.Width = Width;
-            combo.DropDown += (s, e) => Fill(combo);
-            combo.SelectedIndexChanged += (s, e) => { if (combo.SelectedItem != null) EditValue = combo.SelectedItem; };
-            return new ToolStripItem[] { new ToolStripLabel(), combo };
+            BaseEdit editor = Edit.CreateEditor();
+            if (Width > 0) editor.Width = Width;
+            editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+            return new ToolStripItem[] { new ToolStripLabel(), new ToolStripControlHost(editor) };
         }
 
         internal override void Sync(BarItemLink link)
         {
             base.Sync(link);
-            Fill((ToolStripComboBox)link.Tools[1]);
-        }
-
-        private void Fill(ToolStripComboBox combo)
-        {
-            combo.Items.Clear();
-            if (Edit is RepositoryItemComboBox items) foreach (object item in items.Items) combo.Items.Add(item);
-            combo.SelectedItem = editValue;
+            ((BaseEdit)((ToolStripControlHost)link.Tools[1]).Control).EditValue = editValue;
         }
     }
 
