@@ -8,7 +8,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MEATH.SMTemplate;
+using static MEATH.SMTemplate;
 
 namespace SMTemplateGenerator
 {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
-using FENVITIA.SMTemplate;
+using static MEATH.SMTemplate;
 
 namespace SMTemplateGenerator
 {

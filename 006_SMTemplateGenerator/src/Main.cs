@@ -4,9 +4,9 @@ using System.Threading;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using FENVITIA;
-using FENVITIA.DLMSMeter;
-using FENVITIA.SMTemplate;
+using MEATH;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
 using System.Globalization;
 
 namespace SMTemplateGenerator {

@@ -4,8 +4,8 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using FENVITIA.DLMSMeter;
-using FENVITIA;
+using static MEATH.DLMSMeter;
+using MEATH;
 
 using DevExpress.XtraEditors;
 using System.Xml.Serialization;
