@@ -56,7 +56,8 @@ namespace DevExpress.XtraEditors
             };
             combo.TextChanged += (s, e) =>
             {
-                if (!updating && combo.DropDownStyle == ComboBoxStyle.DropDown && combo.SelectedIndex < 0) SetEditValueFromInner(combo.Text);
+                int i = combo.SelectedIndex;
+                if (!updating && combo.DropDownStyle == ComboBoxStyle.DropDown && (i < 0 || combo.Text != (string)combo.Items[i])) SetEditValueFromInner(combo.Text);
             };
             combo.DropDown += (s, e) => OnQueryPopUp();
             combo.DropDownClosed += (s, e) => Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue));
