@@ -1,0 +1,21 @@
+// Namespaces that first-commit files import but use nothing from: they only need to exist.
+namespace DevExpress.Charts.Model { internal static class Placeholder { } }
+namespace DevExpress.Charts.Native { internal static class Placeholder { } }
+namespace DevExpress.Data.Filtering { internal static class Placeholder { } }
+namespace DevExpress.Services { internal static class Placeholder { } }
+namespace DevExpress.Services.Implementation { internal static class Placeholder { } }
+namespace DevExpress.Skins { internal static class Placeholder { } }
+namespace DevExpress.UserSkins { internal static class Placeholder { } }
+namespace DevExpress.Utils.Controls { internal static class Placeholder { } }
+namespace DevExpress.Utils.Serializing { internal static class Placeholder { } }
+namespace DevExpress.Utils.Serializing.Helpers { internal static class Placeholder { } }
+namespace DevExpress.XtraEditors.DXErrorProvider { internal static class Placeholder { } }
+namespace DevExpress.XtraEditors.Drawing { internal static class Placeholder { } }
+namespace DevExpress.XtraEditors.FilterEditor { internal static class Placeholder { } }
+namespace DevExpress.XtraEditors.Filtering { internal static class Placeholder { } }
+namespace DevExpress.XtraEditors.ViewInfo { internal static class Placeholder { } }
+namespace DevExpress.XtraExport.Helpers.V2 { internal static class Placeholder { } }
+namespace DevExpress.XtraReports.Parameters { internal static class Placeholder { } }
+namespace DevExpress.XtraReports.UI { internal static class Placeholder { } }
+namespace DevExpress.XtraRichEdit.API.Native { internal static class Placeholder { } }
+namespace DevExpress.XtraTab.ViewInfo { internal static class Placeholder { } }
