@@ -3,8 +3,6 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static System.Windows.Forms.MessageBoxButtons;
-using static System.Windows.Forms.MessageBoxIcon;
 
 namespace UX_EvaluationPro
 {    
