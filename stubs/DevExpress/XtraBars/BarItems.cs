@@ -154,13 +154,27 @@ namespace DevExpress.XtraBars
             BaseEdit editor = Edit.CreateEditor();
             if (Width > 0) editor.Width = Width;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
-            return new ToolStripItem[] { new ToolStripLabel(), new ToolStripControlHost(editor) };
+            return new ToolStripItem[] { new ToolStripLabel(), new EditorHost(editor) };
         }
 
         internal override void Sync(BarItemLink link)
         {
             base.Sync(link);
             ((BaseEdit)((ToolStripControlHost)link.Tools[1]).Control).EditValue = editValue;
+        }
+
+        // Keeps the editor's own size; Mono's finalizer would otherwise dispose the editor off the UI thread.
+        private class EditorHost : ToolStripControlHost
+        {
+            private readonly Size size;
+
+            public EditorHost(Control editor) : base(editor)
+            {
+                size = editor.Size;
+                GC.SuppressFinalize(this);
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize) => size;
         }
     }
 
@@ -192,9 +206,10 @@ namespace DevExpress.XtraBars
         internal BarItemLinkCollection Collection;
         internal ToolStripItem[] Tools = new ToolStripItem[0];
 
+        // A link's tools are made once and shown again by each rebuild; a button group shows its links' tools.
         internal ToolStripItem[] Build()
         {
-            Tools = Item.CreateTools(this);
+            if (Tools.Length == 0 || Tools[0].IsDisposed || Item is BarButtonGroup) Tools = Item.CreateTools(this);
             Sync();
             return Tools;
         }
