@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors
         protected virtual string GetDisplayText() => properties.DisplayFormat.GetDisplayText(editValue);
 
         // Sets the first value without raising events.
-        protected void InitEditValue(object value) { editValue = value; ShowValue(); }
+        protected internal void InitEditValue(object value) { editValue = value; ShowValue(); }
 
         // A change the user made in the inner control.
         protected void SetEditValueFromInner(object value) => SetEditValue(value, true);
