@@ -3,7 +3,6 @@ namespace VellaDor
     using Gurux.DLMS;
     using Gurux.DLMS.Enums;
     using Gurux.DLMS.Objects;
-    using Gurux.DLMS.Objects.Enums;
     using Gurux.DLMS.Secure;
     using System;
     using System.Collections;
@@ -399,6 +398,7 @@ namespace VellaDor
                     return false;
                 }
                 //End => Read ClockTime
+                var MeterTime = "Meter DateTime => " + ByteValue12ToDateTime((byte[])reply.Value).ToString("dd/MM/yyyy HH:mm:ss", enUS);
 
                 //Start Dissconnect Phase
                 await DisconnectDLMS(tcpClient, SecureClient, reply);
@@ -406,7 +406,6 @@ namespace VellaDor
                 tcpClient.Close();
                 //End Dissconnect Phase
 
-                var MeterTime = "Meter DateTime => " + ByteValue12ToDateTime((byte[])reply.Value).ToString("dd/MM/yyyy HH:mm:ss", enUS);
                 OnShowMessage(MeterTime);
                 
                 //Return Value
