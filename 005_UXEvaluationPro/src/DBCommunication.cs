@@ -1363,10 +1363,10 @@ namespace UX_EvaluationPro
                 }
 
                 string query = sb.ToString();
-                // AppendLine ends each tuple with "),"+"\r\n". Cutting the last three characters
-                // removes ",\r\n", so the final tuple is closed with ";". For an empty array, this
+                // AppendLine ends each tuple with "),"+NewLine. Cutting the comma and the line end
+                // leaves the final tuple closed with ")", then ";" ends it. For an empty array, this
                 // cuts into the "VALUES" header, the SQL is invalid, and the result is false.
-                query = query.Substring(0, query.Length - 3);
+                query = query.Substring(0, query.Length - 1 - Environment.NewLine.Length);
                 query += ";";
 
                 MySqlCommand Cmd = new MySqlCommand(query, DBConnection);
@@ -1441,7 +1441,7 @@ namespace UX_EvaluationPro
                 }
 
                 string query = sb.ToString();
-                query = query.Substring(0, query.Length - 3);
+                query = query.Substring(0, query.Length - 1 - Environment.NewLine.Length);
                 query += ";";
 
                 MySqlCommand Cmd = new MySqlCommand(query, DBConnection);
@@ -1504,7 +1504,7 @@ namespace UX_EvaluationPro
                 }
 
                 string query = sb.ToString();
-                query = query.Substring(0, query.Length - 3);
+                query = query.Substring(0, query.Length - 1 - Environment.NewLine.Length);
                 query += ";";
 
                 MySqlCommand Cmd = new MySqlCommand(query, DBConnection);
@@ -1588,7 +1588,7 @@ namespace UX_EvaluationPro
                 }
 
                 string query = sb.ToString();
-                query = query.Substring(0, query.Length - 3);
+                query = query.Substring(0, query.Length - 1 - Environment.NewLine.Length);
                 query += ";";
 
                 MySqlCommand Cmd = new MySqlCommand(query, DBConnection);
@@ -1725,7 +1725,7 @@ namespace UX_EvaluationPro
                 }
 
                 string query = sb.ToString();
-                query = query.Substring(0, query.Length - 3);
+                query = query.Substring(0, query.Length - 1 - Environment.NewLine.Length);
                 query += ";";
 
                 MySqlCommand Cmd = new MySqlCommand(query, DBConnection);
@@ -1804,7 +1804,7 @@ namespace UX_EvaluationPro
                 }
 
                 string query = sb.ToString();
-                query = query.Substring(0, query.Length - 3);
+                query = query.Substring(0, query.Length - 1 - Environment.NewLine.Length);
                 query += ";";
 
                 MySqlCommand Cmd = new MySqlCommand(query, DBConnection);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using MEATH;
 using static MEATH.SMTemplate;
 
 namespace UX_EvaluationPro

@@ -23,7 +23,7 @@ namespace UX_EvaluationPro
         {
             // The model is read once into a local, so every branch below works from the same
             // value.
-            MeterModel MeterModel = this.MeterModels;
+            MeterModel MeterModel = MeterModels;
             switch (MeterModel)
             {
                 case MeterModel.SMW110:

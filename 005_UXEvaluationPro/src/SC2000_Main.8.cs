@@ -752,8 +752,8 @@ namespace UX_EvaluationPro
                     // past the end of the text (int.MaxValue is clamped to the text length), so
                     // the newest log lines are in view.
                     btnLog.Text = HideLogText; btnLog.ImageIndex = 1; isShowLog = false; sptBackGround.Panel2Collapsed = false; sptBackGround.Panel2.ClientSize = new System.Drawing.Size(1300, sptBackGround.Panel2MinSize);
-                    this.txtConsole.SelectionStart = int.MaxValue;
-                    this.txtConsole.ScrollToCaret();
+                    txtConsole.SelectionStart = int.MaxValue;
+                    txtConsole.ScrollToCaret();
 
                     this.pnlStatusBar.Visible = false;
                 }

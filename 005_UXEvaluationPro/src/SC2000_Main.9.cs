@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 
+using SMTemplateGenerator;
 using MEATH;
 using System.Collections.Generic;
 using System.Linq;

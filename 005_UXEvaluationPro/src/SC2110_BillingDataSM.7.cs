@@ -7,7 +7,6 @@ namespace UX_EvaluationPro
     using Gurux.DLMS;
     using MEATH;
     using Gurux.DLMS.Objects;
-    using Gurux.DLMS.ManufacturerSettings;
     using System.Collections.Concurrent;
     using DevExpress.XtraCharts;
 

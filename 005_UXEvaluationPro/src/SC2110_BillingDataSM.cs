@@ -9,8 +9,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Xml;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.Spreadsheet;
 using MEATH;
 using static MEATH.DLMSMeter;

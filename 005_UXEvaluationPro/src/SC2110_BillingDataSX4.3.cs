@@ -30,7 +30,7 @@ namespace UX_EvaluationPro
             {
                 // If the template's phase/wire type differs from the connected meter's, the read
                 // stops before any profile object is touched, and the link is closed first.
-                if (this.BillingTemplate.MeterPhaseWire != SC2000_Main.Meter.Communication.MeterPhaseWire)
+                if (BillingTemplate.MeterPhaseWire != SC2000_Main.Meter.Communication.MeterPhaseWire)
                 {
                     // Every early exit follows the same order: cancel the worker, disconnect the
                     // meter, then show the message and reset the screen on the UI thread with
@@ -122,7 +122,7 @@ namespace UX_EvaluationPro
                     String OBISCode = DLMSConvert.Convert_ByteValue_To_Obis_Code_String(this.BillingProfileItem.AttributeList[2].Value.CompositeValue[i].CompositeValue[1].ByteValue);
 
                     TemplateItem ti = new TemplateItem();
-                    ti = this.BillingTemplate.ItemList.Where(Item => Item.Obis == OBISCode && Item.Group == "Capture Object").FirstOrDefault();
+                    ti = BillingTemplate.ItemList.Where(Item => Item.Obis == OBISCode && Item.Group == "Capture Object").FirstOrDefault();
                     if (ti != null)
                     {
                         Boolean OperationResult2 = false;
@@ -252,7 +252,7 @@ namespace UX_EvaluationPro
             SC2000_Main.WriteLog("{NEWLINE}");
             // The list is shown only when isBillingDataRead is true. This method never sets that
             // flag, so a stopped or failed read clears the table.
-            if (this.BillingTemplate != null && this.isBillingDataRead)
+            if (BillingTemplate != null && isBillingDataRead)
             {
                 this.ShowBillingItemList(this.BillingProfileItem);
                 this.SetGUIState("READ_SUCCESS");
@@ -471,11 +471,11 @@ namespace UX_EvaluationPro
                     // without waiting for the delete to finish.
                     this.DeleteSeletedBillingReportBackground();
                 }
-                if (this.isBillingDataRead)
+                if (isBillingDataRead)
                 {
                     if (SMEvaProMessageBox.ShowMessage("4002") == DialogResult.Yes)
                     {
-                        this.isBillingDataRead = false;
+                        isBillingDataRead = false;
                         this.lblSelection.Text = String.Empty;
                     }
                 }

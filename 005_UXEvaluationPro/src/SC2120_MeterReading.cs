@@ -127,7 +127,7 @@ namespace UX_EvaluationPro
             // instances are docked into the panels.
             this.InitMeterReadingSubScreen();
             _scMeterReading = this;
-            this.SetGuiState("TEMPLATE_UNLOAD");
+            SetGuiState("TEMPLATE_UNLOAD");
             this.lblTemplateName.Text = "";
             mReading = this;
             // Lets the export routines report progress on this screen's progress bar without

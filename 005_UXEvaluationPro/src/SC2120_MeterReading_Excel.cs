@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraSpreadsheet;
 using UX_EvaluationPro.MeterReadingSC;

@@ -9,7 +9,6 @@ using MEATH;
 using static MEATH.SMTemplate;
 using Gurux.DLMS.Objects;
 using Gurux.DLMS.Enums;
-using Gurux.DLMS.ManufacturerSettings;
 using DevExpress.Spreadsheet;
 using System.IO;
 using System.ServiceProcess;

@@ -301,7 +301,7 @@ namespace UX_EvaluationPro
             if (MDresetmode != null)
             {
                 byte[] modebyte = MDresetmode.AttributeList[1].Value.ByteValue;
-                byte datatype = MDresetmode.AttributeList[1].Value.DataType;
+                byte datatype = (byte)MDresetmode.AttributeList[1].Value.DataType;
                 string tmpMDmode = DLMSConvert.ToStringValue(modebyte, datatype, modebyte.Length, 0x00);
                 SpecialCSVReport.AppendLine(string.Format("{0},{1},{2}",
                     MDresetmode.Name,

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using DevExpress.Office.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet;
 

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using MEATH;
 using static MEATH.DLMSMeter;
-using MEATH.SMParameter;
 using static MEATH.SMTemplate;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using Gurux.DLMS;
 using Gurux.DLMS.Objects;
-using Gurux.DLMS.Objects.Enums;
 using Gurux.DLMS.Secure;
 using System;
 using System.ComponentModel;

@@ -1,4 +1,5 @@
 using DevExpress.XtraGrid.Views.Grid;
+using MEATH;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
 using System;

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.Controls;
 using System.Net.NetworkInformation;
 using System.Globalization;
 using System.Data.Common;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Data.OleDb;
 using System.Data.Sql;
 using System.Reflection;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using System.Data.SQLite;
 using System.Data;
-using UX_EvaluationPro.Multiconnector;
 
 namespace UX_EvaluationPro
 {
@@ -66,7 +64,7 @@ namespace UX_EvaluationPro
         {
             using (SMDBEntities context = new SMDBEntities())
             {
-                context.Entry(billReport).State = System.Data.EntityState.Added;
+                context.Entry(billReport).State = System.Data.Entity.EntityState.Added;
                 context.TblBillingReport.Add(billReport);
                 context.SaveChanges();
             }
@@ -75,7 +73,7 @@ namespace UX_EvaluationPro
         {
             using (SMDBEntities context = new SMDBEntities())
             {
-                context.Entry(billReportSX4).State = System.Data.EntityState.Added;
+                context.Entry(billReportSX4).State = System.Data.Entity.EntityState.Added;
                 context.TblBillingReportSX4.Add(billReportSX4);
                 context.SaveChanges();
             }
@@ -158,7 +156,7 @@ namespace UX_EvaluationPro
 
                 if (_entity != null)
                 {
-                    context.Entry(_entity).State = System.Data.EntityState.Deleted;
+                    context.Entry(_entity).State = System.Data.Entity.EntityState.Deleted;
                     context.TblBillingReport.Remove(_entity);
                     context.SaveChanges();
                 }
@@ -173,7 +171,7 @@ namespace UX_EvaluationPro
 
                 if (_entity != null)
                 {
-                    context.Entry(_entity).State = System.Data.EntityState.Deleted;
+                    context.Entry(_entity).State = System.Data.Entity.EntityState.Deleted;
                     context.TblBillingReportSX4.Remove(_entity);
                     context.SaveChanges();
                 }

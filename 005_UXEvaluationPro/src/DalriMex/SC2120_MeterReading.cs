@@ -168,7 +168,7 @@ namespace UX_EvaluationPro
                                 // height changes, this count has to change with it.
                                 i += 16;
 
-                                DalriMex.MeterReadingSC.SC2220_3_LoadProfileDataGridSMW110 dt_energy = sscLoadProfileSMW110.GetDataFromDatagridGraph;
+                                MeterReadingSC.SC2220_3_LoadProfileDataGridSMW110 dt_energy = sscLoadProfileSMW110.GetDataFromDatagridGraph;
                                 System.Data.DataTable dtbFill2 = dt_energy.GetAllDatafromGrid();
 
                                 i += 1;
@@ -280,7 +280,7 @@ namespace UX_EvaluationPro
                                 ws.Shapes.AddPicture(imgLoadProfile, ws.Cells[i, 0]);
                                 i += 16;
 
-                                DalriMex.MeterReadingSC.SC2220_3_LoadProfileDataGridSMW110 dt_PQM = sscLoadProfileSMW110.GetDataFromDatagridGraph;
+                                MeterReadingSC.SC2220_3_LoadProfileDataGridSMW110 dt_PQM = sscLoadProfileSMW110.GetDataFromDatagridGraph;
                                 System.Data.DataTable dtbFill2 = dt_PQM.GetAllDatafromGrid();
 
                                 i += 1;
@@ -729,7 +729,7 @@ namespace UX_EvaluationPro
                     ws.Cells[i, 0].Alignment.Horizontal = SpreadsheetHorizontalAlignment.Left;
 
                     i += 1;
-                    DalriMex.MeterReadingSC.SC2123_3_AlarmSMW110 AlarmData_gv = sscEventDataSMW110.AlarmDataGrid;
+                    MeterReadingSC.SC2123_3_AlarmSMW110 AlarmData_gv = sscEventDataSMW110.AlarmDataGrid;
                     // The alarm header comes from the grid control, but the rows come from
                     // Alarm_Dtb_AllData. Cell alignment is looked up by the table column index.
                     // This assumes the table columns line up with the grid's column order.

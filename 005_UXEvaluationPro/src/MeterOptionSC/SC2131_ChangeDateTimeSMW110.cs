@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MEATH;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
 using DevExpress.XtraEditors;

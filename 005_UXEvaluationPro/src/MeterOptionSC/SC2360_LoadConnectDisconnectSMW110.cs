@@ -1,4 +1,5 @@
 using System;
+using MEATH;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
 using System.Windows.Forms;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using MEATH;
 using static MEATH.DLMSMeter;
 using System.Text.RegularExpressions;
 using static MEATH.SMTemplate;

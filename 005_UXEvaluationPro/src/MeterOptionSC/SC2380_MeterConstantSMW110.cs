@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using MEATH;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
 

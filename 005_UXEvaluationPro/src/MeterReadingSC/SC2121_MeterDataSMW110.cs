@@ -7,6 +7,7 @@ using System.Data;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using System.Linq;
+using MEATH;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
 

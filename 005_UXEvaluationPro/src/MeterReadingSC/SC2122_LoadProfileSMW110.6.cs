@@ -6,7 +6,6 @@ using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.XtraEditors;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraCharts;
-using DevExpress.XtraGrid.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.FilterEditor;
 using DevExpress.LookAndFeel;

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Data.SqlClient;
 using DevExpress.LookAndFeel;
 

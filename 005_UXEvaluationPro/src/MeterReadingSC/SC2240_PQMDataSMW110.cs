@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraCharts;
 using MEATH;
 using System.IO;

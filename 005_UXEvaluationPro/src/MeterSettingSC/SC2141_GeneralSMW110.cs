@@ -11,6 +11,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
+using MEATH;
 using static MEATH.SMTemplate;
 using static MEATH.DLMSMeter;
 using DevExpress.XtraEditors.Repository;
