@@ -13,7 +13,7 @@ namespace Gurux.DLMS.Enums
 
     public enum DataType
     {
-        None = 0, Array = 1, Structure = 2, Boolean = 3, Int32 = 5, UInt32 = 6, OctetString = 9, String = 10,
+        None = 0, Array = 1, Structure = 2, Boolean = 3, BitString = 4, Int32 = 5, UInt32 = 6, OctetString = 9, String = 10,
         StringUTF8 = 12, Int8 = 15, Int16 = 16, UInt8 = 17, UInt16 = 18, Int64 = 20, UInt64 = 21, Enum = 22,
         Float32 = 23, Float64 = 24, DateTime = 25, Date = 26, Time = 27
     }

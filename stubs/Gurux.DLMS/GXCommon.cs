@@ -73,6 +73,15 @@ namespace Gurux.Common
                     WriteLength(buf, bytes.Length);
                     buf.AddRange(bytes);
                     break;
+                case DataType.BitString:
+                    // Bits as a text of '0' and '1', first bit first.
+                    string bits = Convert.ToString(value);
+                    WriteLength(buf, bits.Length);
+                    for (int i = 0; i < bits.Length; i += 8)
+                    {
+                        buf.Add((byte)Convert.ToInt32(bits.Substring(i, Math.Min(8, bits.Length - i)).PadRight(8, '0'), 2));
+                    }
+                    break;
                 case DataType.DateTime:
                 case DataType.Date:
                 case DataType.Time:
@@ -149,6 +158,14 @@ namespace Gurux.Common
                         return bytes;
                     }
                     return (type == DataType.String ? Encoding.ASCII : Encoding.UTF8).GetString(bytes);
+                case DataType.BitString:
+                    int count = ReadLength(data, ref pos);
+                    StringBuilder sb = new StringBuilder();
+                    foreach (byte b in Take(data, ref pos, (count + 7) / 8))
+                    {
+                        sb.Append(Convert.ToString(b, 2).PadLeft(8, '0'));
+                    }
+                    return sb.ToString(0, count);
                 case DataType.DateTime: return Take(data, ref pos, 12);
                 case DataType.Date: return Take(data, ref pos, 5);
                 case DataType.Time: return Take(data, ref pos, 4);

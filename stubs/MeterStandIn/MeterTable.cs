@@ -8,6 +8,7 @@
 //   <attribute> <value>
 // Values: [ v ... ] array, { v ... } structure, null, and type:literal with the types
 //   b (boolean 0/1), i8 u8 i16 u16 i32 u32 i64 u64, e (enum), os (octet string in hex), vs (visible string),
+//   bs (bit string as 0s and 1s),
 //   dt (date-time yyyy-MM-ddTHH:mm:ss, as a 12-byte octet string).
 // An association (class 15) answers the client SAP of its attribute 3 {i8 client, u16 server}; its
 // attribute 7 (octet string), when given, is the low-level password that client must send.
@@ -47,7 +48,7 @@ namespace MeterStandIn
         {
             ["b"] = DataType.Boolean, ["i8"] = DataType.Int8, ["u8"] = DataType.UInt8, ["i16"] = DataType.Int16,
             ["u16"] = DataType.UInt16, ["i32"] = DataType.Int32, ["u32"] = DataType.UInt32, ["i64"] = DataType.Int64,
-            ["u64"] = DataType.UInt64, ["vs"] = DataType.String
+            ["u64"] = DataType.UInt64, ["vs"] = DataType.String, ["bs"] = DataType.BitString
         };
 
         public static MeterTable Load(string path)
