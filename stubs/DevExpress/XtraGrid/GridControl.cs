@@ -75,6 +75,9 @@ namespace DevExpress.XtraGrid
             set { toolTipController = value; value?.Attach(this); }
         }
 
+        // The inner grid takes the focus; true when it has it.
+        public new bool Focus() => Grid.Focus();
+
         // Reads the data source again (a plain list tells no one of its changes).
         public void RefreshDataSource() => (mainView as GridView)?.OnDataSourceChanged();
 

@@ -99,6 +99,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     int i = VisibleIndexOf(h);
                     if (i >= 0 && i < g.RowCount) g.Rows[i].Selected = true;
                 }
+                GridControl.FindBox.Visible = OptionsFind.AlwaysVisible || findText.Length > 0 || GridControl.FindBox.Focused;
+                GridControl.Footer.Visible = OptionsView.ShowFooter;
                 g.Invalidate();
                 GridControl.Footer.Invalidate();
             }
@@ -111,7 +113,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             layoutDirty = false;
             CloseEditor();
-            GridControl gc = GridControl;
             g.CurrentCell = null;
             g.Columns.Clear();
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -139,8 +140,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ScrollBars = HorzScrollVisibility == ScrollVisibility.Never
                 ? (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical)
                 : (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.Horizontal : ScrollBars.Both);
-            gc.FindBox.Visible = OptionsFind.AlwaysVisible || findText.Length > 0;
-            gc.Footer.Visible = OptionsView.ShowFooter;
         }
 
         #region Cells on screen

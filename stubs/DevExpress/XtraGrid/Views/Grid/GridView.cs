@@ -287,6 +287,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             dataDirty = layoutDirty = resetFocus = true;
             selection.Clear();
+            // The columns of the new source are there at once.
+            if (initCount == 0) EnsureData();
             ScheduleFlush();
         }
 
