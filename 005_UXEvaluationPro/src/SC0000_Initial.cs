@@ -6,7 +6,7 @@ namespace UX_EvaluationPro
 {
     /// <summary>
     /// Initial screen, shown by SC2000_Main.LoadInitialScreen while the main form stays hidden. It
-    /// builds the menu screens once it is on screen, then hands over to the login.
+    /// hands over to the login and builds the menu screens that the login's session uses.
     /// </summary>
     public class SC0000_Initial : Form
     {
@@ -23,10 +23,10 @@ namespace UX_EvaluationPro
 
         private void SC0000_Initial_Shown(object sender, EventArgs e)
         {
-            // Paint this screen before the screens are built, which takes a while.
+            // The login shows first; it takes input once the screens are built, which takes a while.
+            SC2000_Main.LoginSC.Show();
             Refresh();
             SC2000_Main.MainSC.InitMainMenu();
-            SC2000_Main.LoginSC.Show();
             Close();
         }
     }
