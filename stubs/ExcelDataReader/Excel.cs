@@ -39,7 +39,10 @@ namespace Excel
                     while (reader.Read())
                     {
                         var values = new object[reader.FieldCount];
-                        reader.GetValues(values);
+                        for (int i = 0; i < values.Length; i++)
+                        {
+                            values[i] = reader.GetValue(i);
+                        }
                         table.Rows.Add(values);
                     }
                 } while (reader.NextResult());
