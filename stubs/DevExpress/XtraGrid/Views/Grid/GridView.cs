@@ -299,9 +299,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             ScheduleFlush();
         }
 
+        // Rows may change on a worker thread while the screen reads them: one rebuild at a time.
+        private readonly object rowsLock = new object();
+
         private void EnsureData()
         {
             if (!dataDirty || updateCount > 0) return;
+            bool countChanged = false;
+            lock (rowsLock) { if (dataDirty) countChanged = RebuildData(); }
+            if (countChanged && initCount == 0) RowCountChanged?.Invoke(this, EventArgs.Empty);
+            ScheduleFlush();
+        }
+
+        // Reads the rows again; true when the number shown changed.
+        private bool RebuildData()
+        {
             dataDirty = false;
             int oldCount = visible.Length;
             var newList = ListBindingHelper.GetList(GridControl?.DataSource) as IList;
@@ -331,8 +343,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             selection.RemoveAll(h => !IsDataRow(h) && !IsGroupRow(h));
             if (resetFocus && focused != GridControl.InvalidRowHandle) selection.Add(focused);
             resetFocus = false;
-            if (visible.Length != oldCount && initCount == 0) RowCountChanged?.Invoke(this, EventArgs.Empty);
-            ScheduleFlush();
+            return visible.Length != oldCount;
         }
 
         private void BuildRows()
