@@ -77,5 +77,5 @@ CREATE TRIGGER TblJobDetail_job_enable AFTER UPDATE OF job_enable ON TblJobDetai
 BEGIN UPDATE TblJobDetail SET job_enable = (lower(NEW.job_enable) = 'true') WHERE job_id = NEW.job_id; END;
 CREATE TRIGGER TblProcessManager_process_status AFTER UPDATE OF process_status ON TblProcessManager WHEN typeof(NEW.process_status) = 'text'
 BEGIN UPDATE TblProcessManager SET process_status = (lower(NEW.process_status) = 'true') WHERE process_group = NEW.process_group; END;
-INSERT INTO TblProcessManager (process_group) VALUES ('Group01'), ('Group02'), ('Group03'), ('Group04'), ('Group05'),
-    ('Group06'), ('Group07'), ('Group08'), ('Group09'), ('Group10');
+-- One process group per meter group (MultiProcess.xml's NumMeterGroup).
+INSERT INTO TblProcessManager (process_group) VALUES ('Group01'), ('Group02'), ('Group03'), ('Group04'), ('Group05');

@@ -101,7 +101,7 @@ public class SMDatabaseTests
     public void ProcessManagerGroupSwitchedOnAndShownByItsSuffix()
     {
         DataTable list = db.LoadProcessManager(new DataTable());
-        Assert.Equal(10, list.Rows.Count);
+        Assert.Equal(5, list.Rows.Count);
         Assert.Equal("01", list.Rows[0]["process_group"]);
         list.Rows[0]["process_status"] = "True";
         db.UpdateProcessManager(list);
