@@ -73,6 +73,37 @@ namespace DevExpress.Tests
             }
         }
 
+        // The TOU calendar adds a special day and focuses it (MoveLast); Remove takes away the row
+        // the user then clicks in the grid, not the last one.
+        [Fact]
+        public void CalendarRemovesTheSpecialDayFocusedInTheGrid()
+        {
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(GridTests).Assembly.Location);
+            using (new TouReportMain())
+            using (TouCalendar calendar = new TouCalendar())
+            {
+                GridView view = calendar.dgvSpecialDay;
+                GridControl grid = Get<GridControl>(calendar, "dgcSpecialDay");
+                Assert.NotEqual(IntPtr.Zero, grid.Handle);
+                Get<SimpleButton>(calendar, "btnEdit").PerformClick();
+                foreach (int month in new[] { 1, 2, 3 })
+                {
+                    Get<DateEdit>(calendar, "dpkDate").DateTime = new DateTime(2026, month, 1);
+                    Get<SimpleButton>(calendar, "btnAdd").PerformClick();
+                    Assert.Equal(month - 1, view.FocusedRowHandle);
+                }
+                Application.DoEvents();
+
+                Click(grid.Controls.OfType<DataGridView>().Single(), 0, 1);
+                Get<SimpleButton>(calendar, "btnRemove").PerformClick();
+
+                DataTable days = Get<DataTable>(calendar, "DtbSpecialDay");
+                Assert.Equal(new[] { "01/01/2026", "01/03/2026" }, days.Rows.Cast<DataRow>().Select(r => (string)r["date_text"]));
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal("01/03/2026", view.GetRowCellValue(1, "date_text"));
+            }
+        }
+
         // What LoadMeters does with the table GetMeterList reads; the grid's handle puts it on screen.
         private static DataTable BindMeters(TouReportMain form)
         {
@@ -96,7 +127,7 @@ namespace DevExpress.Tests
             typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(screen, new object[] { new DataGridViewCellMouseEventArgs(column, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
 
-        private static T Get<T>(TouReportMain form, string name) =>
-            (T)typeof(TouReportMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        private static T Get<T>(Form form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     }
 }

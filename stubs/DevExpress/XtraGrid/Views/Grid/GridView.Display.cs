@@ -284,7 +284,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowClick?.Invoke(this, args);
             if (args.Handled || e.Button != MouseButtons.Left) return;
             if (h < 0) ToggleGroup(h);
-            else if (TryCell(e.RowIndex, e.ColumnIndex, out h, out GridColumn col)) ShowEditor(h, col, null, e.X, cell);
+            else if (TryCell(e.RowIndex, e.ColumnIndex, out h, out GridColumn col))
+            {
+                focused = h;
+                focusedColumn = col;
+                ShowEditor(h, col, null, e.X, cell);
+            }
         }
 
         private void OnGridKeyDown(object sender, KeyEventArgs e)
