@@ -81,11 +81,8 @@ namespace DevExpress.Spreadsheet
 
         public Worksheet this[int index] => new Worksheet(book, book.Xl.Worksheet(index + 1));
         public Worksheet this[string name] => new Worksheet(book, book.Xl.Worksheet(name));
-        public int Count => book.Xl.Worksheets.Count;
-
         public Worksheet ActiveWorksheet
         {
-            get { return this.First(w => w.Xl.TabActive); }
             set { value.Xl.SetTabActive(); }
         }
 

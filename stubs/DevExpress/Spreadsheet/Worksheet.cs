@@ -128,8 +128,6 @@ namespace DevExpress.Spreadsheet
 
         public static implicit operator CellValue(string value) => new CellValue(value == null ? Blank.Value : (XLCellValue)value);
         public static implicit operator CellValue(double value) => new CellValue(value);
-        public static implicit operator CellValue(DateTime value) => new CellValue(value);
-        public static implicit operator CellValue(bool value) => new CellValue(value);
     }
 
     // General, Left, Center and Right have the values of HorzAlignment's Default, Near, Center and
