@@ -274,7 +274,7 @@ namespace SMTemplateGenerator
             // changes the template even if the user edits nothing.
             if (Template.MultiProcessItemList.Count <= 0)
             {
-                FENVITIA.SMTemplate.MultiProcessItems multiProcessItem = new FENVITIA.SMTemplate.MultiProcessItems();
+                MEATH.SMTemplate.MultiProcessItems multiProcessItem = new MEATH.SMTemplate.MultiProcessItems();
 
                 Template.MultiProcessItemList.Add(multiProcessItem);
             }
@@ -299,9 +299,9 @@ namespace SMTemplateGenerator
         private void UpdateMultiProcessCheckBox()
         {
             // To save setting to temlate.
-            Template.MultiProcessItemList = new List<FENVITIA.SMTemplate.MultiProcessItems>();
+            Template.MultiProcessItemList = new List<MEATH.SMTemplate.MultiProcessItems>();
 
-            var multiProcessItem = new FENVITIA.SMTemplate.MultiProcessItems();
+            var multiProcessItem = new MEATH.SMTemplate.MultiProcessItems();
 
             Template.MultiProcessItemList.Add(multiProcessItem);
 
