@@ -131,7 +131,7 @@ namespace DevExpress.XtraEditors
         }
 
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-        public SelectionMode SelectionMode { get => list.SelectionMode; set => list.SelectionMode = value; }
+        public SelectionMode SelectionMode { get => list.SelectionMode; set => list.SelectionMode = value == SelectionMode.None ? value : SelectionMode.One; } // a WinForms check list selects one item at most
 
         public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
 
