@@ -451,7 +451,7 @@ namespace UX_EvaluationPro
 
                     switch (itemObj.InterfaceClass)
                     {
-                        case (byte)Gurux.DLMS.ObjectType.Data:
+                        case (byte)Gurux.DLMS.Enums.ObjectType.Data:
                             {
                                 rowItem[0] = EntryNo;
                                 // Data-class captures are treated as one-byte status values and
@@ -459,7 +459,7 @@ namespace UX_EvaluationPro
                                 rowItem[i + ColumnOffset] = ByteValue1toFlag(byte.Parse(EntryValue.CompositeValue[i].DisplayValue), itemObj.Obis);
                             }
                             break;
-                        case (byte)Gurux.DLMS.ObjectType.Register:
+                        case (byte)Gurux.DLMS.Enums.ObjectType.Register:
                             {
                                 if (isDemand_Or_EnergyType == true)
                                 {
@@ -477,7 +477,7 @@ namespace UX_EvaluationPro
                                 }
                             }
                             break;
-                        case (byte)Gurux.DLMS.ObjectType.DemandRegister:
+                        case (byte)Gurux.DLMS.Enums.ObjectType.DemandRegister:
                             {
                                 if (isDemand_Or_EnergyType == true)
                                 {
@@ -495,7 +495,7 @@ namespace UX_EvaluationPro
                                 }                            
                             }                            
                             break;
-                        case (byte)Gurux.DLMS.ObjectType.Clock:
+                        case (byte)Gurux.DLMS.Enums.ObjectType.Clock:
                             {
                                 rowItem[0] = EntryNo;
                                 // The fixed dd/MM/yyyy HH:mm:ss format in en-US lets the split

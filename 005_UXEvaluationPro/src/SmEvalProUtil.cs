@@ -39,9 +39,9 @@ namespace UX_EvaluationPro
                 // Each setting is decrypted before parsing; a value that fails to parse leaves the
                 // field false or zero, so a bad entry disables sync or falls into the zero-zero
                 // rule.
-                bool.TryParse(appConfig["auto_sync_time_enable"].DecryptingTemplate(), out isAutoSyncTimeEnabled);
-                double.TryParse(appConfig["auto_sync_time_at_min_minute"].DecryptingTemplate(), out AutoSyncTimeMin);
-                double.TryParse(appConfig["auto_sync_time_at_max_minute"].DecryptingTemplate(), out AutoSyncTimeMax);
+                bool.TryParse(DLMSUtil.DecryptingTemplate(appConfig["auto_sync_time_enable"]), out isAutoSyncTimeEnabled);
+                double.TryParse(DLMSUtil.DecryptingTemplate(appConfig["auto_sync_time_at_min_minute"]), out AutoSyncTimeMin);
+                double.TryParse(DLMSUtil.DecryptingTemplate(appConfig["auto_sync_time_at_max_minute"]), out AutoSyncTimeMax);
 
                 MeterDateTimeResult = "";
                 PCDateTimeResult = "";

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using MEATH;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
 
