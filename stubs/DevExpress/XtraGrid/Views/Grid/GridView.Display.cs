@@ -357,11 +357,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region Editing
 
-        private bool CanEdit(int rowHandle, GridColumn col)
+        // A cell whose value can be edited (a button-only editor needs an editable cell, not a field).
+        private bool CanEdit(int rowHandle, GridColumn col, bool buttonsOnly)
         {
+            if (!IsDataRow(rowHandle) || !OptionsBehavior.Editable || !col.OptionsColumn.AllowEdit) return false;
             PropertyDescriptor p = props?.Find(col.FieldName ?? "", false);
-            return IsDataRow(rowHandle) && p != null && !p.IsReadOnly && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly
-                && col.OptionsColumn.AllowEdit && !col.OptionsColumn.ReadOnly;
+            return buttonsOnly || (p != null && !p.IsReadOnly && !OptionsBehavior.ReadOnly && !col.OptionsColumn.ReadOnly);
         }
 
         // Opens the cell's editor: a check box toggles at once and a button-only editor presses the
@@ -372,7 +373,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RepositoryItem item = EditorFor(rowHandle, col);
             var be = item as RepositoryItemButtonEdit;
             bool buttonsOnly = be != null && be.TextEditStyle == TextEditStyles.HideTextEditor;
-            if (editor != null || !CanEdit(rowHandle, col) || (item != null && item.ReadOnly && !buttonsOnly)) return;
+            if (editor != null || !CanEdit(rowHandle, col, buttonsOnly) || (item != null && item.ReadOnly && !buttonsOnly)) return;
             var cancel = new CancelEventArgs();
             ShowingEditor?.Invoke(this, cancel);
             if (cancel.Cancel) return;
