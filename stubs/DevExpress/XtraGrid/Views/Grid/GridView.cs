@@ -516,12 +516,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (footerTexts == null) footerTexts = new Dictionary<GridColumn, string>();
             if (!footerTexts.TryGetValue(column, out string text))
-                footerTexts[column] = text = string.Join(" ", column.Summary.Select(SummaryText).Where(t => t.Length > 0));
+                footerTexts[column] = text = string.Join(" ", column.Summary.Select(i => SummaryText(i, column)).Where(t => t.Length > 0));
             return text;
         }
 
-        private string SummaryText(GridSummaryItem item)
+        // An item without a field name sums its column's field.
+        private string SummaryText(GridSummaryItem item, GridColumn column)
         {
+            string field = string.IsNullOrEmpty(item.FieldName) ? column.FieldName : item.FieldName;
             object value;
             switch (item.SummaryType)
             {
@@ -533,7 +535,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     break;
                 case SummaryItemType.None: return "";
                 default:
-                    var nums = data.Select(i => ValueAt(i, item.FieldName)).Where(IsNumber).Select(Convert.ToDecimal).ToList();
+                    var nums = data.Select(i => ValueAt(i, field)).Where(IsNumber).Select(Convert.ToDecimal).ToList();
                     value = item.SummaryType == SummaryItemType.Sum ? nums.Sum()
                         : nums.Count == 0 ? (object)null
                         : item.SummaryType == SummaryItemType.Min ? nums.Min() : item.SummaryType == SummaryItemType.Max ? nums.Max() : nums.Average();
