@@ -88,6 +88,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 if (layoutDirty) SyncLayout(g);
+                ApplyOptions(g);
                 int count = g.ColumnCount == 0 ? 0 : visible.Length;
                 if (g.RowCount != count) { CloseEditor(); g.RowCount = count; }
                 int vi = VisibleIndexOf(focused);
@@ -99,8 +100,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     int i = VisibleIndexOf(h);
                     if (i >= 0 && i < g.RowCount) g.Rows[i].Selected = true;
                 }
-                GridControl.FindBox.Visible = OptionsFind.AlwaysVisible || findText.Length > 0 || GridControl.FindBox.Focused;
-                GridControl.Footer.Visible = OptionsView.ShowFooter;
                 g.Invalidate();
                 GridControl.Footer.Invalidate();
             }
@@ -133,6 +132,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.HeaderCell.SortGlyphDirection = col.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
             }
             foreach (DataGridViewColumn dc in g.Columns) ((GridColumn)dc.Tag).ShownWidth = dc.Width;
+        }
+
+        // The options that need no new columns, applied at every flush.
+        private void ApplyOptions(DataGridView g)
+        {
+            GridControl gc = GridControl;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             if (ColumnPanelRowHeight > 4) g.ColumnHeadersHeight = ColumnPanelRowHeight;
             g.RowHeadersVisible = OptionsView.ShowIndicator;
@@ -140,6 +145,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ScrollBars = HorzScrollVisibility == ScrollVisibility.Never
                 ? (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical)
                 : (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.Horizontal : ScrollBars.Both);
+            gc.FindBox.Visible = OptionsFind.AlwaysVisible || findText.Length > 0 || gc.FindBox.Focused;
+            gc.Footer.Visible = OptionsView.ShowFooter;
         }
 
         #region Cells on screen
