@@ -60,7 +60,13 @@ namespace DevExpress.XtraGrid
         public BaseView MainView
         {
             get => mainView;
-            set { mainView = value; if (value != null) value.GridControl = this; }
+            set
+            {
+                mainView = value;
+                if (value == null) return;
+                value.GridControl = this;
+                value.AttachToGrid();
+            }
         }
 
         public BaseView FocusedView => mainView;

@@ -29,14 +29,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (gridControl == value) return;
                 gridControl = value;
                 if (value != null && value.MainView == null) value.MainView = this;
-                OnGridControlChanged();
             }
         }
 
         public abstract int RowCount { get; }
         public abstract void PostEditor();
         public abstract GridHitInfo CalcHitInfo(Point pt);
-        protected virtual void OnGridControlChanged() { }
+        // Called when the view becomes its grid control's main view, the one on screen.
+        internal virtual void AttachToGrid() { }
 
         public void BeginInit() => initCount++;
         public void EndInit() { if (--initCount == 0) OnEndInit(); }

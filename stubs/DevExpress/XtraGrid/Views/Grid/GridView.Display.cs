@@ -28,10 +28,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private DataGridView Grid => GridControl?.Grid;
 
-        protected override void OnGridControlChanged()
+        private bool attached;
+
+        internal override void AttachToGrid()
         {
             GridControl gc = GridControl;
-            if (gc == null) return;
+            if (attached || gc == null) return;
+            attached = true;
             DataGridView g = gc.Grid;
             g.VirtualMode = true;
             g.ReadOnly = true;
@@ -72,7 +75,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             footerTexts = null;
             GridControl gc = GridControl;
-            if (flushPending || gc == null || !gc.IsHandleCreated || gc.IsDisposed) return;
+            if (flushPending || gc == null || gc.MainView != this || !gc.IsHandleCreated || gc.IsDisposed) return;
             flushPending = true;
             gc.BeginInvoke((Action)Flush);
         }
@@ -82,7 +85,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             flushPending = false;
             DataGridView g = Grid;
-            if (g == null || initCount > 0 || updateCount > 0) return;
+            if (g == null || GridControl.MainView != this || initCount > 0 || updateCount > 0) return;
             EnsureData();
             syncing = true;
             try
