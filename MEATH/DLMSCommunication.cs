@@ -5,6 +5,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using Gurux.DLMS;
 using Gurux.DLMS.Enums;
 using Gurux.DLMS.Objects;
@@ -97,6 +98,8 @@ namespace MEATH
             SerialPort serialPort;
             TcpClient tcpClient;
             Stream stream;
+            Task<int> pendingRead;
+            readonly byte[] oneByte = new byte[1];
             GXDLMSSecureClient client;
             bool associated;
 
@@ -226,8 +229,19 @@ namespace MEATH
                     {
                         case LinkType.Serial:
                             serialPort = new SerialPort(portName, (int)baudRate, Parity.None, 8, StopBits.One) { ReadTimeout = ReadTimeout, WriteTimeout = ReadTimeout };
-                            serialPort.Open();
-                            stream = serialPort.BaseStream;
+                            try
+                            {
+                                serialPort.Open();
+                                stream = serialPort.BaseStream;
+                            }
+                            catch (IOException) when (File.Exists(portName))
+                            {
+                                // A pseudo-terminal has no modem lines, which Mono's SerialPort sets on opening:
+                                // the device is read and written as it is.
+                                serialPort.Dispose();
+                                serialPort = null;
+                                stream = new FileStream(portName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                            }
                             break;
                         case LinkType.Tcp:
                             tcpClient = new TcpClient();
@@ -255,7 +269,9 @@ namespace MEATH
             public void CloseCommunicationPort()
             {
                 associated = false;
+                stream?.Dispose();
                 stream = null;
+                pendingRead = null;
                 if (serialPort != null)
                 {
                     serialPort.Dispose();
@@ -275,23 +291,40 @@ namespace MEATH
                     protocolLog.AppendLine(DateTime.Now.ToString("HH:mm:ss.fff") + ",TX," + BitConverter.ToString(frame));
                 }
                 stream.Write(frame, 0, frame.Length);
+                stream.Flush();
+            }
+
+            /// <summary>The next byte, or -1 at the end of the link; a read still pending after a timeout is taken up by the next call.</summary>
+            int ReadByte()
+            {
+                if (pendingRead == null)
+                {
+                    pendingRead = stream.ReadAsync(oneByte, 0, 1);
+                }
+                if (!pendingRead.Wait(ReadTimeout))
+                {
+                    throw new TimeoutException("No response from the meter.");
+                }
+                int n = pendingRead.Result;
+                pendingRead = null;
+                return n == 1 ? oneByte[0] : -1;
             }
 
             /// <summary>One HDLC frame, flags included; the length is in the frame format field.</summary>
             byte[] ReadFrame()
             {
                 int b;
-                while ((b = stream.ReadByte()) != 0x7E)
+                while ((b = ReadByte()) != 0x7E)
                 {
                     if (b < 0)
                     {
                         throw new IOException("The link was closed.");
                     }
                 }
-                while ((b = stream.ReadByte()) == 0x7E)
+                while ((b = ReadByte()) == 0x7E)
                 {
                 }
-                int b2 = stream.ReadByte();
+                int b2 = ReadByte();
                 if (b < 0 || b2 < 0)
                 {
                     throw new IOException("The link was closed.");
@@ -300,12 +333,14 @@ namespace MEATH
                 frame[0] = 0x7E;
                 frame[1] = (byte)b;
                 frame[2] = (byte)b2;
-                for (int pos = 3, n; pos < frame.Length; pos += n)
+                for (int pos = 3; pos < frame.Length; pos++)
                 {
-                    if ((n = stream.Read(frame, pos, frame.Length - pos)) <= 0)
+                    int next = ReadByte();
+                    if (next < 0)
                     {
                         throw new IOException("The link was closed.");
                     }
+                    frame[pos] = (byte)next;
                 }
                 if (EnableShowProtocolMessage)
                 {
