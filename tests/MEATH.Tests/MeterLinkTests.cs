@@ -25,6 +25,8 @@ object 1 1.0.0.2.0.255 2 os:010203
 object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-1 e:30}
 object 9 0.0.10.0.1.255 2 [ {u16:1 [ {e:2 u16:3 os:0100010800FF i8:1 i8:0} ]} ]
 object 18 0.0.44.0.0.255 2 u32:48 5 b:1 6 e:0
+object 70 0.0.96.3.10.255 2 b:1 3 e:1
+object 64 0.0.43.0.0.255 131 os:000102030405060708090A0B0C0D0E0F
 object 7 1.0.99.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010800FF i8:2 u16:0} ] 4 u32:900 5 e:1 6 {u16:0 os:000000000000 i8:0 u16:0} 8 u32:100
   2 [ {dt:2024-01-02T00:15:00 u32:100} {dt:2024-01-02T00:30:00 u32:110} {dt:2024-01-02T00:45:00 u32:125} ]
 ";
@@ -179,6 +181,32 @@ object 7 1.0.99.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010
 
             Assert.True(meter.Service.GetMeterFirmware());
             Assert.Equal("4.5.6", meter.Service.MeterFirmwareVersion);
+        }
+
+        [Fact]
+        public void DisconnectControlOpensAndClosesTheRelay()
+        {
+            TemplateAttribute output = new TemplateAttribute { Index = 2, AccessLn3 = "R" };
+            TemplateItem relay = new TemplateItem { Name = "Relay", Obis = "0.0.96.3.10.255", InterfaceClass = 70, AttributeList = new List<TemplateAttribute> { new TemplateAttribute { Index = 1 }, output } };
+            Assert.True(Connect());
+
+            Assert.True(meter.Service.ExecuteActionIC70(relay, 1) && meter.Service.GetData(relay));
+            Assert.Equal(false, output.Value.AnyValue);
+            Assert.True(meter.Service.ExecuteActionIC70(relay, 2) && meter.Service.GetData(relay));
+            Assert.Equal(true, output.Value.AnyValue);
+        }
+
+        [Fact]
+        public void KeyTransferNeedsTheMetersMasterKey()
+        {
+            TemplateItem security = CosemInterfaceClass.GenerateIC64("Security Setup", "0.0.43.0.0.255", 0, "", "");
+            byte[] master = Enumerable.Range(0, 16).Select(i => (byte)i).ToArray();
+            MultipleKeyTranfer key = new MultipleKeyTranfer { KeyTranferID = KeyTranferID.KEYTRANSFER_GLOBAL_KEY_ENC, MasterKeyValue = master, NewKeyValue = new byte[16] };
+            Assert.True(Connect());
+
+            Assert.True(meter.Service.ExecuteActionIC64MultipleKey(security, new List<MultipleKeyTranfer> { key }));
+            key.MasterKeyValue = new byte[16];
+            Assert.False(meter.Service.ExecuteActionIC64MultipleKey(security, new List<MultipleKeyTranfer> { key }));
         }
     }
 }
