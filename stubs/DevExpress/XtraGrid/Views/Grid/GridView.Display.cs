@@ -118,7 +118,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CurrentCell = null;
             g.Columns.Clear();
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            foreach (GridColumn col in DisplayedColumns())
+            var shown = DisplayedColumns().ToList();
+            foreach (GridColumn col in shown)
             {
                 DataGridViewColumn dc = IsCheckColumn(col) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 dc.Tag = col;
@@ -127,7 +128,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                 dc.MinimumWidth = Math.Max(2, col.MinWidth);
                 dc.Width = Math.Max(dc.MinimumWidth, col.Width);
-                dc.FillWeight = Math.Max(1, Math.Min(col.Width, 1000));
+                dc.FillWeight = Math.Max(1, Math.Min(col.Width, 65000 / shown.Count));
                 dc.Resizable = OptionsCustomization.AllowColumnResizing && col.OptionsColumn.AllowSize && !col.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 g.Columns.Add(dc);
                 dc.Frozen = col.Fixed == FixedStyle.Left;
@@ -353,7 +354,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             EnsureData();
             Font font = Grid?.Font ?? Control.DefaultFont;
             building = true;
-            foreach (GridColumn col in DisplayedColumns())
+            var shown = DisplayedColumns().ToList();
+            foreach (GridColumn col in shown)
             {
                 int w = TextRenderer.MeasureText(col.HeaderText, font).Width;
                 foreach (int h in data.Take(1000)) w = Math.Max(w, TextRenderer.MeasureText(GetRowCellDisplayText(h, col), font).Width);

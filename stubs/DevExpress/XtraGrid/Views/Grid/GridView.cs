@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
@@ -25,7 +24,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private class GroupRow
         {
-            public int Level, Parent, FirstData, DataCount;
+            public int Level, Parent, FirstData;
             public GridColumn Column;
             public object Value;
             public string Key;
@@ -393,7 +392,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     gs.Add(g);
                     if (AllExpanded(gs, g.Parent)) vis.Add(-gs.Count);
                 }
-                for (int l = 0; l < levels; l++) gs[open[l]].DataCount++;
                 dataVis[h] = levels == 0 || AllExpanded(gs, open[levels - 1]) ? vis.Count : -1;
                 if (dataVis[h] >= 0) vis.Add(h);
                 prev = vals;
