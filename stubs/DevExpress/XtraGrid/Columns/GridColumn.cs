@@ -135,8 +135,8 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridView View { get; }
 
-        // A column by its field name (else by its name), or null.
-        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
+        // A column by its field name, or null.
+        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
 
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
 
