@@ -138,10 +138,10 @@ namespace UX_EvaluationPro
         }
         private static bool IsNetworkPath(string path)
         {
-            // A path starting with a slash or backslash, such as a UNC share, counts as network
-            // without any drive query. Any other path is checked through the drive type of its
-            // root, for example C:\.
-            if (!path.StartsWith("/") && !path.StartsWith("\\"))
+            // A UNC path such as \\server\share or //server/share counts as network without any
+            // drive query. Any other path is checked through the drive type of its root, for
+            // example C:\ or /.
+            if (!path.StartsWith("//") && !path.StartsWith("\\\\"))
             {
                 DriveInfo drive = new DriveInfo(Path.GetPathRoot(path));
                 return drive.DriveType == DriveType.Network;
