@@ -6,7 +6,7 @@ namespace UX_EvaluationPro
 {
     /// <summary>
     /// Initial screen, shown by SC2000_Main.LoadInitialScreen while the main form stays hidden. It
-    /// hands over to the login and builds the menu screens that the login's session uses.
+    /// shows the login and builds the menu screens that the login's session uses.
     /// </summary>
     public class SC0000_Initial : Form
     {
@@ -23,11 +23,16 @@ namespace UX_EvaluationPro
 
         private void SC0000_Initial_Shown(object sender, EventArgs e)
         {
-            // The login shows first; it takes input once the screens are built, which takes a while.
+            // The login shows at once, under this screen. The screens are built from the message
+            // loop, once the main form has finished its own start, and this screen then closes.
             SC2000_Main.LoginSC.Show();
-            Refresh();
-            SC2000_Main.MainSC.InitMainMenu();
-            Close();
+            BringToFront();
+            Application.DoEvents();
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                SC2000_Main.MainSC.InitMainMenu();
+                Close();
+            }));
         }
     }
 }
