@@ -57,8 +57,8 @@ namespace DevExpress.XtraEditors
                     Image = eb.Image,
                     Enabled = eb.Enabled,
                     Visible = eb.Visible,
-                    Width = eb.Width > 0 ? eb.Width : Box.Visible ? 20 : Width,
-                    Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right,
+                    Width = eb.Width > 0 ? eb.Width : 20,
+                    Dock = !Box.Visible ? DockStyle.Fill : eb.IsLeft ? DockStyle.Left : DockStyle.Right,
                 };
                 b.Click += (s, e) => { if (!Properties.ReadOnly || Properties.TextEditStyle == TextEditStyles.HideTextEditor) Properties.RaiseButtonClick(this, eb); };
                 buttons[i] = b;
