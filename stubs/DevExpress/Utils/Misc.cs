@@ -31,18 +31,19 @@ namespace DevExpress.Utils
     // An image list: images come from InsertGalleryImage (the .resx streams are not shipped).
     public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly ImageList list = new ImageList();
+        internal readonly ImageList List = new ImageList();
+        public static implicit operator ImageList(ImageCollection c) => c?.List;
 
         public ImageCollection() { }
         public ImageCollection(IContainer container) : this() { container?.Add(this); }
 
-        public Size ImageSize { get => list.ImageSize; set => list.ImageSize = value; }
+        public Size ImageSize { get => List.ImageSize; set => List.ImageSize = value; }
         public ImageCollectionStreamer ImageStream { get; set; }
-        public ImageList.ImageCollection Images => list.Images;
+        public ImageList.ImageCollection Images => List.Images;
 
         public void InsertGalleryImage(string name, string galleryPath, Image image, int index)
         {
-            list.Images.Add(name, image ?? new Bitmap(list.ImageSize.Width, list.ImageSize.Height));
+            List.Images.Add(name, image ?? new Bitmap(List.ImageSize.Width, List.ImageSize.Height));
         }
 
         public void BeginInit() { }

@@ -68,6 +68,7 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public new System.Windows.Forms.Padding Padding { get; set; }
         private XtraTabPage previous;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }

@@ -83,7 +83,7 @@ namespace DevExpress.XtraEditors.Controls
         public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
     }
 
-    public class LookUpColumnInfoCollection : NotifyCollection<LookUpColumnInfo> { }
+    public class LookUpColumnInfoCollection : NotifyCollection<LookUpColumnInfo> { public LookUpColumnInfo this[string fieldName] { get { foreach (var c in this) if (c.FieldName == fieldName) return c; return null; } } }
 
     public class CheckedListBoxItem
     {
