@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using SMTemplateGenerator;
@@ -82,6 +83,31 @@ object 7 1.0.99.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010
             Assert.True(meter.Communication.SetInitializeParameterRS485TCP("127.0.0.1", standIn.Port, 1, 3, "12345678", "01272006789"));
             Assert.False(meter.Communication.Connect());
             Assert.Equal(MeterResultConnectionError.XidNotMatch, meter.Communication.ConnectMeterErrorResult);
+        }
+
+        [Fact]
+        public void ConnectsOverASerialPortThatSocatLinksToTheMeter()
+        {
+            string pty = Path.Combine(Path.GetTempPath(), "COM" + standIn.Port);
+            using (Process socat = Process.Start(new ProcessStartInfo("socat", $"pty,link={pty},raw,echo=0 tcp:127.0.0.1:{standIn.Port}") { UseShellExecute = false }))
+            {
+                try
+                {
+                    for (int i = 0; i < 50 && !File.Exists(pty); i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+                    Assert.True(meter.Communication.SetInitializeParameter(pty, 9600, 1, 3, "12345678"));
+                    Assert.True(meter.Communication.Connect());
+                    Assert.True(meter.Service.GetMeterDateTime());
+                    meter.Communication.Disconnect();
+                }
+                finally
+                {
+                    socat.Kill();
+                }
+            }
         }
 
         [Fact]
