@@ -76,7 +76,7 @@ namespace DevExpress.XtraEditors
             OnEditValueChanged(EventArgs.Empty);
         }
 
-        private void ShowValue()
+        protected void ShowValue()
         {
             bool was = updating;
             updating = true;

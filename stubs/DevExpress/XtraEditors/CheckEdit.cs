@@ -38,7 +38,9 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var box = new CheckBox();
-            box.CheckStateChanged += (s, e) => { if (!updating) SetEditValueFromInner(box.CheckState == CheckState.Indeterminate ? null : box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked); };
+            EventHandler changed = (s, e) => { if (!updating) SetEditValueFromInner(box.CheckState == CheckState.Indeterminate ? null : box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked); };
+            box.CheckedChanged += changed;
+            box.CheckStateChanged += changed;
             return box;
         }
 

@@ -63,8 +63,10 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var picker = new DateBox();
-            picker.ValueChanged += (s, e) => { if (!updating) SetEditValueFromInner(picker.Value); };
+            picker.ValueChanged += (s, e) => { if (!updating) { SetEditValueFromInner(picker.Value); ShowValue(); } };
             picker.DropDown += (s, e) => OnQueryPopUp();
+            // A blank editor takes the day picked even when it is the picker's current day.
+            picker.CloseUp += (s, e) => { if (!(EditValue is DateTime)) { SetEditValueFromInner(picker.Value); ShowValue(); } };
             return picker;
         }
 
@@ -104,7 +106,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var picker = new DateBox { ShowUpDown = true };
-            picker.ValueChanged += (s, e) => { if (!updating) SetEditValueFromInner(picker.Value); };
+            picker.ValueChanged += (s, e) => { if (!updating) { SetEditValueFromInner(picker.Value); ShowValue(); } };
             return picker;
         }
 
