@@ -421,7 +421,12 @@ namespace MEATH
             {
                 ConnectMeterErrorResult = error;
                 Report(message);
-                if (error != MeterResultConnectionError.PcPortCannotOpen)
+                // A meter that does not answer is not asked to disconnect.
+                if (error == MeterResultConnectionError.PcPortCannotOpen || error == MeterResultConnectionError.NoResponse)
+                {
+                    CloseCommunicationPort();
+                }
+                else
                 {
                     Disconnect();
                 }
