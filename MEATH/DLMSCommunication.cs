@@ -211,9 +211,10 @@ namespace MEATH
 
             #region Port
 
-            /// <summary>Opens the serial port or TCP connection of the last SetInitialize call (again, if it was closed).</summary>
+            /// <summary>Opens the serial port or TCP connection of the last SetInitialize call afresh (after a meter reset, say).</summary>
             public void InitPort()
             {
+                CloseCommunicationPort();
                 OpenPort();
             }
 
