@@ -436,8 +436,6 @@ namespace SMTemplateGenerator
                 string screen = dr["obj_screen"].ToString();
                 string group = dr["obj_group"].ToString();
 
-                // This switch has no case 20, although the single-add switch does, so class 20
-                // rows fall into the unlisted-id path described above.
                 switch (ic)
                 {
                     case 1:
@@ -493,6 +491,11 @@ namespace SMTemplateGenerator
                     case 64:
                         {
                             Item = CosemInterfaceClass.GenerateIC64(name, obis, icVersion, screen, group);
+                            break;
+                        }
+                    case 20:
+                        {
+                            Item = CosemInterfaceClass.GenerateIC20(name, obis, icVersion, screen, group);
                             break;
                         }
                 }
@@ -749,7 +752,17 @@ namespace SMTemplateGenerator
                     sRawDataHex = sr.ReadToEnd();
                 }
 
-                var encData = DLMSUtil.EncryptingTemplate(sRawDataHex);
+                string encData;
+                try
+                {
+                    encData = DLMSUtil.EncryptingTemplate(sRawDataHex);
+                }
+                catch (NotSupportedException ex)
+                {
+                    // The maker's cipher is not part of MEATH.
+                    MessageBox.Show(this, ex.Message, "SM Template Creator", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 FileInfo fi = new FileInfo(ofd.FileName);
                 // Builds the output name by removing the extension text from the file name. If the
@@ -788,7 +801,17 @@ namespace SMTemplateGenerator
                     sRawDataHex = sr.ReadToEnd();
                 }
 
-                var encData = DLMSUtil.DecryptingTemplate(sRawDataHex);
+                string encData;
+                try
+                {
+                    encData = DLMSUtil.DecryptingTemplate(sRawDataHex);
+                }
+                catch (NotSupportedException ex)
+                {
+                    // The maker's cipher is not part of MEATH.
+                    MessageBox.Show(this, ex.Message, "SM Template Creator", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 FileInfo fi = new FileInfo(ofd.FileName);
                 string sFileName = fi.DirectoryName + @"\" + fi.Name.Replace(fi.Extension, string.Empty) + @"_decrypted.txt";

@@ -1,0 +1,158 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using MEATH;
+using SMTemplateGenerator;
+using Xunit;
+
+namespace SMTemplateGenerator.Tests
+{
+    // Drives 006's own forms as the user does; modal dialogs are answered from a timer by their title.
+    public class TemplateCreatorTests : IDisposable
+    {
+        private readonly string catalogue = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ObjectItemDB.xml");
+        private readonly string shipped;
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "smtg-" + Guid.NewGuid().ToString("N"));
+        private readonly MainSc main = new MainSc();
+
+        public TemplateCreatorTests()
+        {
+            shipped = File.ReadAllText(catalogue);
+            Directory.CreateDirectory(dir);
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            File.WriteAllText(catalogue, shipped);
+            Directory.Delete(dir, true);
+        }
+
+        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        private static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        private SMTemplate Template => Get<SMTemplate>(main, "Template");
+
+        // Acts on the next shown form with this title (the modal dialog the next step opens).
+        private static void OnDialog(string title, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == title);
+                if (f == null) return;
+                timer.Dispose();
+                act(f);
+            };
+            timer.Start();
+        }
+
+        private static void Press(Form f, string button) => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+
+        // Mono's file dialog: the file name box, then Open or Save.
+        private static void OnFileDialog(string title, string path, string button) => OnDialog(title, f =>
+        {
+            f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
+            Press(f, button);
+        });
+
+        private void NewTemplate(int typeIndex)
+        {
+            OnDialog("Create New Template", f =>
+            {
+                ((ComboBoxEdit)f.Controls["cboTemplateType"]).SelectedIndex = typeIndex;
+                ((SimpleButton)f.Controls["btnCreateTemplate"]).PerformClick();
+            });
+            Get<ToolStripMenuItem>(main, "newToolStripMenuItem").PerformClick();
+        }
+
+        private int CatalogueRow(string obis)
+        {
+            var view = Get<GridView>(main, "dgvObjectItemList");
+            Application.DoEvents();
+            return Enumerable.Range(0, view.DataRowCount).First(h => (string)view.GetRowCellValue(h, "obj_obis") == obis);
+        }
+
+        private void DoubleClickCatalogueRow(string obis)
+        {
+            var view = Get<GridView>(main, "dgvObjectItemList");
+            int handle = CatalogueRow(obis);
+            view.FocusedRowHandle = handle;
+            Application.DoEvents();
+            var grid = view.GridControl.Controls.OfType<DataGridView>().Single();
+            var cell = grid.GetCellDisplayRectangle(0, handle, false);
+            Cursor.Position = grid.PointToScreen(new System.Drawing.Point(cell.X + 5, cell.Y + cell.Height / 2));
+            Call(main, "dgvObjectItemList_DoubleClick", view, EventArgs.Empty);
+        }
+
+        private string[] CatalogueObis() => Get<DataTable>(main, "DtbObjectItemList").Rows.Cast<DataRow>().Select(r => (string)r["obj_obis"]).ToArray();
+
+        [Fact]
+        public void NewTemplateGetsCatalogueObjectWhoseEditedValuesSurviveSaveAndLoad()
+        {
+            NewTemplate(3);
+            DoubleClickCatalogueRow("0.0.1.0.0.255");
+
+            SMTemplate.TemplateItem clock = Assert.Single(Template.ItemList);
+            Assert.Equal(8, clock.InterfaceClass);
+            Assert.Equal("Clock", (string)Get<DataTable>(main, "DtbTemplateItemList").Rows[0]["itm_name"]);
+
+            // Attribute 2 (time): remark and limits in AttributeView, data type and length in ValueView.
+            Get<GridView>(main, "dgvTemplateItemList").FocusedRowHandle = 0;
+            OnDialog("Attribute", f =>
+            {
+                DataTable attributes = Get<DataTable>(f, "DtbAttributeList");
+                attributes.Rows[1]["remark"] = "meter time ";
+                attributes.Rows[1]["max"] = "99";
+                Get<GridView>(f, "dgvAttributeList").FocusedRowHandle = 1;
+                Application.DoEvents();
+                OnDialog("Value", v =>
+                {
+                    Get<LookUpEdit>(v, "lkuDataType").EditValue = 25;
+                    Get<TextEdit>(v, "txbDataLength").Text = "12";
+                    v.Close();
+                });
+                Call(f, "btnViewValue_Click", null, EventArgs.Empty);
+                f.Close();
+            });
+            Call(main, "btnViewAttribute_ButtonPressed", null, null);
+
+            Assert.Equal("meter time", clock.AttributeList[1].Remark);
+            Assert.Equal("99", clock.AttributeList[1].Value.MaxValue);
+            Assert.Equal(25, clock.AttributeList[1].Value.DataType);
+            Assert.Equal(12, clock.AttributeList[1].Value.DataLength);
+
+            // A setting template's multi-process boxes are saved with it.
+            var settings = Get<CheckedListBoxControl>(main, "chklstMeterSetting");
+            Assert.True(settings.Enabled);
+            settings.SetItemChecked(1, true);
+
+            string prg = Path.Combine(dir, "clock.prg");
+            OnFileDialog("Save SM Template File", prg, "Save");
+            Get<ToolStripMenuItem>(main, "saveToolStripMenuItem").PerformClick();
+            Assert.Equal(DLMSMeter.DLMSUtil.SerializeObjectToFile(Template), DLMSMeter.DLMSUtil.ExtractTemplate(prg));
+
+            using (var other = new MainSc())
+            {
+                other.Show();
+                OnFileDialog("Open SM Template File", prg, "Open");
+                Get<ToolStripMenuItem>(other, "loadToolStripMenuItem").PerformClick();
+
+                SMTemplate.TemplateItem item = Assert.Single(Get<SMTemplate>(other, "Template").ItemList);
+                Assert.Equal(clock.AttributeList.Count, item.AttributeList.Count);
+                Assert.Equal("meter time", item.AttributeList[1].Remark);
+                Assert.Equal("99", item.AttributeList[1].Value.MaxValue);
+                Assert.Equal(25, item.AttributeList[1].Value.DataType);
+                Assert.True(Get<SMTemplate>(other, "Template").MultiProcessItemList[0].MeterSettingCalendar);
+                Assert.Equal("setting", Get<TextEdit>(other, "txtTemplateType").Text);
+                Assert.Equal("0.0.1.0.0.255", (string)Get<DataTable>(other, "DtbTemplateItemList").Rows[0]["itm_obis"]);
+            }
+        }
+    }
+}
