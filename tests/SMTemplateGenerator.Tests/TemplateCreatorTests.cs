@@ -19,6 +19,7 @@ namespace SMTemplateGenerator.Tests
         private readonly string shipped;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "smtg-" + Guid.NewGuid().ToString("N"));
         private readonly MainSc main = new MainSc();
+        private readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
 
         public TemplateCreatorTests()
         {
@@ -30,6 +31,7 @@ namespace SMTemplateGenerator.Tests
 
         public void Dispose()
         {
+            timers.ForEach(t => t.Dispose());
             main.Dispose();
             File.WriteAllText(catalogue, shipped);
             Directory.Delete(dir, true);
@@ -40,12 +42,13 @@ namespace SMTemplateGenerator.Tests
         private SMTemplate Template => Get<SMTemplate>(main, "Template");
 
         // Acts on the next shown form with this title (the modal dialog the next step opens).
-        private static void OnDialog(string title, Action<Form> act)
+        private void OnDialog(string title, Action<Form> act)
         {
             var timer = new Timer { Interval = 50 };
+            timers.Add(timer);
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == title);
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && x.Text == title);
                 if (f == null) return;
                 timer.Dispose();
                 act(f);
@@ -56,7 +59,7 @@ namespace SMTemplateGenerator.Tests
         private static void Press(Form f, string button) => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
 
         // Mono's file dialog: the file name box, then Open or Save.
-        private static void OnFileDialog(string title, string path, string button) => OnDialog(title, f =>
+        private void OnFileDialog(string title, string path, string button) => OnDialog(title, f =>
         {
             f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
             Press(f, button);
@@ -153,6 +156,86 @@ namespace SMTemplateGenerator.Tests
                 Assert.Equal("setting", Get<TextEdit>(other, "txtTemplateType").Text);
                 Assert.Equal("0.0.1.0.0.255", (string)Get<DataTable>(other, "DtbTemplateItemList").Rows[0]["itm_obis"]);
             }
+        }
+
+        [Fact]
+        public void DeletingCatalogueObjectRemovesItFromListAndStore()
+        {
+            Get<GridView>(main, "dgvObjectItemList").FocusedRowHandle = CatalogueRow("0.0.1.0.0.255");
+            OnDialog("SM Template Creator", f => Press(f, "Yes"));
+            Call(main, "dgcObjectItemList_ProcessGridKey", null, new KeyEventArgs(Keys.Delete));
+
+            Assert.DoesNotContain("0.0.1.0.0.255", CatalogueObis());
+            Assert.Equal(14, CatalogueObis().Length);
+            Assert.Equal(14, new ObjectItemDB().GetObjectItemListFromDB().Rows.Count);
+        }
+
+        private void AddObject(string name, string obis, bool refused)
+        {
+            OnDialog("New Object", f =>
+            {
+                f.Controls["Name"].Text = name;
+                ((ComboBoxEdit)f.Controls["ClassID"]).SelectedIndex = 1;
+                f.Controls["OBIS"].Text = obis;
+                f.Controls["Group"].Text = "Present Energy Register";
+                if (refused) OnDialog("SM Template Creator", m => Press(m, "OK"));
+                f.Controls.OfType<SimpleButton>().Single().PerformClick();
+                f.Close();
+            });
+            Get<SimpleButton>(main, "btnAddNewObject").PerformClick();
+        }
+
+        [Fact]
+        public void NewObjectDialogAddsToCatalogueButRefusesKnownObis()
+        {
+            AddObject("Reactive Energy Import", "1.0.3.8.0.255", false);
+            DataRow added = Get<DataTable>(main, "DtbObjectItemList").Rows.Cast<DataRow>().Single(r => (string)r["obj_obis"] == "1.0.3.8.0.255");
+            Assert.Equal(3, added["obj_class_id"]);
+            Assert.Equal("Present Energy Register", added["obj_group"]);
+
+            AddObject("Copy", "1.0.1.8.0.255", true);
+            Assert.Equal(16, CatalogueObis().Length);
+            Assert.Equal("Active Energy Import", new ObjectItemDB().GetObjectItemListFromDB().Rows.Cast<DataRow>().Single(r => (string)r["obj_obis"] == "1.0.1.8.0.255")["obj_name"]);
+        }
+
+        [Fact]
+        public void InsertAllGivesEveryCatalogueObjectItsOwnItemAndMovesKeepNumbering()
+        {
+            NewTemplate(1);
+            Get<Button>(main, "buttonInsertAllNewItem").PerformClick();
+
+            Assert.Equal(CatalogueObis(), Template.ItemList.Select(i => i.Obis));
+            Assert.Equal(20, Template.ItemList.Single(i => i.Obis == "0.0.13.0.0.255").InterfaceClass);
+            Assert.Equal(Template.ItemList.Count, Template.ItemList.Distinct().Count());
+
+            string second = Template.ItemList[1].Obis;
+            var view = Get<GridView>(main, "dgvTemplateItemList");
+            view.FocusedRowHandle = 1;
+            Get<SimpleButton>(main, "btnMoveUp").PerformClick();
+
+            DataTable rows = Get<DataTable>(main, "DtbTemplateItemList");
+            Assert.Equal(second, Template.ItemList[0].Obis);
+            Assert.Equal(second, rows.Rows[0]["itm_obis"]);
+            Assert.Equal(new[] { 1, 2, 3 }, Template.ItemList.Take(3).Select(i => i.Number));
+            Assert.Equal(0, view.FocusedRowHandle);
+
+            Get<SimpleButton>(main, "btnMoveDown").PerformClick();
+            Assert.Equal(second, Template.ItemList[1].Obis);
+            Assert.Equal(second, rows.Rows[1]["itm_obis"]);
+        }
+
+        [Fact]
+        public void EncryptReportsTheMissingCipherAndWritesNothing()
+        {
+            string txt = Path.Combine(dir, "plain.txt");
+            File.WriteAllText(txt, "<SMTemplate />");
+            bool reported = false;
+            OnFileDialog("Open Text File", txt, "Open");
+            OnDialog("SM Template Creator", m => { reported = true; Press(m, "OK"); });
+            Get<ToolStripMenuItem>(main, "encryptToolStripMenuItem").PerformClick();
+
+            Assert.True(reported);
+            Assert.Equal(new[] { txt }, Directory.GetFiles(dir));
         }
     }
 }
