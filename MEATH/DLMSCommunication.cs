@@ -109,7 +109,7 @@ namespace MEATH
             public string MeterPhaseWire { get; private set; }
             public string HardWareVersion { get; set; }
             public string CustomerLongCharacterCode { get; private set; }
-            public string MeterProjectName { get; private set; }
+            internal string MeterProjectName { get; private set; }
             public List<string> ProjectNameFromLicense { get; set; }
             public MeterModleToConnect MeterModel { get; set; }
             public string PortSpeed => link == LinkType.Tcp ? "TCP/IP" : baudRate.ToString();

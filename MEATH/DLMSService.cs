@@ -26,7 +26,7 @@ namespace MEATH
             public class ServiceResult
             {
                 public int ReturnValue { get; internal set; }
-                public string Message { get; internal set; }
+                internal string Message { get; set; }
             }
 
             // Meter objects the services use beyond the items they are given.

@@ -49,7 +49,7 @@ namespace MEATH
     }
 
     /// <summary>AES key wrap (RFC 3394), as DLMS key_transfer carries keys.</summary>
-    public static class AesKeyWrap
+    internal static class AesKeyWrap
     {
         public static byte[] Wrap(byte[] kek, byte[] key)
         {
