@@ -82,17 +82,20 @@ namespace SMTemplateGenerator.Tests
             return Enumerable.Range(0, view.DataRowCount).First(h => (string)view.GetRowCellValue(h, "obj_obis") == obis);
         }
 
-        private void DoubleClickCatalogueRow(string obis)
+        // Puts the mouse on the cell and raises the form's double-click handler of that grid view.
+        private static void DoubleClickCell(Form form, string view, int handle, string column)
         {
-            var view = Get<GridView>(main, "dgvObjectItemList");
-            int handle = CatalogueRow(obis);
-            view.FocusedRowHandle = handle;
+            var gv = Get<GridView>(form, view);
+            gv.FocusedRowHandle = handle;
             Application.DoEvents();
-            var grid = view.GridControl.Controls.OfType<DataGridView>().Single();
-            var cell = grid.GetCellDisplayRectangle(0, handle, false);
+            var grid = gv.GridControl.Controls.OfType<DataGridView>().Single();
+            int col = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Name == column).Index;
+            var cell = grid.GetCellDisplayRectangle(col, handle, false);
             Cursor.Position = grid.PointToScreen(new System.Drawing.Point(cell.X + 5, cell.Y + cell.Height / 2));
-            Call(main, "dgvObjectItemList_DoubleClick", view, EventArgs.Empty);
+            Call(form, view + "_DoubleClick", gv, EventArgs.Empty);
         }
+
+        private void DoubleClickCatalogueRow(string obis) => DoubleClickCell(main, "dgvObjectItemList", CatalogueRow(obis), "col_itemlist_name");
 
         private string[] CatalogueObis() => Get<DataTable>(main, "DtbObjectItemList").Rows.Cast<DataRow>().Select(r => (string)r["obj_obis"]).ToArray();
 
@@ -156,6 +159,25 @@ namespace SMTemplateGenerator.Tests
                 Assert.Equal("setting", Get<TextEdit>(other, "txtTemplateType").Text);
                 Assert.Equal("0.0.1.0.0.255", (string)Get<DataTable>(other, "DtbTemplateItemList").Rows[0]["itm_obis"]);
             }
+        }
+
+        [Fact]
+        public void MethodViewDoubleClickTogglesAccess()
+        {
+            NewTemplate(2);
+            DoubleClickCatalogueRow("0.0.10.0.1.255");
+            SMTemplate.TemplateMethod execute = Template.ItemList[0].MethodList[0];
+            string before = execute.AccessLn1;
+
+            Get<GridView>(main, "dgvTemplateItemList").FocusedRowHandle = 0;
+            OnDialog("Method", f =>
+            {
+                DoubleClickCell(f, "dgvMethodList", 0, "col_access_ln1");
+                f.Close();
+            });
+            Call(main, "btnViewMethod_ButtonPressed", null, null);
+
+            Assert.Equal(before == "N" ? "A" : "N", execute.AccessLn1);
         }
 
         [Fact]
