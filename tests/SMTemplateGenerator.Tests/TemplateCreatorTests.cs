@@ -221,7 +221,7 @@ namespace SMTemplateGenerator.Tests
         }
 
         [Fact]
-        public void InsertAllGivesEveryCatalogueObjectItsOwnItemAndMovesKeepNumbering()
+        public void InsertAllGivesEveryCatalogueObjectItsOwnItemAndMoveAndDeleteKeepNumbering()
         {
             NewTemplate(1);
             Get<Button>(main, "buttonInsertAllNewItem").PerformClick();
@@ -244,6 +244,14 @@ namespace SMTemplateGenerator.Tests
             Get<SimpleButton>(main, "btnMoveDown").PerformClick();
             Assert.Equal(second, Template.ItemList[1].Obis);
             Assert.Equal(second, rows.Rows[1]["itm_obis"]);
+
+            // Delete (confirmed) removes the focused item and renumbers the rest.
+            view.FocusedRowHandle = 0;
+            OnDialog("SM Template Creator", f => Press(f, "Yes"));
+            Call(main, "dgcTemplateItemList_ProcessGridKey", null, new KeyEventArgs(Keys.Delete));
+            Assert.Equal(CatalogueObis().Skip(1), Template.ItemList.Select(i => i.Obis));
+            Assert.Equal(second, rows.Rows[0]["itm_obis"]);
+            Assert.Equal(1, Template.ItemList[0].Number);
         }
 
         [Fact]
