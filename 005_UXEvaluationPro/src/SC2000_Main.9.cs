@@ -504,6 +504,42 @@ namespace UX_EvaluationPro
 
         void MFG_BWG_SETTING_DoWork(object sender, DoWorkEventArgs e)
         {
+            // Runs the rows of MFG_FINAL_<model>.csv on the meter in file order, over the link
+            // chosen on the main form. Each row gets Status OK or NG, and the first failure is kept
+            // in ErrorInfo for the result log.
+            ErrorInfo = string.Empty;
+            MeterProjectNameReadFromMeter = string.Empty;
+            MeterSerialNumberLongReadFromMeter = string.Empty;
+            if (!Meter.Communication.Connect())
+            {
+                ErrorInfo = "Connect meter fail";
+                foreach (DataRow dr in dTMFGTemplateSetting.Rows)
+                {
+                    dr["Status"] = "NG";
+                }
+                return;
+            }
+            foreach (DataRow dr in dTMFGTemplateSetting.Rows)
+            {
+                bool result = GetSetAction(dr["Name"].ToString(), dr["OBIS"].ToString(), dr["IC"].ToString(), dr["Version"].ToString(), dr["DataType"].ToString(),
+                    dr["Attribute"].ToString(), dr["Value"].ToString(), dr["Method"].ToString(), dr["ScriptID"].ToString(), dr["Operation"].ToString());
+                dr["Status"] = result ? "OK" : "NG";
+                if (!result && ErrorInfo == string.Empty)
+                {
+                    ErrorInfo = dr["Name"] + " fail";
+                }
+            }
+            Meter.Communication.Disconnect();
+            // The serial read from the meter must be the scanned one, and its project name one the
+            // licence lists.
+            if (ErrorInfo == string.Empty && MeterSerialNumberLongReadFromMeter != string.Empty && MeterSerialNumberLongReadFromMeter != MeterSerialFromScan)
+            {
+                ErrorInfo = "Meter serial number not match";
+            }
+            if (ErrorInfo == string.Empty && MeterProjectNameReadFromMeter != string.Empty && !CompareProjectName(MeterProjectNameReadFromMeter))
+            {
+                ErrorInfo = "Project name not match";
+            }
         }
         private Boolean CompareProjectName(string ProjectNameReadFromMeter)
         {
