@@ -310,6 +310,27 @@ namespace UX_EvaluationPro
 
         private void BWGOpenCloseComportMFG_DoWork(object sender, DoWorkEventArgs e)
         {
+            // Opens or closes the scanner's COM port, as the button text taken before the click
+            // says; the completion handler reads the result.
+            string portName = string.Empty;
+            this.Invoke(new MethodInvoker(delegate { portName = cboComportForScaner.Text; }));
+            try
+            {
+                if (BtnComportMFGText == "Open")
+                {
+                    SerialPortMFG_Scaner.PortName = portName;
+                    SerialPortMFG_Scaner.Open();
+                }
+                else
+                {
+                    SerialPortMFG_Scaner.Close();
+                }
+                OpenCloseComportMFGResult = OPENCLOSEMFGRESULT.OK;
+            }
+            catch (Exception)
+            {
+                OpenCloseComportMFGResult = OPENCLOSEMFGRESULT.COMPORTFAIL;
+            }
         }
 
         void SC2000_Main_ExistNewMeterSerial(object sender, EventArgs args)
