@@ -414,6 +414,12 @@ namespace UX_EvaluationPro
 
         private void LoadTOUBillingType()
         {
+            // The billing types of tou_billing_info, shown by name; meter_value_info.billing_type
+            // holds the id.
+            dtBillingType = DB.GetBillingTypeList();
+            repLookUpEditBillingType.DataSource = dtBillingType;
+            repLookUpEditBillingType.DisplayMember = "billing_type";
+            repLookUpEditBillingType.ValueMember = "id";
         }
 
         #endregion "Load Data"
