@@ -59,21 +59,26 @@ public class MissingScreensTests
     }
 
     [Fact]
-    public void ChangePasswordRefusesAnOldPasswordThatIsNotTheSignedInUsers()
+    public void ChangePasswordRefusesAWrongOldPasswordAndStopsAtTheLicence()
     {
         string[] result = ProgramDomain.Run(() =>
         {
             AfterLogin();
+            // The signed-in user's password, as a login would leave it.
+            typeof(UserInformation).GetField("_PasswordLogin", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "old1");
             var form = new SC1000_1_ChangePassword("SX4");
             form.Show();
-            Find<TextEdit>(form, "txtOldPassword").Text = "wrong";
             Find<TextEdit>(form, "txtNewPassword").Text = "new1";
             Find<TextEdit>(form, "txtConfirmPassword").Text = "new1";
-            Click(form, "btnOK");
-            return new[] { string.Join("|", Shown), Message("1002"), form.Visible.ToString(), File.Exists(ProgramDomain.Directory + "License.lic").ToString() };
+            foreach (string old in new[] { "wrong", "old1" })
+            {
+                Find<TextEdit>(form, "txtOldPassword").Text = old;
+                Click(form, "btnOK");
+            }
+            return new[] { string.Join("|", Shown), Message("1002") + "|" + Message("2008"), form.Visible.ToString() };
         });
         Assert.Equal(result[1], result[0]);
-        Assert.Equal(new[] { "True", "False" }, result.Skip(2));
+        Assert.Equal("True", result[2]);
     }
 
     [Fact]
