@@ -35,8 +35,9 @@ namespace MEATH
             }
 
             /// <summary>
-            /// Connects (the image is not tied to a serial number or phase wire), reads the block size,
-            /// enables the transfer and initiates it with the image's file name and size.
+            /// Connects with the checks of a job's first connect (the licence's project names among them; the
+            /// read after the upgrade reconnects without them), reads the block size, enables the transfer
+            /// and initiates it with the image's file name and size.
             /// </summary>
             bool InitializeImageTransfer(TemplateItem item, string imagePath, DLMSMeter meter)
             {
@@ -52,7 +53,7 @@ namespace MEATH
                 {
                     return Result(new GXReplyData(), false, "Image transfer initialize: read image fail, " + ex.Message);
                 }
-                if (!meter.Communication.ConnectWithOutSerialPhaseWireProjectName())
+                if (!meter.Communication.Connect())
                 {
                     return Result(new GXReplyData(), false, "Image transfer initialize: connect meter");
                 }

@@ -199,7 +199,11 @@ object 7 1.0.99.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010
             string path = Path.Combine(Path.GetTempPath(), "firmware_test_upgrade.bin");
             File.WriteAllBytes(path, image);
             meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+            // No licensed project names (no licence read): the transfer does not start.
+            Assert.False(meter.Service.InitializeImageTransferSX4(transfer, path, meter));
+            Assert.Equal(MeterResultConnectionError.ProjectNameNotMatched, meter.Communication.ConnectMeterErrorResult);
 
+            meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
             Assert.True(meter.Service.InitializeImageTransferSX4(transfer, path, meter));
             Assert.True(meter.Service.ImageBlockTransfer(meter, transfer));
             Assert.True(meter.Service.ImageVerification(meter, transfer));
