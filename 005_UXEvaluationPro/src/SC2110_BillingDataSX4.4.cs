@@ -851,6 +851,83 @@ namespace UX_EvaluationPro
 
         private void ExportMEABillingReport()
         {
+            if (DtbSourceReportListSX4 == null)
+            {
+                return;
+            }
+            SelectedRows = DtbSourceReportListSX4.Select("select='1'");
+            if (SelectedRows.Count() == 0)
+            {
+                return;
+            }
+            // The list holds only names; the report values come from the database.
+            DtbSelectedReport = DB.GetBillingReportListDetailNameAndValueSX4(SelectedRows);
+            if (DtbSelectedReport == null)
+            {
+                SMEvaProMessageBox.ShowMessage("2032");
+                return;
+            }
+            string headerReport = "--------1--------|--2--|--3--|--4--|--5--|--6--|--7--|--8--|--9--|--10--|--11--|--12--|--13--|--14--|--15--|--16--|--17--|--18--|--19--|--20--|--21--|--22--|";
+            if (MEABillingReportLength == "279")
+            {
+                headerReport += "--23--|--24--|--25--|--26--|--27--|--28--|--29--|--30--|--31--|--32--|--33--|--34--|--35--|--36--|--37--|--38--|--39--|--40--|";
+            }
+            // One report, or several combined when chkSingleFile is checked, go to one chosen file;
+            // otherwise one file per report in a chosen folder.
+            if (DtbSelectedReport.Rows.Count == 1 || chkSingleFile.Checked)
+            {
+                SaveFileDialog dlgExport = new SaveFileDialog();
+                dlgExport.Title = "Export Billing Report";
+                dlgExport.Filter = "Report File (*.csv)|*.csv";
+                dlgExport.SupportMultiDottedExtensions = false;
+                string DefaultPath = string.Format("{0}Meter Report\\Billing Data\\", AppDomain.CurrentDomain.BaseDirectory);
+                if (!System.IO.Directory.Exists(DefaultPath))
+                {
+                    System.IO.Directory.CreateDirectory(DefaultPath);
+                }
+                if (ExportCsvPath != string.Empty && System.IO.Directory.Exists(ExportCsvPath))
+                {
+                    DefaultPath = ExportCsvPath + "\\";
+                }
+                dlgExport.InitialDirectory = DefaultPath;
+                dlgExport.RestoreDirectory = true;
+                dlgExport.FileName = DtbSelectedReport.Rows.Count == 1 ? DtbSelectedReport.Rows[0]["billing_report_name"].ToString() : "SingleFile_" + DateTime.Now.ToString("yyyyMMddHHmmss", new CultureInfo("en-US"));
+                if (dlgExport.ShowDialog() == DialogResult.OK)
+                {
+                    ExportData = new StringBuilder();
+                    if (chkAddReportHeader.Checked)
+                    {
+                        ExportData.AppendLine(headerReport);
+                    }
+                    foreach (DataRow row in DtbSelectedReport.Rows)
+                    {
+                        ExportData.AppendLine(SetDelimiterToReport(row["billing_data_value"].ToString()));
+                    }
+                    File.WriteAllText(dlgExport.FileName, ExportData.ToString(), ReportEncoding);
+                    ExportCsvPath = new DirectoryInfo(dlgExport.FileName).Parent.FullName;
+                }
+            }
+            else
+            {
+                FolderBrowserDialog fbdExport = new FolderBrowserDialog();
+                fbdExport.Description = "Export Billing Report";
+                if (fbdExport.ShowDialog() == DialogResult.OK)
+                {
+                    foreach (DataRow row in DtbSelectedReport.Rows)
+                    {
+                        string header = chkAddReportHeader.Checked ? headerReport + Environment.NewLine : string.Empty;
+                        try
+                        {
+                            File.WriteAllText(fbdExport.SelectedPath + "\\" + row["billing_report_name"] + ".csv", header + SetDelimiterToReport(row["billing_data_value"].ToString()) + Environment.NewLine, ReportEncoding);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "SM EvaluationPro", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            break;
+                        }
+                    }
+                }
+            }
         }
 
         #endregion

@@ -127,7 +127,13 @@ namespace UX_EvaluationPro
 
         private void BwgIssueBilling_DoWork(object sender, DoWorkEventArgs e)
         {
-
+            // One step and one workbook per meter in the list, named after its meter_id.
+            for (int i = 0; i < dtMeterListForFlatRateBilling.Rows.Count; i++)
+            {
+                string meter_id = dtMeterListForFlatRateBilling.Rows[i]["meter_id"].ToString();
+                BwgIssueBilling.ReportProgress(1, string.Format("Issue Billing: {0}", meter_id));
+                ExportFlatRateBillingToXLSX_SMW110(FolderPath, meter_id);
+            }
         }
         /// <summary>
         /// Writes a one-sheet workbook named FileName.xlsx into FolderPath. An empty folder path

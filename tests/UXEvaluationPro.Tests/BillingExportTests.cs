@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using UX_EvaluationPro;
+using Xunit;
+
+/// <summary>
+/// The billing exports that the first commit left empty, through their screens' buttons in the
+/// program's domain; file and folder dialogs are answered as a user does. The SX4 export needs the
+/// project's MariaDB (db/start.sh). Run with MONO_IOMAP=all: the code joins paths with backslashes.
+/// </summary>
+public class BillingExportTests
+{
+    static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-billing-export");
+    static readonly List<string> Shown = new List<string>();
+
+    // Acts on the next modal form with this title; message boxes are kept and closed.
+    static void OnDialog(string title, Action<Form> act)
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+            {
+                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                box.DialogResult = DialogResult.OK;
+            }
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
+            if (dialog == null || act == null) return;
+            timer.Stop();
+            act(dialog);
+        };
+        timer.Start();
+    }
+
+    static void Press(Form f, string button) => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+
+    // Mono's file dialog: the file name box, then Save.
+    static void SaveAs(string path) => OnDialog("Export Billing Report", f =>
+    {
+        f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
+        Press(f, "Save");
+    });
+
+    // Mono's folder dialog: its tree belongs to the FolderBrowserDialog, which takes the path.
+    static void ChooseFolder(string path) => OnDialog("Browse For Folder", f =>
+    {
+        Control tree = Descendants(f).First(c => c.GetType().Name == "FolderBrowserTreeView");
+        ((FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree)).SelectedPath = path;
+        Press(f, "OK");
+    });
+
+    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+
+    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
+
+    static Control Hosted(Control screen)
+    {
+        var host = new Form();
+        host.Controls.Add(screen);
+        host.Show();
+        return screen;
+    }
+
+    static void IssueBilling(Control screen, string folder)
+    {
+        Directory.CreateDirectory(folder);
+        ChooseFolder(folder);
+        OnDialog("", null);
+        Find<SimpleButton>(Hosted(screen), "btnIssueBilling").PerformClick();
+        for (DateTime end = DateTime.Now.AddSeconds(60); !Shown.Contains("Issue Billing Success") && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
+        Shown.Clear();
+    }
+
+    [Fact]
+    public void IssueBillingWritesOneWorkbookPerMeterOfTheList()
+    {
+        if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+        ProgramDomain.Run(() =>
+        {
+            IssueBilling(new SC2770_FlatRateBilling(), Path.Combine(Dir, "flat"));
+            IssueBilling(new SC2780_ProgressiveBilling(), Path.Combine(Dir, "progressive"));
+            return true;
+        });
+        foreach (var screen in new[] { new[] { "flat", "Flat Rate Billing Form" }, new[] { "progressive", "Progressive Rate Billing Form" } })
+        {
+            string[] files = Directory.GetFiles(Path.Combine(Dir, screen[0])).Select(Path.GetFileName).ToArray();
+            Assert.Equal(10, files.Length);
+            Assert.Contains("Meter 6-5.xlsx", files);
+            using (var book = new XLWorkbook(Path.Combine(Dir, screen[0], "Meter 6-5.xlsx")))
+            {
+                Assert.Equal("Meter 6-5", book.Worksheet(1).Name);
+                Assert.Equal(screen[1], book.Worksheet(1).Cell(1, 1).GetString());
+            }
+        }
+    }
+
+    [Fact]
+    public void MEAExportWritesTheTickedSX4ReportsDelimitedToAFileOrOneFileEach()
+    {
+        if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+        Directory.CreateDirectory(Dir);
+        string name = ProgramDomain.Run(() =>
+        {
+            OnDialog("", null);
+            // The main screen's log, as InitializeMain sets it up after a login.
+            typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
+            string report = "MEA" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var db = new DBCommunication();
+            var rows = new DataTable();
+            foreach (string column in new[] { "billing_report_name", "billing_date", "reading_bill_date", "user_login", "billing_data_item", "billing_data_obis", "billing_data_value", "company" })
+            {
+                rows.Columns.Add(column);
+            }
+            // A 155-character MEA record: serial, reading date, then sevens.
+            string value = "000000000009123456" + "150624" + new string('7', 131);
+            rows.Rows.Add(report + "_1", "", "", "", "", "", value, "MEA");
+            rows.Rows.Add(report + "_2", "", "", "", "", "", value, "MEA");
+            db.InsertBillingReportSX4(rows.Select());
+
+            var screen = (SC2110_BillingDataSX4)Hosted(new SC2110_BillingDataSX4());
+            typeof(SC2110_BillingDataSX4).GetField("CustomerName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, "MEA");
+            // The report list loads as after the billing template: in the background, then bound.
+            typeof(SC2110_BillingDataSX4).GetMethod("LoadBillingReportList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+            GridControl grid = Find<GridControl>(screen, "dgcBillingReport");
+            for (DateTime end = DateTime.Now.AddSeconds(20); grid.DataSource == null && DateTime.Now < end;)
+            {
+                Application.DoEvents();
+            }
+            DataTable list = (DataTable)grid.DataSource;
+            SimpleButton export = Find<SimpleButton>(screen, "btnExportCustomer");
+
+            list.Select("billing_report_name = '" + report + "_1'")[0]["select"] = 1;
+            Find<CheckEdit>(screen, "chkAddReportHeader").Checked = true;
+            SaveAs(Path.Combine(Dir, "one.csv"));
+            export.PerformClick();
+
+            list.Select("billing_report_name = '" + report + "_2'")[0]["select"] = 1;
+            Find<CheckEdit>(screen, "chkAddReportHeader").Checked = false;
+            Find<CheckEdit>(screen, "chkSingleFile").Checked = false;
+            ChooseFolder(Dir);
+            export.PerformClick();
+            db.DeleteBillingReportListSX4(list.Select("select='1'"));
+            return report;
+        });
+
+        string[] one = File.ReadAllLines(Path.Combine(Dir, "one.csv"));
+        Assert.Equal(2, one.Length);
+        Assert.EndsWith("--21--|--22--|", one[0]);
+        Assert.StartsWith("\"000000000009123456\",\"150624\",\"777777\",", one[1]);
+        Assert.Equal(22, one[1].Split(',').Length);
+        foreach (string each in new[] { "_1", "_2" })
+        {
+            Assert.Equal(new[] { one[1] }, File.ReadAllLines(Path.Combine(Dir, name + each + ".csv")));
+        }
+    }
+}
