@@ -191,6 +191,18 @@ namespace UX_EvaluationPro
                 ExportCsvPath = AppDomain.CurrentDomain.BaseDirectory + @"Meter Report\Billing Data";
             }
 
+            PEABillingReportLength = BillingCfg.SelectSingleNode("billing_config/pea_report_length").InnerText;
+            if (PEABillingReportLength.Trim() == string.Empty)
+            {
+                PEABillingReportLength = "483";
+            }
+
+            MEABillingReportLength = BillingCfg.SelectSingleNode("billing_config/mea_report_length").InnerText;
+            if (MEABillingReportLength.Trim() == string.Empty)
+            {
+                MEABillingReportLength = "155";
+            }
+
             ExportXlsxPath = BillingCfg.SelectSingleNode("billing_config/export_xlsx_path").InnerText;
             if (ExportXlsxPath.Trim() == String.Empty)
             {
