@@ -1064,9 +1064,13 @@ namespace VellaDor
 
         private async Task<DataTable> ExtractLoadProfile19Channel(GXReplyData reply)
         {
-            DataTable dt = await Task.FromResult<DataTable>(new DataTable());
-
-            return dt;
+            // Columns 1 to 19 of the profile are the first 19 items of the fixed capture table.
+            DataTable captureObjects = DtLPCaptureObject.Clone();
+            foreach (DataRow row in DtLPCaptureObject.Rows.Cast<DataRow>().Take(19))
+            {
+                captureObjects.ImportRow(row);
+            }
+            return await ExtractLoadProfileData(captureObjects, reply.Value, 0.001M);
         }
 
         private async Task<DataTable> PrepareLoadProfileDataAfterReading(GXReplyData reply)

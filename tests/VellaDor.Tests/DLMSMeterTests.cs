@@ -80,6 +80,22 @@ namespace VellaDor.Tests
         }
 
         [Fact]
+        public async Task ReadLoadProfileSampleMockUp_ReadsTheFixedEntriesNamedByTheCaptureTable()
+        {
+            // The sample starts at entry 8541: a buffer of 8545 rows gives its last five.
+            DateTime day = new DateTime(2024, 1, 1);
+            string table = Table(1024, day, Enumerable.Range(1, 8545).Select(i => day.AddMinutes(15 * i)));
+            using (MeterStandInProcess standIn = new MeterStandInProcess(table))
+            {
+                AMRresult result = await Meter(new List<string>()).ReadLoadProfileSampleMockUpViaTcpIP_RS232("127.0.0.1", standIn.Port, 1, Password, Serial, day, day);
+                Assert.True(result.ReadResult);
+                Assert.Equal(5, result.LoadProfileData.Rows.Count);
+                Assert.Equal(day.AddMinutes(15 * 8541).ToString("yyyy-MM-dd HH:mm:ss"), result.LoadProfileData.Rows[0]["DateTimeStamp"]);
+                Assert.Equal(8.791m, decimal.Parse((string)result.LoadProfileData.Rows[0]["EnergyWh(imp)"], CultureInfo.CurrentCulture));
+            }
+        }
+
+        [Fact]
         public async Task ReadLoadProfileViaTcpIP_RS232_WrongPasswordFailsTheAssociation()
         {
             DateTime day = new DateTime(2024, 1, 1);
