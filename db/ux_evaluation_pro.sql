@@ -28,8 +28,7 @@ CREATE TABLE IF NOT EXISTS hhu (
     hhu_detail VARCHAR(255) NULL,
     hhu_remark1 VARCHAR(255) NULL,
     hhu_remark2 VARCHAR(255) NULL,
-    hhu_remark3 VARCHAR(255) NULL,
-    area_id INT NULL
+    hhu_remark3 VARCHAR(255) NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 -- his_N_date / his_N_value hold the begin values of history N (SC2410_MeterRecord).
