@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MEATH;
+using UX_EvaluationPro;
+using UX_EvaluationPro.MeterOptionSC;
+using VellaDor.Tests;
+using Xunit;
+using static MEATH.DLMSMeter;
+
+/// <summary>
+/// The Meter Option tabs (SC2130_MeterOption) on the meter stand-in, in the program's domain as after a
+/// login. The parent can't be built whole (its auto time sync tab reads its settings through the maker's
+/// cipher): each tab is built as the parent builds it, on the parent's template and progress bar.
+/// </summary>
+public class OptionJobsTests
+{
+    static readonly List<string> Shown = new List<string>();
+
+    // The meter's identity as a connect reads it, and its association for client 1 (password 12345678).
+    const string Identity = @"physical 7789
+object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+object 1 0.0.96.2.10.255 2 vs:nobody
+object 7 0.0.99.98.5.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} ] 2 [ ]
+";
+
+    /// <summary>
+    /// Inside ProgramDomain.Run: a level 3 login on the model, the link to the stand-in, message boxes
+    /// answered Yes (their texts kept), then the Meter Option screen; returns its tab of type T.
+    /// </summary>
+    static T Tab<T>(SC2000_Main.MeterModel model, int port) where T : Control, new()
+    {
+        SC2000_Main.AuthorizeLevel = 3;
+        SC2000_Main.MeterModels = model;
+        SC2000_Main.UserName = "tester";
+        SC2000_Main.Meter = new DLMSMeter();
+        SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+        SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", port, 1, 3, "12345678");
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+            {
+                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                box.DialogResult = DialogResult.Yes;
+            }
+        };
+        timer.Start();
+        typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
+        // The parent stops before its tabs: it reads its template from Application.StartupPath, which is
+        // the test host's folder here, so the test loads the program's own file as it would, then builds
+        // the tab as the parent does. Its progress bar and bridge are set by then.
+        try
+        {
+            new SC2130_MeterOption();
+        }
+        catch (NullReferenceException)
+        {
+        }
+        typeof(SC2130_MeterOption).GetField("_ExecuteTemp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
+            DLMSUtil.DeserializeObjectFromFile(DLMSUtil.ExtractTemplate(ProgramDomain.Directory + "Meter Template/Executing Data/Executing Template.prg")));
+        var host = new Form();
+        host.Controls.Add(SC2130_MeterOption.MeterOptionBridge);
+        host.Show();
+        T tab = new T { Dock = DockStyle.Fill };
+        host.Controls.Add(tab);
+        return tab;
+    }
+
+    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+
+    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
+
+    static void Click(Control screen, string button) => Find<SimpleButton>(screen, button).PerformClick();
+
+    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
+
+    static string Messages(params string[] numbers) => string.Join("|", numbers.Select(Message));
+
+    [Fact]
+    public void MeterClockIsReadAndSetByHand()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:2
+object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00 3 i16:420 4 u8:0 5 dt:2024-03-01T00:00:00 6 dt:2024-10-01T00:00:00 7 i8:60 8 b:0 9 e:1
+"))
+            {
+                var tab = Tab<SC2131_ChangeDateTimeSMW110>(SC2000_Main.MeterModel.SMW110, standIn.Port);
+                Click(tab, "btnReadDateTime");
+                string read = Find<TextEdit>(tab, "txtMeterTime").Text + " " + Find<TextEdit>(tab, "txbMeterTimeZone").Text;
+                Find<RadioButton>(tab, "rdoManualSetDateTime").Checked = true;
+                Find<DateEdit>(tab, "dpkManual").EditValue = new DateTime(2025, 3, 4);
+                Find<TimeEdit>(tab, "tpkManual").EditValue = new DateTime(2000, 1, 1, 5, 6, 7);
+                Find<LookUpEdit>(tab, "lkuManualTimeZone").EditValue = 60.0;
+                Click(tab, "btnSetDateTime");
+                Click(tab, "btnReadDateTime");
+                return new[] { read, Find<TextEdit>(tab, "txtMeterTime").Text + " " + Find<TextEdit>(tab, "txbMeterTimeZone").Text,
+                    string.Join("|", Shown), Messages("4005", "3002") };
+            }
+        });
+        Assert.StartsWith("02/01/2024 01:00", result[0]);
+        Assert.EndsWith("UTC + 07:00", result[0]);
+        Assert.StartsWith("04/03/2025 05:06", result[1]);
+        Assert.EndsWith("UTC + 01:00", result[1]);
+        Assert.Equal(result[3], result[2]);
+    }
+}
