@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using UX_EvaluationPro;
+using VellaDor.Tests;
+using Xunit;
+
+/// <summary>
+/// The session and connection jobs of the main screen, in the program's domain after what a login
+/// leaves behind (the licence itself stays closed), against the meter stand-in over TCP/IP.
+/// </summary>
+public class SessionJobsTests
+{
+    static readonly List<string> Shown = new List<string>();
+
+    // Level 1 (client 3) and level 3 (client 5) associations, the identity a connect checks.
+    const string Meter = @"physical 7381
+object 15 0.0.40.0.1.255 3 {i8:3 u16:1} 7 os:3131313131313131
+object 15 0.0.40.0.3.255 3 {i8:5 u16:1} 7 os:3333333333333333
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.3.255 2 u8:2
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+";
+
+    static T Field<T>(object owner, string name) =>
+        (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+    static object Call(object owner, string name, params object[] args) =>
+        owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+
+    static void SetUser(string name, object value) =>
+        typeof(UserInformation).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+
+    /// <summary>Inside ProgramDomain.Run: the main screen as the login's OK leaves it, message boxes answered Yes.</summary>
+    static SC2000_Main LogIn(string model, int level)
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+            {
+                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                box.DialogResult = DialogResult.Yes;
+            }
+        };
+        timer.Start();
+        SetUser("_AccessLevel", "Level_" + level);
+        SetUser("_ClientId", (byte)(level + 2));
+        SetUser("_MeterPassword", new string((char)('0' + level), 8));
+        SetUser("_ProjectNameListSX4", new List<string> { "PROJECT-A" });
+        SetUser("_ProjectNameListSMW110", new List<string> { "PROJECT-A" });
+        SC2000_Main main = SC2000_Main.MainSC;
+        // The screens the first menu page opens (the program builds them all in InitMainMenu).
+        main.BillingDataSC = new SC2110_BillingDataSM();
+        main.BillingDataSCSX4 = new SC2110_BillingDataSX4();
+        SC2000_Main.AuthorizeLevel = (byte)level;
+        SC2000_Main.MeterPassword = UserInformation.MeterPassword;
+        Call(main, "InitailCommunicationSupport");
+        main.SetSelectedMeterModel(model);
+        main.InitializeMain();
+        // The start (Shown) already ran and stopped at the licence.
+        main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "SC2000_Main_Shown");
+        main.Show();
+        main.SetLastCommunicationType();
+        main.SetInitialParameter();
+        return main;
+    }
+
+    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
+
+    static void WaitFor(Func<bool> done)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
+    }
+
+    /// <summary>The TCP/IP fields' Edit then Save, with the stand-in's port.</summary>
+    static void SaveTCP(SC2000_Main main, int port)
+    {
+        Field<ComboBoxEdit>(main, "comboBoxEditCommunication").EditValue = "TCP/IP";
+        var edit = Field<SimpleButton>(main, "simpleButtonRefreshTCPandPort");
+        edit.PerformClick();
+        Field<TextEdit>(main, "textEditServicePort").Text = port.ToString();
+        edit.PerformClick();
+    }
+
+    [Fact]
+    public void TheTCPAddressEditedAndSavedConnectsAndIsKept()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Meter))
+            {
+                SC2000_Main main = LogIn("SX4", 1);
+                Field<ComboBoxEdit>(main, "comboBoxEditCommunication").EditValue = "Optical Probe";
+                bool comPanel = Field<Panel>(main, "panelCOMPORT").Visible;
+                SaveTCP(main, standIn.Port);
+                bool connected = SC2000_Main.Meter.Communication.Connect();
+                SC2000_Main.Meter.Communication.Disconnect();
+                return new[] { comPanel.ToString(), Field<Panel>(main, "panelTCP").Visible.ToString(), Field<Panel>(main, "panelCOMPORT").Visible.ToString(), connected.ToString(),
+                    ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["service_port"].Value, standIn.Port.ToString() };
+            }
+        });
+        Assert.Equal(new[] { "True", "True", "False", "True", result[5] }, result.Take(5));
+    }
+
+    [Fact]
+    public void ALevelThreeUserConnectsWithATemporaryLevelAndPassword()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Meter))
+            {
+                SC2000_Main main = LogIn("SX4", 3);
+                SaveTCP(main, standIn.Port);
+                var connected = new List<string>();
+                foreach (string password in new[] { "22222222", "11111111" })
+                {
+                    var edit = Field<SimpleButton>(main, "simpleButtonEditTemporary");
+                    edit.PerformClick();
+                    Field<CheckBox>(main, "checkBoxTemporaryTestConnect").Checked = true;
+                    Field<ComboBoxEdit>(main, "comboBoxEditLevelTemporary").EditValue = "1";
+                    Field<TextEdit>(main, "textEditTemporaryMeterPassword").Text = password;
+                    edit.PerformClick();
+                    connected.Add(SC2000_Main.Meter.Communication.Connect() + " " + SC2000_Main.AuthorizeLevel);
+                    SC2000_Main.Meter.Communication.Disconnect();
+                }
+                return new[] { Field<Panel>(main, "panelTemporaryTestConnect").Visible.ToString() }.Concat(connected).ToArray();
+            }
+        });
+        Assert.Equal(new[] { "True", "False 1", "True 1" }, result);
+    }
+
+    [Fact]
+    public void TheLogShowsTheMeterLinkHidesAndIsSavedWhenCleared()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Meter))
+            {
+                SC2000_Main main = LogIn("SX4", 1);
+                SaveTCP(main, standIn.Port);
+                var log = Field<SimpleButton>(main, "btnLog");
+                var split = Field<SplitContainer>(main, "sptBackGround");
+                log.PerformClick();
+                string shown = split.Panel2Collapsed + " " + log.Text;
+                SC2000_Main.Meter.Communication.Connect();
+                SC2000_Main.Meter.Communication.Disconnect();
+                string console = ((Control)typeof(SC2000_Main).GetField("txtConsole", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Text;
+                string folder = ProgramDomain.Directory + "Log" + Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMM");
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                SC2000_Main.ClearLog();
+                string saved = Directory.GetFiles(folder).Where(f => File.GetLastWriteTime(f) >= before).Select(File.ReadAllText).Single();
+                log.PerformClick();
+                return new[] { shown, console.Contains("Association OK").ToString(), saved == console + Environment.NewLine ? "saved" : saved + "/" + console, split.Panel2Collapsed + " " + log.Text };
+            }
+        });
+        Assert.Equal(new[] { "False Hide Log", "True", "saved", "True Show Log" }, result);
+    }
+
+    [Fact]
+    public void TheRS485ProtocolDialogSwitchesTheMeterToModbusRTUAndBack()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Meter + "object 1 0.0.96.63.10.255 2 e:0\n"))
+            {
+                LogIn("SMW110", 3);
+                var dialog = new ChangeRS485Protocol();
+                dialog.Show();
+                Field<TextEdit>(dialog, "txtRS485TCPIPAddress").Text = "127.0.0.1";
+                Field<TextEdit>(dialog, "txtRS485TCPPort").Text = standIn.Port.ToString();
+                var protocols = new List<string>();
+                foreach (string radio in new[] { "radioChangeDLMStoRTU", "radioChangeRTUtoDLMS" })
+                {
+                    Field<RadioButton>(dialog, radio).Checked = true;
+                    int messages = Shown.Count;
+                    Field<SimpleButton>(dialog, "btnChangeRS485").PerformClick();
+                    WaitFor(() => Shown.Count > messages && Field<SimpleButton>(dialog, "btnChangeRS485").Enabled);
+                    var meter = new MEATH.DLMSMeter();
+                    meter.Communication.SetInitializeParameterRS485TCP("127.0.0.1", standIn.Port, 5, 3, "33333333", "00000016381");
+                    meter.Communication.ConnectWithOutSerialPhaseWireProjectName();
+                    var reply = new Gurux.DLMS.GXReplyData();
+                    meter.Communication.ReadData(new Gurux.DLMS.Objects.GXDLMSData { LogicalName = "0.0.96.63.10.255" }, Gurux.DLMS.Enums.ObjectType.Data, 2, reply);
+                    meter.Communication.Disconnect();
+                    protocols.Add(Convert.ToString(reply.Value));
+                }
+                return new[] { string.Join("|", Shown), string.Join("|", Message("1046"), Message("3032"), Message("3032")), string.Join(" ", protocols) };
+            }
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Equal("1 0", result[2]);
+    }
+}
