@@ -110,4 +110,46 @@ object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00 3 i16:420 4 u8:0 5 dt:2024-03-01
         Assert.EndsWith("UTC + 01:00", result[1]);
         Assert.Equal(result[3], result[2]);
     }
+
+    // Attribute 2 of a register-like object, read through the program's link.
+    static string Value(int ic, string obis)
+    {
+        var item = new SMTemplate.TemplateItem
+        {
+            InterfaceClass = ic, Obis = obis,
+            AttributeList = Enumerable.Range(1, 2).Select(i => new SMTemplate.TemplateAttribute { Index = (byte)i, AccessLn3 = "R" }).ToList()
+        };
+        bool read = SC2000_Main.Meter.Communication.Connect() && SC2000_Main.Meter.Service.GetData(item);
+        SC2000_Main.Meter.Communication.Disconnect();
+        return read ? item.AttributeList[1].Value.DisplayValue : "not read";
+    }
+
+    [Fact]
+    public void DemandResetRunsTheConfiguredScriptAndTheSwitchSettingsAreReadAndSet()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:0
+object 9 0.0.10.0.1.255 2 [ {u16:1 [ {e:2 u16:3 os:0100010600FF i8:1 i8:0} ]} ]
+object 3 1.0.1.6.0.255 2 u32:5000 3 {i8:0 e:27}
+object 1 0.0.96.128.0.255 2 u8:1
+object 1 1.0.0.9.12.255 2 u8:15
+"))
+            {
+                var tab = Tab<SC2132_ManualDemandResetSX4>(SC2000_Main.MeterModel.SX4, standIn.Port);
+                Func<string> switches = () => Find<CheckEdit>(tab, "chkSwitchEnabled").Checked + " " + Find<TextEdit>(tab, "txbLockoutTime").Text;
+                Click(tab, "btnReadSwitchSetting");
+                string read = switches();
+                Find<CheckEdit>(tab, "chkSwitchEnabled").Checked = false;
+                Find<TextEdit>(tab, "txbLockoutTime").EditValue = 30;
+                Click(tab, "btnSetSwitchSetting");
+                Click(tab, "btnReadSwitchSetting");
+                string again = switches();
+                Click(tab, "btnManualDemandReset");
+                return new[] { read, again, Value(3, "1.0.1.6.0.255"), string.Join("|", Shown), Messages("4006", "3003") };
+            }
+        });
+        Assert.Equal(new[] { "True 15", "False 30", "0" }, result.Take(3));
+        Assert.Equal(result[4], result[3]);
+    }
 }
