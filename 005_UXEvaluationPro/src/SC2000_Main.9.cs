@@ -552,14 +552,16 @@ namespace UX_EvaluationPro
             }
             Meter.Communication.Disconnect();
             // The serial read from the meter must be the scanned one, and its project name one the
-            // licence lists.
+            // licence lists; a mismatch marks the row that read it NG, as the result screen shows.
             if (ErrorInfo == string.Empty && MeterSerialNumberLongReadFromMeter != string.Empty && MeterSerialNumberLongReadFromMeter != MeterSerialFromScan)
             {
                 ErrorInfo = "Meter serial number not match";
+                dTMFGTemplateSetting.Select("OBIS = '1.0.199.128.134.255'")[0]["Status"] = "NG";
             }
             if (ErrorInfo == string.Empty && MeterProjectNameReadFromMeter != string.Empty && !CompareProjectName(MeterProjectNameReadFromMeter))
             {
                 ErrorInfo = "Project name not match";
+                dTMFGTemplateSetting.Select("OBIS = '1.0.199.128.128.255'")[0]["Status"] = "NG";
             }
         }
         private Boolean CompareProjectName(string ProjectNameReadFromMeter)

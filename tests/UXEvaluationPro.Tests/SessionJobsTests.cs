@@ -37,7 +37,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         typeof(UserInformation).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
 
     /// <summary>Inside ProgramDomain.Run: the main screen as the login's OK leaves it, message boxes answered Yes.</summary>
-    static SC2000_Main LogIn(string model, int level)
+    static SC2000_Main LogIn(string model, int level, bool mfg = false)
     {
         var timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
@@ -46,6 +46,12 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
             {
                 Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
                 box.DialogResult = DialogResult.Yes;
+            }
+            // An MFG result is answered as the next scan does.
+            foreach (SC5100_MFGResultNew result in Application.OpenForms.OfType<SC5100_MFGResultNew>().ToArray())
+            {
+                Shown.Add(result.MFGSummaryResult);
+                result.CloseForm();
             }
         };
         timer.Start();
@@ -62,6 +68,8 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         SC2000_Main.MeterPassword = UserInformation.MeterPassword;
         Call(main, "InitailCommunicationSupport");
         main.SetSelectedMeterModel(model);
+        MEATH.DLMSMeter.DLMSCommunication.operate_as_mfg = mfg;
+        typeof(SC2000_Main).GetField("Config", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None));
         main.InitializeMain();
         // The start (Shown) already ran and stopped at the licence.
         main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "SC2000_Main_Shown");
@@ -197,5 +205,30 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         });
         Assert.Equal(result[1], result[0]);
         Assert.Equal("1 0", result[2]);
+    }
+
+    [Fact]
+    public void EachScannedMeterIsSetUpAndLoggedOKOrNG()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Meter + "object 1 1.0.199.128.134.255 2 u32:16381\n"))
+            {
+                SC2000_Main main = LogIn("SX4", 3, true);
+                SaveTCP(main, standIn.Port);
+                string log = ProgramDomain.Directory + string.Format("MFG Log{0}{1:yyyyMM}{0}MFG_Result_Log_SX4_{1:yyyyMMdd}.csv", Path.DirectorySeparatorChar, DateTime.Today);
+                File.Delete(log);
+                foreach (string scanned in new[] { "00000016381", "00000099999" })
+                {
+                    // What the scanner's port raises for each code read.
+                    typeof(SC2000_Main).GetField("MeterSerialFromScan", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, scanned);
+                    int results = Shown.Count;
+                    Call(main, "SC2000_Main_ExistNewMeterSerial", null, EventArgs.Empty);
+                    WaitFor(() => Shown.Count > results && !Field<bool>(main, "Busy"));
+                }
+                return new[] { string.Join("|", Shown) }.Concat(File.ReadAllLines(log).Skip(1).Select(l => l.Substring(20))).ToArray();
+            }
+        });
+        Assert.Equal(new[] { "OK|NG", "00000016381,OK,", "00000099999,NG,Meter serial number not match" }, result);
     }
 }
