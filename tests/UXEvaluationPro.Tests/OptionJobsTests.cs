@@ -152,4 +152,27 @@ object 1 1.0.0.9.12.255 2 u8:15
         Assert.Equal(new[] { "True 15", "False 30", "0" }, result.Take(3));
         Assert.Equal(result[4], result[3]);
     }
+
+    [Fact]
+    public void EnergyCompensationIsReadAndSetWithTheMetersScaler()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:0
+object 3 0.0.96.52.3.255 2 i16:125 3 {i8:-2 e:255}
+"))
+            {
+                var tab = Tab<SC2133_MeterCalibrationSX4>(SC2000_Main.MeterModel.SX4, standIn.Port);
+                Click(tab, "btnReadEnergyCompensation");
+                string read = Find<TextEdit>(tab, "txtEnergyCompensation").Text;
+                Find<TextEdit>(tab, "txtEnergyCompensation").Text = "-1.50";
+                Click(tab, "btnSetEnergyCompensation");
+                Find<TextEdit>(tab, "txtEnergyCompensation").Text = "";
+                Click(tab, "btnReadEnergyCompensation");
+                return new[] { read, Find<TextEdit>(tab, "txtEnergyCompensation").Text, Value(3, "0.0.96.52.3.255"), string.Join("|", Shown), Messages("4007", "3004") };
+            }
+        });
+        Assert.Equal(new[] { "1.25", "-1.50", "-150" }, result.Take(3));
+        Assert.Equal(result[4], result[3]);
+    }
 }
