@@ -22,7 +22,7 @@ public class SessionJobsTests
     const string Meter = @"physical 7381
 object 15 0.0.40.0.1.255 3 {i8:3 u16:1} 7 os:3131313131313131
 object 15 0.0.40.0.3.255 3 {i8:5 u16:1} 7 os:3333333333333333
-object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.0.255 2 u32:16381
 object 1 0.0.96.1.3.255 2 u8:2
 object 1 1.0.199.128.128.255 2 vs:PROJECT-A
 ";
@@ -117,6 +117,33 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
             }
         });
         Assert.Equal(new[] { "True", "True", "False", "True", result[5] }, result.Take(5));
+    }
+
+    [Fact]
+    public void AnRS485MeterBehindTCPIsReachedByItsSerialNumberOnly()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Meter))
+            {
+                SC2000_Main main = LogIn("SMW110", 1);
+                Field<ComboBoxEdit>(main, "comboBoxEditCommunication").EditValue = "RS485 TCP/IP";
+                var connected = new List<string>();
+                foreach (string serial in new[] { "00000026381", "00000016381" })
+                {
+                    var edit = Field<SimpleButton>(main, "btnEditRS485TCP");
+                    edit.PerformClick();
+                    Field<TextEdit>(main, "txtRS485TCPPort").Text = standIn.Port.ToString();
+                    Field<TextEdit>(main, "txtRS485TCPMeterSerialNumber").Text = serial;
+                    edit.PerformClick();
+                    connected.Add(SC2000_Main.Meter.Communication.Connect().ToString());
+                    SC2000_Main.Meter.Communication.Disconnect();
+                }
+                connected.Add(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["rs485_physical_device_address"].Value);
+                return connected.ToArray();
+            }
+        });
+        Assert.Equal(new[] { "False", "True", "00000016381" }, result);
     }
 
     [Fact]
