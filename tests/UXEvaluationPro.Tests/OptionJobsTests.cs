@@ -72,6 +72,29 @@ object 7 0.0.99.98.5.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} ] 2 [ ]
         return tab;
     }
 
+    // Mono's file dialog with this title: the file name box, then Open.
+    static void OpenFile(string title, string path)
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
+            if (dialog == null) return;
+            timer.Stop();
+            dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
+            dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        };
+        timer.Start();
+    }
+
+    static void WaitFor(string message)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(60); !Shown.Contains(message) && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
+    }
+
     static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
@@ -174,5 +197,38 @@ object 3 0.0.96.52.3.255 2 i16:125 3 {i8:-2 e:255}
         });
         Assert.Equal(new[] { "1.25", "-1.50", "-150" }, result.Take(3));
         Assert.Equal(result[4], result[3]);
+    }
+
+    [Fact]
+    public void FirmwareIsUpgradedFromTheChosenImageAndTheNewVersionRead()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:2
+object 18 0.0.44.0.1.255 2 u32:64 5 b:0 6 e:0
+object 1 1.0.0.2.0.255 2 os:030400
+object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
+"))
+            {
+                string image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uxep-firmware.bin");
+                byte[] data = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
+                data[6] = 3; data[7] = 5; data[8] = 0;
+                System.IO.File.WriteAllBytes(image, data);
+                var tab = Tab<SC2134_FirmwareUpgradeSMW110>(SC2000_Main.MeterModel.SMW110, standIn.Port);
+                Func<string> version = () =>
+                {
+                    Click(tab, "btnReadCurrentFirmware");
+                    return Find<TextEdit>(tab, "txtVersion").Text + " " + Find<TextEdit>(tab, "txtLastActivation").Text;
+                };
+                string before = version();
+                OpenFile("Browse Firmware file", image);
+                Click(tab, "btnBrowseImageFile");
+                Click(tab, "btnUpgradeFirmware");
+                WaitFor(Message("3005"));
+                return new[] { before, version(), string.Join("|", Shown), Messages("4008", "3005") };
+            }
+        });
+        Assert.Equal(new[] { "3.4.0 02/01/2024 03:04:05", "3.5.0 02/01/2024 03:04:05" }, result.Take(2));
+        Assert.Equal(result[3], result[2]);
     }
 }
