@@ -134,8 +134,8 @@ object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00 3 i16:420 4 u8:0 5 dt:2024-03-01
         Assert.Equal(result[3], result[2]);
     }
 
-    // Attribute 2 of a register-like object, read through the program's link.
-    static string Value(int ic, string obis)
+    // Attribute 2 of an object, read through the program's link.
+    static SMTemplate.TemplateValue Read(int ic, string obis)
     {
         var item = new SMTemplate.TemplateItem
         {
@@ -144,7 +144,7 @@ object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00 3 i16:420 4 u8:0 5 dt:2024-03-01
         };
         bool read = SC2000_Main.Meter.Communication.Connect() && SC2000_Main.Meter.Service.GetData(item);
         SC2000_Main.Meter.Communication.Disconnect();
-        return read ? item.AttributeList[1].Value.DisplayValue : "not read";
+        return read ? item.AttributeList[1].Value : new SMTemplate.TemplateValue { DisplayValue = "not read" };
     }
 
     [Fact]
@@ -169,7 +169,7 @@ object 1 1.0.0.9.12.255 2 u8:15
                 Click(tab, "btnReadSwitchSetting");
                 string again = switches();
                 Click(tab, "btnManualDemandReset");
-                return new[] { read, again, Value(3, "1.0.1.6.0.255"), string.Join("|", Shown), Messages("4006", "3003") };
+                return new[] { read, again, Read(3, "1.0.1.6.0.255").DisplayValue, string.Join("|", Shown), Messages("4006", "3003") };
             }
         });
         Assert.Equal(new[] { "True 15", "False 30", "0" }, result.Take(3));
@@ -192,7 +192,7 @@ object 3 0.0.96.52.3.255 2 i16:125 3 {i8:-2 e:255}
                 Click(tab, "btnSetEnergyCompensation");
                 Find<TextEdit>(tab, "txtEnergyCompensation").Text = "";
                 Click(tab, "btnReadEnergyCompensation");
-                return new[] { read, Find<TextEdit>(tab, "txtEnergyCompensation").Text, Value(3, "0.0.96.52.3.255"), string.Join("|", Shown), Messages("4007", "3004") };
+                return new[] { read, Find<TextEdit>(tab, "txtEnergyCompensation").Text, Read(3, "0.0.96.52.3.255").DisplayValue, string.Join("|", Shown), Messages("4007", "3004") };
             }
         });
         Assert.Equal(new[] { "1.25", "-1.50", "-150" }, result.Take(3));
@@ -229,6 +229,32 @@ object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
             }
         });
         Assert.Equal(new[] { "3.4.0 02/01/2024 03:04:05", "3.5.0 02/01/2024 03:04:05" }, result.Take(2));
+        Assert.Equal(result[3], result[2]);
+    }
+
+    [Fact]
+    public void EventsMeteringDataAndAlarmsAreClearedByTheMetersScripts()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:2
+object 9 0.0.10.128.0.255 2 [ {u16:1 [ {e:2 u16:7 os:0000636200FF i8:1 i8:0} ]} {u16:2 [ {e:2 u16:3 os:0100010800FF i8:1 i8:0} ]} ]
+object 9 0.0.10.129.0.255 2 [ {u16:4 [ {e:1 u16:1 os:0000616200FF i8:2 u32:0} ]} ]
+object 7 0.0.99.98.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} ] 2 [ {dt:2024-01-01T00:00:00} {dt:2024-01-01T01:00:00} ]
+object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
+object 1 0.0.97.98.0.255 2 u32:255
+"))
+            {
+                var tab = Tab<SC2135_ClearDataSMW110>(SC2000_Main.MeterModel.SMW110, standIn.Port);
+                string before = Read(7, "0.0.99.98.0.255").CompositeValue.Count + " " + Read(3, "1.0.1.8.0.255").DisplayValue + " " + Read(1, "0.0.97.98.0.255").DisplayValue;
+                Click(tab, "btnClearEventData");
+                Click(tab, "btnClearMeteringData");
+                Click(tab, "btnClearAlarmData");
+                string after = Read(7, "0.0.99.98.0.255").CompositeValue.Count + " " + Read(3, "1.0.1.8.0.255").DisplayValue + " " + Read(1, "0.0.97.98.0.255").DisplayValue;
+                return new[] { before, after, string.Join("|", Shown), Messages("4010", "3007", "4010", "3007", "4010", "3007") };
+            }
+        });
+        Assert.Equal(new[] { "2 1234567 255", "0 0 0" }, result.Take(2));
         Assert.Equal(result[3], result[2]);
     }
 }
