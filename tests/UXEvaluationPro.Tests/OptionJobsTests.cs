@@ -257,4 +257,28 @@ object 1 0.0.97.98.0.255 2 u32:255
         Assert.Equal(new[] { "2 1234567 255", "0 0 0" }, result.Take(2));
         Assert.Equal(result[3], result[2]);
     }
+
+    [Fact]
+    public void TheRelayIsDisconnectedAndReconnectedAsItsStateAllows()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:2
+object 70 0.0.96.3.10.255 2 b:1 3 e:1 4 e:4
+"))
+            {
+                var tab = Tab<SC2360_LoadConnectDisconnectSMW110>(SC2000_Main.MeterModel.SMW110, standIn.Port);
+                Func<string> state = () => Find<TextEdit>(tab, "txtRelayState").Text + " " + Find<TextEdit>(tab, "txtControlMode").Text
+                    + " " + Find<SimpleButton>(tab, "btnConnect").Enabled + " " + Find<SimpleButton>(tab, "btnDisconnect").Enabled;
+                Click(tab, "btnReadStatus");
+                string read = state();
+                Click(tab, "btnDisconnect");
+                string disconnected = state();
+                Click(tab, "btnConnect");
+                return new[] { read, disconnected, state(), string.Join("|", Shown), Messages("4011", "3009", "4012", "3008") };
+            }
+        });
+        Assert.Equal(new[] { "Connected 4 False True", "Disconnected 4 True False", "Connected 4 False True" }, result.Take(3));
+        Assert.Equal(result[4], result[3]);
+    }
 }
