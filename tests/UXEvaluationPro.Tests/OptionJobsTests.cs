@@ -281,4 +281,30 @@ object 70 0.0.96.3.10.255 2 b:1 3 e:1 4 e:4
         Assert.Equal(new[] { "Connected 4 False True", "Disconnected 4 True False", "Connected 4 False True" }, result.Take(3));
         Assert.Equal(result[4], result[3]);
     }
+
+    [Fact]
+    public void MeterConstantsAreSetAndTheMeterSoftResetChecked()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:2
+object 1 1.0.0.3.0.255 2 u32:1000
+object 1 1.0.0.3.1.255 2 u32:1000
+object 9 0.0.10.128.0.255 2 [ {u16:4 [ {e:1 u16:1 os:0000606200FF i8:2 u8:6} ]} ]
+object 1 0.0.96.98.0.255 2 u8:0
+"))
+            {
+                var tab = Tab<SC2380_MeterConstantSMW110>(SC2000_Main.MeterModel.SMW110, standIn.Port);
+                Func<string> constants = () => Find<ComboBoxEdit>(tab, "cboMeterConstantActive").Text + " " + Find<ComboBoxEdit>(tab, "cboMeterConstantReactive").Text;
+                Click(tab, "btnReadMeterConstant");
+                string read = constants();
+                Find<ComboBoxEdit>(tab, "cboMeterConstantActive").SelectedItem = "5000";
+                Click(tab, "btnSetMeterConstant");
+                Click(tab, "btnReadMeterConstant");
+                return new[] { read, constants(), string.Join("|", Shown), Messages("4020", "3016") };
+            }
+        });
+        Assert.Equal(new[] { "1000 1000", "5000 5000" }, result.Take(2));
+        Assert.Equal(result[3], result[2]);
+    }
 }
