@@ -18,12 +18,15 @@ using Xunit;
 /// </summary>
 public class DataJobsTests
 {
+    static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-data-jobs");
     static readonly List<string> Shown = new List<string>();
 
-    /// <summary>Inside ProgramDomain.Run: the level of a login; message boxes are kept and answered Yes.</summary>
+    /// <summary>Inside ProgramDomain.Run: the level and log of a login; message boxes are kept and answered Yes.</summary>
     static void AfterLogin()
     {
         SC2000_Main.AuthorizeLevel = 3;
+        // The main screen's log, as InitializeMain sets it up after a login.
+        typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
         var timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
@@ -34,6 +37,35 @@ public class DataJobsTests
             }
         };
         timer.Start();
+    }
+
+    // Acts on the next visible modal form with this title (Mono's file dialogs: "Open", "Save As").
+    static void OnDialog(string title, Action<Form> act)
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
+            if (dialog == null) return;
+            timer.Stop();
+            act(dialog);
+        };
+        timer.Start();
+    }
+
+    // Mono's file dialog: the file name box, then its button.
+    static void PickFile(string title, string path, string button) => OnDialog(title, f =>
+    {
+        f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
+        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+    });
+
+    static void WaitFor(Func<bool> done, int seconds = 20)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
     }
 
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
@@ -83,5 +115,49 @@ public class DataJobsTests
             return group.Concat(hhu).Concat(new[] { Shown.SequenceEqual(new[] { "3017", "4003", "3018", "3017", "4003", "3018" }.Select(Message)) }).ToArray();
         });
         Assert.Equal(new[] { true, false, true, false, true }, result);
+    }
+
+    [Fact]
+    public void MetersImportedFromAnXlsxAreSavedWithTheFirstAreaGroupAndHHU()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            Directory.CreateDirectory(Dir);
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.AddWorksheet("meters");
+                string[][] rows = { new[] { "meter_name", "meter_model", "meter_serial", "bluetooth_address" }, new[] { name + "a", "SX4", name + "1", name + ":1" }, new[] { name + "b", "SX4", name + "2", name + ":2" } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < 4; c++)
+                        sheet.Cell(r + 1, c + 1).Value = rows[r][c];
+                book.SaveAs(Path.Combine(Dir, "meters.xlsx"));
+                sheet.Column(4).Delete();
+                book.SaveAs(Path.Combine(Dir, "short.xlsx"));
+            }
+            var db = new DBCommunication();
+            DataTable hhu = db.GetHHUList();
+            DataRow unit = hhu.NewRow();
+            unit["hhu_name"] = name;
+            db.InsertHHU(new[] { unit });
+            var screen = Hosted(new SC2230_MeterInfoSetting());
+            WaitFor(() => Find<SimpleButton>(screen, "btnImport").Enabled);
+            foreach (string file in new[] { "short.xlsx", "meters.xlsx" })
+            {
+                PickFile("Open", Path.Combine(Dir, file), "Open");
+                Click(screen, "btnImport");
+                WaitFor(() => Find<SimpleButton>(screen, "btnSave").Enabled);
+            }
+            Click(screen, "btnSave");
+            WaitFor(() => Shown.Count == 2);
+            DataRow[] saved = db.GetMeterListForMeterInfoScreenRev1().Select("meter_name LIKE '" + name + "%'", "meter_name");
+            db.DeleteMeter(saved);
+            db.DeleteHHU(Convert.ToInt32(db.GetHHUList().Select("hhu_name = '" + name + "'")[0]["hhu_id"]));
+            DataTable first = db.GetAreaList();
+            return new[] { string.Join("|", Shown), Message("2001") + "|" + Message("3017"), string.Join(" ", saved.Select(r => r["meter_serial"] + ":" + r["meter_area_id"] + ":" + r["meter_group_id"])), name + "1:" + first.Rows[0]["are_id"] + ":-1 " + name + "2:" + first.Rows[0]["are_id"] + ":-1" };
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Equal(result[3], result[2]);
     }
 }
