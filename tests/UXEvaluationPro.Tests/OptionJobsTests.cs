@@ -307,4 +307,46 @@ object 1 0.0.96.98.0.255 2 u8:0
         Assert.Equal(new[] { "1000 1000", "5000 5000" }, result.Take(2));
         Assert.Equal(result[3], result[2]);
     }
+
+    [Fact]
+    public void TheCamDisplaySettingsAreWrittenAndTheMeterDataShownWithTheirDecimals()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:0
+object 1 1.0.199.128.134.255 2 u64:123456789
+object 1 1.0.0.2.0.255 2 os:030400
+object 1 0.0.96.128.3.255 2 u8:0
+object 1 0.0.96.50.1.255 2 os:060300050303050303000000
+object 3 1.0.15.8.0.255 2 u32:1234567
+object 3 1.0.12.7.0.255 2 u32:23012
+object 3 1.0.11.7.0.255 2 u32:5123
+object 1 0.0.21.0.0.255 2 [ ]
+object 1 0.0.21.0.1.255 2 [ ]
+object 1 0.0.21.0.2.255 2 [ ]
+object 1 0.0.21.0.3.255 2 [ ]
+object 1 0.0.96.50.3.255 2 [ ]
+object 1 0.0.96.50.4.255 2 [ ]
+object 1 0.0.96.50.5.255 2 [ ]
+object 1 0.0.96.50.6.255 2 [ ]
+"))
+            {
+                var tab = Tab<SC2391_DisplaySettingSX4ForCam>(SC2000_Main.MeterModel.SX4, standIn.Port);
+                var data = (System.Data.DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcMeterData").DataSource;
+                Func<string> shown = () => string.Join(" ", data.Rows.Cast<System.Data.DataRow>().Select(r => r["value"]));
+                Click(tab, "btnReadData");
+                string before = shown();
+                Click(tab, "btnSetLCDBackLight");
+                Find<RadioButton>(tab, "radioSetDisplayGroup1").Checked = true;
+                Click(tab, "btnSetDisplayItems");
+                Click(tab, "btnReadData");
+                SMTemplate.TemplateValue normal = Read(1, "0.0.21.0.0.255");
+                return new[] { before, shown(), Read(1, "0.0.96.128.3.255").DisplayValue,
+                    normal.CompositeValue.Count + " " + DLMSConvert.ToStringValue(normal.CompositeValue[0].ByteValue, 9, 8, 0),
+                    string.Join("|", Shown), Messages("3019", "3020", "3020", "3019") };
+            }
+        });
+        Assert.Equal(new[] { "00123456789 3.4.0 1234 230 5", "00123456789 3.4.0 1234.5 230.1 5.12", "1", "40 01000F0800FF0200" }, result.Take(4));
+        Assert.Equal(result[5], result[4]);
+    }
 }
