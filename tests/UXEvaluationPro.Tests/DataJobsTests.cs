@@ -60,6 +60,16 @@ public class DataJobsTests
         f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
     });
 
+    // Mono's folder dialog: its tree belongs to the FolderBrowserDialog, which takes the path.
+    static void ChooseFolder(string path) => OnDialog("Browse For Folder", f =>
+    {
+        Control tree = Descendants(f).First(c => c.GetType().Name == "FolderBrowserTreeView");
+        ((FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree)).SelectedPath = path;
+        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+    });
+
+    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+
     static void WaitFor(Func<bool> done, int seconds = 20)
     {
         for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end;)
@@ -137,10 +147,7 @@ public class DataJobsTests
                 book.SaveAs(Path.Combine(Dir, "short.xlsx"));
             }
             var db = new DBCommunication();
-            DataTable hhu = db.GetHHUList();
-            DataRow unit = hhu.NewRow();
-            unit["hhu_name"] = name;
-            db.InsertHHU(new[] { unit });
+            HHUWithMeters(db, name);
             var screen = Hosted(new SC2230_MeterInfoSetting());
             WaitFor(() => Find<SimpleButton>(screen, "btnImport").Enabled);
             foreach (string file in new[] { "short.xlsx", "meters.xlsx" })
@@ -152,10 +159,57 @@ public class DataJobsTests
             Click(screen, "btnSave");
             WaitFor(() => Shown.Count == 2);
             DataRow[] saved = db.GetMeterListForMeterInfoScreenRev1().Select("meter_name LIKE '" + name + "%'", "meter_name");
-            db.DeleteMeter(saved);
-            db.DeleteHHU(Convert.ToInt32(db.GetHHUList().Select("hhu_name = '" + name + "'")[0]["hhu_id"]));
+            RemoveHHU(db, name);
             DataTable first = db.GetAreaList();
             return new[] { string.Join("|", Shown), Message("2001") + "|" + Message("3017"), string.Join(" ", saved.Select(r => r["meter_serial"] + ":" + r["meter_area_id"] + ":" + r["meter_group_id"])), name + "1:" + first.Rows[0]["are_id"] + ":-1 " + name + "2:" + first.Rows[0]["are_id"] + ":-1" };
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Equal(result[3], result[2]);
+    }
+
+    /// <summary>A new HHU with meters of the given names (the first area, the blank group); returns its id.</summary>
+    static int HHUWithMeters(DBCommunication db, string name, params string[] meters)
+    {
+        DataRow unit = db.GetHHUList().NewRow();
+        unit["hhu_name"] = name;
+        db.InsertHHU(new[] { unit });
+        int id = Convert.ToInt32(db.GetHHUList().Select("hhu_name = '" + name + "'").Single()["hhu_id"]);
+        DataTable list = db.GetMeterListForMeterInfoScreenRev1();
+        db.InsertMeter(meters.Select(m => list.Rows.Add(0, 0, "", null, m, "SX4", m + "S", m + "B", db.GetAreaList().Rows[0]["are_id"], -1, id, "", "", "", 1, "", 0, 0)).ToArray());
+        return id;
+    }
+
+    static void RemoveHHU(DBCommunication db, string name)
+    {
+        db.DeleteMeter(db.GetMeterListForMeterInfoScreenRev1().Select("meter_name LIKE '" + name + "%'"));
+        db.DeleteHHU(Convert.ToInt32(db.GetHHUList().Select("hhu_name = '" + name + "'").Single()["hhu_id"]));
+    }
+
+    [Fact]
+    public void HHUExportWritesTheTickedHHUsMetersAndBackupRefusesWithoutTheTools()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            var db = new DBCommunication();
+            HHUWithMeters(db, name, name + "a", name + "b");
+            var form = new SC2250_ExportHHU(SC2000_Main.MainSC.Langauge, SC2000_Main.MainSC.CountryCode);
+            form.Show();
+            Application.DoEvents();
+            Data(form, "dgcHHUSetting").Select("hhu_name = '" + name + "'").Single()["select"] = true;
+            string folder = Path.Combine(Dir, "export");
+            Directory.CreateDirectory(folder);
+            ChooseFolder(folder);
+            Click(form, "btnExport");
+            WaitFor(() => Shown.Count == 1);
+            DataTable read = new SqliteDB().ReadMeterDataFromHHUDatabase(Path.Combine(folder, name + ".db"));
+
+            PickFile("Backup Database", Path.Combine(Dir, "backup.uxk"), "Save");
+            Click(form, "btnBackupDatabase");
+            WaitFor(() => Shown.Count == 2);
+            RemoveHHU(db, name);
+            return new[] { string.Join("|", Shown), Message("3023") + "|" + Message("2033"), string.Join(" ", read.Rows.Cast<DataRow>().Select(r => r["meter_name"])), name + "a " + name + "b" };
         });
         Assert.Equal(result[1], result[0]);
         Assert.Equal(result[3], result[2]);
