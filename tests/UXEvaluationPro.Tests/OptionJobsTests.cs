@@ -199,37 +199,63 @@ object 3 0.0.96.52.3.255 2 i16:125 3 {i8:-2 e:255}
         Assert.Equal(result[4], result[3]);
     }
 
+    const string FirmwareMeter = Identity + @"object 1 0.0.96.1.3.255 2 u8:2
+object 18 0.0.44.0.1.255 2 u32:64 5 b:0 6 e:0
+object 1 1.0.0.2.0.255 2 os:030400
+object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
+";
+
+    // The firmware tab after reading the meter's version, with an image of this version chosen.
+    static SC2134_FirmwareUpgradeSMW110 FirmwareTab(int port, byte minor, out string before)
+    {
+        string image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uxep-firmware.bin");
+        byte[] data = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
+        data[6] = 3; data[7] = minor; data[8] = 0;
+        System.IO.File.WriteAllBytes(image, data);
+        var tab = Tab<SC2134_FirmwareUpgradeSMW110>(SC2000_Main.MeterModel.SMW110, port);
+        before = Version(tab);
+        OpenFile("Browse Firmware file", image);
+        Click(tab, "btnBrowseImageFile");
+        return tab;
+    }
+
+    static string Version(Control tab)
+    {
+        Click(tab, "btnReadCurrentFirmware");
+        return Find<TextEdit>(tab, "txtVersion").Text + " " + Find<TextEdit>(tab, "txtLastActivation").Text;
+    }
+
     [Fact]
     public void FirmwareIsUpgradedFromTheChosenImageAndTheNewVersionRead()
     {
         string[] result = ProgramDomain.Run(() =>
         {
-            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:2
-object 18 0.0.44.0.1.255 2 u32:64 5 b:0 6 e:0
-object 1 1.0.0.2.0.255 2 os:030400
-object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
-"))
+            using (var standIn = new MeterStandInProcess(FirmwareMeter))
             {
-                string image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uxep-firmware.bin");
-                byte[] data = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
-                data[6] = 3; data[7] = 5; data[8] = 0;
-                System.IO.File.WriteAllBytes(image, data);
-                var tab = Tab<SC2134_FirmwareUpgradeSMW110>(SC2000_Main.MeterModel.SMW110, standIn.Port);
-                Func<string> version = () =>
-                {
-                    Click(tab, "btnReadCurrentFirmware");
-                    return Find<TextEdit>(tab, "txtVersion").Text + " " + Find<TextEdit>(tab, "txtLastActivation").Text;
-                };
-                string before = version();
-                OpenFile("Browse Firmware file", image);
-                Click(tab, "btnBrowseImageFile");
+                var tab = FirmwareTab(standIn.Port, 5, out string before);
                 Click(tab, "btnUpgradeFirmware");
                 WaitFor(Message("3005"));
-                return new[] { before, version(), string.Join("|", Shown), Messages("4008", "3005") };
+                return new[] { before, Version(tab), string.Join("|", Shown), Messages("4008", "3005") };
             }
         });
         Assert.Equal(new[] { "3.4.0 02/01/2024 03:04:05", "3.5.0 02/01/2024 03:04:05" }, result.Take(2));
         Assert.Equal(result[3], result[2]);
+    }
+
+    [Fact]
+    public void AnImageNoNewerThanTheMetersFirmwareIsRefused()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(FirmwareMeter))
+            {
+                var tab = FirmwareTab(standIn.Port, 4, out string before);
+                Click(tab, "btnUpgradeFirmware");
+                return new[] { Version(tab), string.Join("|", Shown), Messages("4008", "1039") };
+            }
+        });
+        Assert.Equal("3.4.0 02/01/2024 03:04:05", result[0]);
+        Assert.Equal(result[2], result[1]);
     }
 
     [Fact]
