@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using MEATH;
+using UX_EvaluationPro;
+using VellaDor.Tests;
+using Xunit;
+using static MEATH.SMTemplate;
+
+/// <summary>
+/// The meter reading and billing jobs through their screens, in the program's domain as after a
+/// login, against the meter stand-in (SX4: its reads need no setting behind the maker's cipher).
+/// Message boxes are kept and answered.
+/// </summary>
+public class ReadingJobsTests
+{
+    static readonly List<string> Shown = new List<string>();
+    static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-reading");
+    static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg");
+
+    // A 1P2W SX4 meter: identity, clock, an energy register.
+    const string Identity = @"physical 7789
+object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
+object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00 3 i16:-420 4 u8:0 5 dt:2024-03-31T02:00:00 6 dt:2024-10-27T03:00:00 7 i8:60 8 b:0 9 e:1
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.3.255 2 u8:0
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
+";
+
+    /// <summary>Inside ProgramDomain.Run: an SX4 login at level 3 on the stand-in; message boxes answered Yes.</summary>
+    static void AfterLogin(int port)
+    {
+        SC2000_Main.AuthorizeLevel = 3;
+        SC2000_Main.MeterModels = SC2000_Main.MeterModel.SX4;
+        typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
+        SC2000_Main.Meter = new DLMSMeter();
+        SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+        SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", port, 1, 3, "12345678");
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f.Text == "Exception").ToArray())
+            {
+                Shown.Add(box.Text == "Exception" ? "Exception" : Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                box.DialogResult = DialogResult.Yes;
+                box.Close();
+            }
+        };
+        timer.Start();
+    }
+
+    static TemplateValue Empty() => new TemplateValue { CompositeValue = new List<TemplateValue>() };
+
+    static TemplateItem Item(string screen, string group, string name, int ic, string obis, int attributes)
+    {
+        return new TemplateItem
+        {
+            Name = name, Screen = screen, Group = group, InterfaceClass = ic, Obis = obis, Active = true, Enabled = true,
+            AttributeList = Enumerable.Range(1, attributes).Select(i => new TemplateAttribute { Index = (byte)i, AccessLn1 = "R", AccessLn2 = "R", AccessLn3 = "R", AccessLn4 = "R", Value = Empty() }).ToList(),
+            MethodList = new List<TemplateMethod>(),
+            SupportMeterList = new[] { "1P2W", "3P3W", "3P4W" }.Select(w => new SupportMeter { MeterPhaseWire = w, SupportStatus = "Y" }).ToList()
+        };
+    }
+
+    /// <summary>A reading template written as the template tool writes it.</summary>
+    static string Template(params TemplateItem[] items)
+    {
+        var template = new SMTemplate { TemplateType = "reading", MeterType = "SX4", MeterPhaseWire = "1P2W", TemplateForSMVersion = "3.2.1", ItemList = items.ToList() };
+        Directory.CreateDirectory(Dir);
+        string file = Path.Combine(Dir, "reading.prg");
+        DLMSMeter.DLMSUtil.CompressTemplate(file, DLMSMeter.DLMSUtil.SerializeObjectToFile(template));
+        return file;
+    }
+
+    /// <summary>
+    /// The reading screen with the SX4 tabs that VisibleSubScreen keeps (its config is read from
+    /// Application.StartupPath, the test host's folder here), the template loaded as the login loads the last one.
+    /// </summary>
+    static SC2120_MeterReading Reading(string file)
+    {
+        var screen = new SC2120_MeterReading();
+        var tabs = Find<DevExpress.XtraTab.XtraTabControl>(screen, "tbcReading");
+        foreach (var page in tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Where(p => !p.Name.EndsWith("SX4") && p.Name != "tbpInstantaneousData").ToArray())
+        {
+            tabs.TabPages.Remove(page);
+        }
+        var host = new Form();
+        host.Controls.Add(screen);
+        host.Show();
+        typeof(SC2120_MeterReading).GetField("TemplateFullFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, file);
+        screen.LoadLastReadingTemplate();
+        return screen;
+    }
+
+    static T Tab<T>(Control screen, string panel) where T : Control => (T)Find<Control>(screen, panel).Controls[0];
+
+    static void Read(SC2120_MeterReading screen)
+    {
+        Shown.Clear();
+        screen.ClickReadButton();
+        for (DateTime end = DateTime.Now.AddSeconds(30); Shown.Count == 0 && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
+    }
+
+    // Acts on the next modal form with this title: Mono's file dialog, its file name box, then the button.
+    static void OnFileDialog(string title, string path, string button)
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
+            if (dialog == null) return;
+            timer.Stop();
+            dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
+            dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+        };
+        timer.Start();
+    }
+
+    static void WaitFor(Func<bool> done)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
+    }
+
+    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
+
+    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
+
+    static string Rows(GridControl grid) => string.Join("|", ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+
+    [Fact]
+    public void AnSX4ReadingRunReadsTheTickedTabExportsItAndKeepsItInTheSavedTemplate()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity))
+            {
+                AfterLogin(standIn.Port);
+                TemplateItem clock = Item("Meter Data", "Basic Meter Information", "Meter Date/Time", 8, "0.0.1.0.0.255", 9);
+                clock.AttributeList[1].Value.OctetStringType = 25;
+                var screen = Reading(Template(
+                    Item("Meter Data", "Basic Meter Information", "Serial", 1, "0.0.96.1.0.255", 2), clock,
+                    Item("Meter Data", "Energy", "Active energy import", 3, "1.0.1.8.0.255", 3)));
+                var tab = Tab<UX_EvaluationPro.MeterReadingSC.SC2121_MeterDataSX4>(screen, "pnlMeterDataSX4");
+                tab.checkBoxReadMeterDataEnabled = true;
+                Read(screen);
+                string read = string.Join("|", Shown) + "|" + Message("3019") + "|" + Rows(Find<GridControl>(tab, "dgcMeterData"));
+
+                File.Delete(Csv);
+                OnFileDialog("Save As", Csv, "Save");
+                screen.ClickExportCSVButton();
+                WaitFor(() => Find<SimpleButton>(screen, "btnSave").Enabled);
+                OnFileDialog("Save Reading Template", Saved, "Save");
+                screen.ClickSaveButton();
+
+                var again = Reading(Saved);
+                var tabAgain = Tab<UX_EvaluationPro.MeterReadingSC.SC2121_MeterDataSX4>(again, "pnlMeterDataSX4");
+                return (read + "|" + tabAgain.checkBoxReadMeterDataEnabled + "|" + Rows(Find<GridControl>(tabAgain, "dgcMeterData"))).Split('|');
+            }
+        });
+        Assert.Equal(result[0], result[1]);
+        Assert.Equal("True,1,Serial,0.0.96.1.0.255,01272456789,,,Basic Meter Information", result[2]);
+        Assert.StartsWith("True,2,Meter Date/Time,0.0.1.0.0.255,02/01/2024 01:00:", result[3]);
+        Assert.Equal("True,4,Active energy import,1.0.1.8.0.255,1234.567,Wh,,Energy", result[5]);
+        Assert.Contains("True,4,Active energy import,1.0.1.8.0.255,1234.567,Wh,,", File.ReadAllLines(Csv));
+        // The saved template keeps the ticked tab and the values read.
+        Assert.Equal(new[] { "True", "True,3,Active energy import,1.0.1.8.0.255,1234.567,Wh,,Energy" }, new[] { result[6], result[9] });
+    }
+}
