@@ -95,6 +95,16 @@ namespace SMTemplateGenerator.Tests
             Call(form, view + "_DoubleClick", gv, EventArgs.Empty);
         }
 
+        // Clicks the cell as the user does: the grid on screen gets the mouse click.
+        private static void ClickCell(Form form, string view, int handle, string column)
+        {
+            Application.DoEvents();
+            var grid = Get<GridView>(form, view).GridControl.Controls.OfType<DataGridView>().Single();
+            int col = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Name == column).Index;
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, handle, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+        }
+
         private void DoubleClickCatalogueRow(string obis) => DoubleClickCell(main, "dgvObjectItemList", CatalogueRow(obis), "col_itemlist_name");
 
         private string[] CatalogueObis() => Get<DataTable>(main, "DtbObjectItemList").Rows.Cast<DataRow>().Select(r => (string)r["obj_obis"]).ToArray();
@@ -109,25 +119,23 @@ namespace SMTemplateGenerator.Tests
             Assert.Equal(8, clock.InterfaceClass);
             Assert.Equal("Clock", (string)Get<DataTable>(main, "DtbTemplateItemList").Rows[0]["itm_name"]);
 
-            // Attribute 2 (time): remark and limits in AttributeView, data type and length in ValueView.
-            Get<GridView>(main, "dgvTemplateItemList").FocusedRowHandle = 0;
+            // Attribute 2 (time): remark and limits in AttributeView, data type and length in ValueView,
+            // each opened by its View button in the grid.
             OnDialog("Attribute", f =>
             {
                 DataTable attributes = Get<DataTable>(f, "DtbAttributeList");
                 attributes.Rows[1]["remark"] = "meter time ";
                 attributes.Rows[1]["max"] = "99";
-                Get<GridView>(f, "dgvAttributeList").FocusedRowHandle = 1;
-                Application.DoEvents();
                 OnDialog("Value", v =>
                 {
                     Get<LookUpEdit>(v, "lkuDataType").EditValue = 25;
                     Get<TextEdit>(v, "txbDataLength").Text = "12";
                     v.Close();
                 });
-                Call(f, "btnViewValue_Click", null, EventArgs.Empty);
+                ClickCell(f, "dgvAttributeList", 1, "col_value");
                 f.Close();
             });
-            Call(main, "btnViewAttribute_ButtonPressed", null, null);
+            ClickCell(main, "dgvTemplateItemList", 0, "col_attribute");
 
             Assert.Equal("meter time", clock.AttributeList[1].Remark);
             Assert.Equal("99", clock.AttributeList[1].Value.MaxValue);

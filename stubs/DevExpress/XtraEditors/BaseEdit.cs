@@ -126,6 +126,8 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); properties.RaiseKeyPress(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this, e); }
+        // A click that the grid hands on to its cell editor.
+        internal void PerformClick() => OnClick(EventArgs.Empty);
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
 
         protected override void Dispose(bool disposing)

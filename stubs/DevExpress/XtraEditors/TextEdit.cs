@@ -60,7 +60,8 @@ namespace DevExpress.XtraEditors
                     Width = eb.Width > 0 ? eb.Width : 20,
                     Dock = !Box.Visible ? DockStyle.Fill : eb.IsLeft ? DockStyle.Left : DockStyle.Right,
                 };
-                b.Click += (s, e) => { if (!Properties.ReadOnly || Properties.TextEditStyle == TextEditStyles.HideTextEditor) Properties.RaiseButtonClick(this, eb); };
+                // A read-only editor's buttons still work (its text alone is locked).
+                b.Click += (s, e) => Properties.RaiseButtonClick(this, eb);
                 buttons[i] = b;
                 Controls.Add(b);
             }

@@ -2,6 +2,7 @@
 // DataGridView shows the rows in virtual mode; clicks focus, select, sort, expand groups and open the
 // column's editor (RepositoryItem.CreateEditor) over the cell, whose value goes back into the data.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -185,25 +186,42 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (app.Font != null) e.CellStyle.Font = app.Font;
         }
 
-        // A button editor without a text box is drawn as its buttons.
+        // A button editor whose text can't be typed is drawn with its buttons (without a text box, as them alone).
         private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             if (!TryCell(e.RowIndex, e.ColumnIndex, out int h, out GridColumn col) || h < 0) return;
-            if (!(EditorFor(h, col) is RepositoryItemButtonEdit be) || be.TextEditStyle != TextEditStyles.HideTextEditor) return;
-            e.PaintBackground(e.CellBounds, false);
-            var buttons = be.Buttons.Where(b => b.Visible).ToList();
-            for (int i = 0; i < buttons.Count; i++)
+            if (!(EditorFor(h, col) is RepositoryItemButtonEdit be) || be.TextEditStyle == TextEditStyles.Standard) return;
+            if (be.TextEditStyle == TextEditStyles.HideTextEditor) e.PaintBackground(e.CellBounds, false);
+            else e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            foreach (var area in ButtonAreas(be, e.CellBounds))
             {
-                Rectangle r = ButtonBounds(e.CellBounds, i, buttons.Count);
-                ButtonRenderer.DrawButton(e.Graphics, r, buttons[i].Caption ?? "", Grid.Font, false, buttons[i].Enabled ? PushButtonState.Normal : PushButtonState.Disabled);
+                Rectangle r = Rectangle.Inflate(area.Value, -1, -1);
+                ButtonRenderer.DrawButton(e.Graphics, r, area.Key.Caption ?? "", Grid.Font, false, area.Key.Enabled ? PushButtonState.Normal : PushButtonState.Disabled);
             }
             e.Handled = true;
         }
 
-        private static Rectangle ButtonBounds(Rectangle cell, int index, int count)
+        // Where the buttons stand in a cell: shared out across it without a text box, else at its
+        // sides, the last button outermost (as ButtonEdit docks them).
+        private static List<KeyValuePair<EditorButton, Rectangle>> ButtonAreas(RepositoryItemButtonEdit be, Rectangle cell)
         {
-            int w = cell.Width / Math.Max(1, count);
-            return new Rectangle(cell.X + index * w + 1, cell.Y + 1, w - 2, cell.Height - 2);
+            var buttons = be.Buttons.Where(b => b.Visible).ToList();
+            var areas = new List<KeyValuePair<EditorButton, Rectangle>>();
+            int left = cell.Left, right = cell.Right, w = cell.Width / Math.Max(1, buttons.Count);
+            for (int i = buttons.Count - 1; i >= 0; i--)
+            {
+                EditorButton b = buttons[i];
+                Rectangle r = new Rectangle(cell.X + i * w, cell.Y, i == buttons.Count - 1 ? cell.Right - cell.X - i * w : w, cell.Height);
+                if (be.TextEditStyle != TextEditStyles.HideTextEditor)
+                {
+                    r.Width = b.Width > 0 ? b.Width : 20;
+                    r.X = b.IsLeft ? left : right - r.Width;
+                    if (b.IsLeft) left += r.Width;
+                    else right -= r.Width;
+                }
+                areas.Insert(0, new KeyValuePair<EditorButton, Rectangle>(b, r));
+            }
+            return areas;
         }
 
         // A group row is drawn across the row: its expand mark and its text.
@@ -299,7 +317,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 focused = h;
                 focusedColumn = col;
-                ShowEditor(h, col, null, e.X, cell);
+                ShowEditor(h, col, null, e.Location, cell);
             }
         }
 
@@ -313,13 +331,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 GridControl.FindBox.Focus();
                 e.Handled = true;
             }
-            else if (e.KeyCode == Keys.F2 && FocusedColumn != null) ShowEditor(focused, FocusedColumn, null, 0, CurrentCellBounds());
+            else if (e.KeyCode == Keys.F2 && FocusedColumn != null) ShowEditor(focused, FocusedColumn, null, null, CurrentCellBounds());
         }
 
         private void OnGridKeyPress(object sender, KeyPressEventArgs e)
         {
             if (char.IsControl(e.KeyChar) || FocusedColumn == null || IsCheckColumn(FocusedColumn)) return;
-            ShowEditor(focused, FocusedColumn, e.KeyChar.ToString(), 0, CurrentCellBounds());
+            ShowEditor(focused, FocusedColumn, e.KeyChar.ToString(), null, CurrentCellBounds());
             e.Handled = editor != null;
         }
 
@@ -369,23 +387,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region Editing
 
-        // A cell whose value can be edited (a button-only editor needs an editable cell, not a field).
-        private bool CanEdit(int rowHandle, GridColumn col, bool buttonsOnly)
+        // A cell whose value can be edited (an editor that only takes clicks needs an editable cell, not a field).
+        private bool CanEdit(int rowHandle, GridColumn col, bool clicksOnly)
         {
             if (!IsDataRow(rowHandle) || !OptionsBehavior.Editable || !col.OptionsColumn.AllowEdit) return false;
             PropertyDescriptor p = props?.Find(col.FieldName ?? "", false);
-            return buttonsOnly || (p != null && !p.IsReadOnly && !OptionsBehavior.ReadOnly && !col.OptionsColumn.ReadOnly);
+            return clicksOnly || (p != null && !p.IsReadOnly && !OptionsBehavior.ReadOnly && !col.OptionsColumn.ReadOnly);
         }
 
-        // Opens the cell's editor: a check box toggles at once and a button-only editor presses the
-        // clicked button; any other editor is placed over the cell until it is closed.
-        private void ShowEditor(int rowHandle, GridColumn col, string typed, int x, Rectangle cell)
+        // Opens the cell's editor: a check box toggles at once and a button-only editor takes the
+        // click; any other editor is placed over the cell until it is closed. A button editor whose
+        // text can't be typed only takes clicks: the mouse click reaches it (the button under it is
+        // pressed, then the editor is clicked), with the editor as sender.
+        private void ShowEditor(int rowHandle, GridColumn col, string typed, Point? click, Rectangle cell)
         {
             CloseEditor();
             RepositoryItem item = EditorFor(rowHandle, col);
             var be = item as RepositoryItemButtonEdit;
             bool buttonsOnly = be != null && be.TextEditStyle == TextEditStyles.HideTextEditor;
-            if (editor != null || !CanEdit(rowHandle, col, buttonsOnly) || (item != null && item.ReadOnly && !buttonsOnly)) return;
+            bool clicksOnly = be != null && be.TextEditStyle != TextEditStyles.Standard;
+            if (editor != null || !CanEdit(rowHandle, col, clicksOnly) || (item != null && item.ReadOnly && !clicksOnly)) return;
             var cancel = new CancelEventArgs();
             ShowingEditor?.Invoke(this, cancel);
             if (cancel.Cancel) return;
@@ -407,9 +428,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (buttonsOnly)
             {
-                var buttons = be.Buttons.Where(b => b.Visible).ToList();
-                int i = Math.Min(buttons.Count - 1, Math.Max(0, x * buttons.Count / Math.Max(1, cell.Width)));
-                if (i >= 0 && buttons[i].Enabled) be.RaiseButtonClick(ed, buttons[i]);
+                // A key presses the first button.
+                ClickEditor(ed, be, click ?? Point.Empty, cell.Size);
                 ed.Dispose();
                 return;
             }
@@ -427,7 +447,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             ed.Bounds = cell;
             Grid.Controls.Add(ed);
             ed.Focus();
-            if (typed != null) ed.EditValue = typed;
+            if (typed != null && !clicksOnly) ed.EditValue = typed;
+            if (clicksOnly && click != null) ClickEditor(ed, be, click.Value, cell.Size);
+        }
+
+        private static void ClickEditor(BaseEdit ed, RepositoryItemButtonEdit be, Point click, Size cell)
+        {
+            EditorButton hit = ButtonAreas(be, new Rectangle(Point.Empty, cell)).FirstOrDefault(a => a.Value.Left <= click.X && click.X < a.Value.Right).Key;
+            if (hit != null && hit.Enabled) be.RaiseButtonClick(ed, hit);
+            ed.PerformClick();
         }
 
         // Validates and writes the value; false leaves it unposted.

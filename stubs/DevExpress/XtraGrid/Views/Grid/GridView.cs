@@ -443,10 +443,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             return p == null || list == null || listIndex >= list.Count ? null : p.GetValue(list[listIndex]);
         }
 
-        // The column's display format, else its editor's.
+        // The column's display format, else its editor's; an empty cell shows the editor's NullText.
         private static string DisplayText(object value, GridColumn column, RepositoryItem item)
         {
-            if (value == null || value is DBNull) return "";
+            if (value == null || value is DBNull) return (item as RepositoryItemTextEdit)?.NullText ?? "";
             FormatInfo f = column.DisplayFormat.FormatType != FormatType.None ? column.DisplayFormat : item?.DisplayFormat;
             return f == null ? Convert.ToString(value) : f.GetDisplayText(value);
         }
