@@ -85,7 +85,8 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
     /// </summary>
     static SC2120_MeterReading Reading(string file)
     {
-        var screen = new SC2120_MeterReading();
+        // As InitMainMenu builds it: the sub-screens reach the screen through the main form.
+        var screen = SC2000_Main.MainSC.MeterReadingSC = new SC2120_MeterReading();
         var tabs = Find<DevExpress.XtraTab.XtraTabControl>(screen, "tbcReading");
         foreach (var page in tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Where(p => !p.Name.EndsWith("SX4") && p.Name != "tbpInstantaneousData").ToArray())
         {
@@ -103,6 +104,7 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
 
     static void Read(SC2120_MeterReading screen)
     {
+        WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
         Shown.Clear();
         screen.ClickReadButton();
         for (DateTime end = DateTime.Now.AddSeconds(30); Shown.Count == 0 && DateTime.Now < end;)
@@ -177,5 +179,40 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         Assert.Contains("True,4,Active energy import,1.0.1.8.0.255,1234.567,Wh,,", File.ReadAllLines(Csv));
         // The saved template keeps the ticked tab and the values read.
         Assert.Equal(new[] { "True", "True,3,Active energy import,1.0.1.8.0.255,1234.567,Wh,,Energy" }, new[] { result[6], result[9] });
+    }
+
+    const string LoadProfile = @"
+object 7 1.0.99.1.0.255
+  3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010800FF i8:2 u16:0} ]
+  2 [ {dt:2024-01-02T00:15:00 u32:12000000} {dt:2024-01-02T00:30:00 u32:25000000} {dt:2024-01-02T00:45:00 u32:31000000} ]
+  4 u32:900
+  8 u32:1000
+";
+
+    [Fact]
+    public void AnSX4LoadProfileIsReadIntoItsGrid()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + LoadProfile))
+            {
+                AfterLogin(standIn.Port);
+                var screen = Reading(Template(
+                    Item("Meter Data", "Basic Meter Information", "Meter Date/Time", 8, "0.0.1.0.0.255", 9),
+                    Item("Load Profile", "Load Profile", "Load Profile", 7, "1.0.99.1.0.255", 8),
+                    Item("Load Profile", "Capture Object", "Clock", 8, "0.0.1.0.0.255", 9),
+                    Item("Load Profile", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3)));
+                var tab = Tab<UX_EvaluationPro.MeterReadingSC.SC2122_LoadProfileSX4>(screen, "pnlLoadProfileSX4");
+                tab.checkBoxReadLoadProfileEnabled = true;
+                Read(screen);
+                WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
+                DataTable grid = tab.GetDataFromDatagridAll.GetAllDatafromGrid();
+                return new[] { string.Join("|", Shown), tab.interval_textbox, string.Join("|", grid.Columns.Cast<DataColumn>().Select(c => c.ColumnName)),
+                    string.Join("|", grid.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))) };
+            }
+        });
+        // The clock column splits into date and time stamps; energy is scaled (-3) to kWh, newest first.
+        Assert.Equal(new[] { "Reading completed.", "15", "EntryNo.|datestamp|timestamp|Active energy import",
+            "3,02/01/2024,00:45:00,31|2,02/01/2024,00:30:00,25|1,02/01/2024,00:15:00,12" }, result);
     }
 }
