@@ -439,10 +439,10 @@ namespace UX_EvaluationPro
         {
             if (SMEvaProMessageBox.ShowMessage("4021") == DialogResult.Yes)
             {
+                // The history list is read before the meter list's worker starts: both share DB's one connection.
+                LoadHistoryListInfo();
                 //Get all value from DB and display in gridview
                 LoadNewMeterList();
-
-                LoadHistoryListInfo();
             }
         }
 
@@ -489,8 +489,8 @@ namespace UX_EvaluationPro
             }
             SMEvaProMessageBox.ShowMessage("3017");
 
-            LoadNewMeterList();
             LoadHistoryListInfo();
+            LoadNewMeterList();
         }
 
         private void BwgSaveData_DoWork(object sender, DoWorkEventArgs e)
@@ -1215,10 +1215,9 @@ namespace UX_EvaluationPro
         {
             InitailControlProperty();
             InitailSyntimeInfo();
+            LoadHistoryListInfo();
             //Get all value from DB and display in gridview
             LoadNewMeterList();
-
-            LoadHistoryListInfo();
         }
 
         public void SetLang()

@@ -214,4 +214,52 @@ public class DataJobsTests
         Assert.Equal(result[1], result[0]);
         Assert.Equal(result[3], result[2]);
     }
+
+    [Fact]
+    public void HHUReadingsImportedAreSavedAsTheEndValuesThenShiftedToBegin()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            var db = new DBCommunication();
+            int id = HHUWithMeters(db, name, name + "a");
+            // The HHU's file as exported, with the reading the HHU took.
+            DataTable export = db.GetMeterListByHHUID(id.ToString());
+            export.TableName = name;
+            new SqliteDB().CreateSQLiteDBFilesRev3(export, Dir, "3", "");
+            string file = Path.Combine(Dir, name + ".db");
+            using (var sqlite = new System.Data.SQLite.SQLiteConnection("Data Source=" + file))
+            {
+                sqlite.Open();
+                new System.Data.SQLite.SQLiteCommand("UPDATE meter SET value1 = '1234.56', read_datetime = '" + DateTime.Today.AddHours(10).ToString("yyyy-MM-dd HH:mm:ss") + "'", sqlite).ExecuteNonQuery();
+            }
+            var screen = Hosted(new SC2410_MeterRecord());
+            SimpleButton edit = Find<SimpleButton>(screen, "btnEdit"), import = Find<SimpleButton>(screen, "btnImport");
+            WaitFor(() => edit.Enabled);
+            Click(screen, "btnEdit");
+            PickFile("Open", file, "Open");
+            Click(screen, "btnImport");
+            WaitFor(() => import.Enabled);
+            Click(screen, "btnSave");
+            WaitFor(() => Shown.Count == 1 && edit.Enabled);
+            Func<string> meter = () =>
+            {
+                DataRow row = db.GetMeterListForMeterRecordScreenRev1().Select("meter_name = '" + name + "a'").Single();
+                return row["from_date"] + "=" + row["previous"] + " " + row["to_date"] + "=" + row["current"];
+            };
+            string imported = meter();
+            Click(screen, "btnEdit");
+            Click(screen, "btnShiftEndToBeginAll");
+            Click(screen, "btnSave");
+            WaitFor(() => Shown.Count == 3 && edit.Enabled);
+            string shifted = meter();
+            RemoveHHU(db, name);
+            string read = DateTime.Today.AddHours(10) + "=1234";
+            return new[] { string.Join("|", Shown), Message("3017") + "|" + Message("4026") + "|" + Message("3017"), imported, shifted, read };
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.EndsWith(" " + result[4], result[2]);
+        Assert.Equal(result[4] + " " + result[4], result[3]);
+    }
 }
