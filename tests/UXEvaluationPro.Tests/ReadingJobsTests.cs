@@ -215,4 +215,55 @@ object 7 1.0.99.1.0.255
         Assert.Equal(new[] { "Reading completed.", "15", "EntryNo.|datestamp|timestamp|Active energy import",
             "3,02/01/2024,00:45:00,31|2,02/01/2024,00:30:00,25|1,02/01/2024,00:15:00,12" }, result);
     }
+
+    [Fact]
+    public void SX4InstantaneousValuesAreReadWithTheirScalerAndUnit()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + "object 3 1.0.32.7.0.255 2 u16:2301 3 {i8:-1 e:35}\n"))
+            {
+                AfterLogin(standIn.Port);
+                var screen = Reading(Template(
+                    Item("Meter Data", "Basic Meter Information", "Meter Date/Time", 8, "0.0.1.0.0.255", 9),
+                    Item("Instantaneous Value", "Voltage", "Voltage L1", 3, "1.0.32.7.0.255", 3)));
+                var tab = Tab<UX_EvaluationPro.MeterReadingSC.SC2124_InstantaneousDataSX4>(screen, "pnlInstantaneousData");
+                tab.checkBoxReadInstantaneousValueEnabled = true;
+                Read(screen);
+                return new[] { string.Join("|", Shown), Rows(Find<GridControl>(tab, "dgcInstantaneousValue")) };
+            }
+        });
+        Assert.Equal(new[] { "Reading completed.", "True,1,Voltage L1,1.0.32.7.0.255,230.1,V," }, result);
+    }
+
+    // The previous (billing period) data profile: its capture objects and two periods, the newest last.
+    const string Previous = @"
+object 7 1.0.98.1.0.255
+  3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010800FF i8:2 u16:0} ]
+  2 [ {dt:2024-01-01T00:00:00 u32:1000000} {dt:2024-02-01T00:00:00 u32:2500000} ]
+";
+
+    [Fact]
+    public void SX4PreviousDataShowsEachBillingPeriodOnItsOwnTab()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + Previous))
+            {
+                AfterLogin(standIn.Port);
+                var screen = Reading(Template(
+                    Item("Meter Data", "Basic Meter Information", "Meter Date/Time", 8, "0.0.1.0.0.255", 9),
+                    Item("Previous Data SX4", "Previous Data", "Previous Data", 7, "1.0.98.1.0.255", 8),
+                    Item("Previous Data SX4", "Capture Object", "Clock", 8, "0.0.1.0.0.255", 9),
+                    Item("Previous Data SX4", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3)));
+                var tab = Tab<UX_EvaluationPro.MeterReadingSC.SC2125_PreviousDataSX4>(screen, "pnlPreviousDataSX4");
+                tab.checkBoxReadPreviousDataEnabled = true;
+                Read(screen);
+                return new[] { string.Join("|", Shown), Rows(Find<GridControl>(tab, "dgcPreviousData1")), Rows(Find<GridControl>(tab, "dgcPreviousData2")) };
+            }
+        });
+        // Tab 1 holds the newest period; energy is scaled (-3) and shown in kWh.
+        Assert.Equal(new[] { "Reading completed.", "1,Clock,0.0.1.0.0.255,01/02/24 00:00:00,,,,,9|2,Active energy import,1.0.1.8.0.255,2.500000,,,,,6",
+            "1,Clock,0.0.1.0.0.255,01/01/24 00:00:00,,,,,9|2,Active energy import,1.0.1.8.0.255,1.000000,,,,,6" }, result);
+    }
 }
