@@ -266,4 +266,50 @@ object 7 1.0.98.1.0.255
         Assert.Equal(new[] { "Reading completed.", "1,Clock,0.0.1.0.0.255,01/02/24 00:00:00,,,,,9|2,Active energy import,1.0.1.8.0.255,2.500000,,,,,6",
             "1,Clock,0.0.1.0.0.255,01/01/24 00:00:00,,,,,9|2,Active energy import,1.0.1.8.0.255,1.000000,,,,,6" }, result);
     }
+
+    const string Events = @"
+object 7 0.0.99.98.4.255
+  3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:1 os:0000600B00FF i8:2 u16:0} ]
+  2 [ {dt:2024-01-01T10:00:00 u8:1} {dt:2024-01-01T11:30:00 u8:3} ]
+object 1 0.0.97.98.0.255 2 u32:8
+object 1 0.0.96.56.2.255 2 u16:16
+";
+
+    [Fact]
+    public void SX4EventsAlarmsAndTamperAreReadAndNamedFromTheReadingConfig()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + Events))
+            {
+                AfterLogin(standIn.Port);
+                var screen = Reading(Template(
+                    Item("Meter Data", "Basic Meter Information", "Meter Date/Time", 8, "0.0.1.0.0.255", 9),
+                    Item("Event Data SX4", "Standard Event Log", "Standard Event Log", 7, "0.0.99.98.4.255", 8),
+                    Item("Event Data SX4", "Alarm", "Alarm register 1", 1, "0.0.97.98.0.255", 2),
+                    Item("Event Data SX4", "Tamper", "Tamper register", 1, "0.0.96.56.2.255", 2)));
+                var tab = Tab<UX_EvaluationPro.MeterReadingSC.SC2123_EventDataSX4>(screen, "pnlEventDataSX4");
+                tab.checkBoxReadEventDataEnabled = true;
+                tab.checkBoxStandardEventLogEnabled = true;
+                tab.radioButtonStandardEventSearchAllChecked = true;
+                tab.checkBoxAlarmEnabled = true;
+                tab.checkBoxTamperEnabled = true;
+                Read(screen);
+                // The shown category of the All page is chosen by its radio buttons.
+                Func<string> all = () => Rows(Descendants(Find<Control>(tab, "xtraTabPage_All")).OfType<GridControl>().Single());
+                var shown = new List<string> { string.Join("|", Shown), all() };
+                foreach (string radio in new[] { "rdoAlarm", "rdoTamper" })
+                {
+                    Find<RadioButton>(tab, radio).Checked = true;
+                    shown.Add(all());
+                }
+                return shown.ToArray();
+            }
+        });
+        // Names come from EventReadingConfigSX4.csv: event codes, then alarm and tamper bits set on the meter.
+        Assert.Equal(new[] { "Reading completed.", "Standard Event Log,2,01/01/2024 11:30:00,3,Power failure,|Standard Event Log,1,01/01/2024 10:00:00,1,Voltage sag,",
+            "Alarm 1,8,Clock invalid,1,0,Fraud", "16,Terminal cover open,1" }, result);
+    }
+
+    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 }
