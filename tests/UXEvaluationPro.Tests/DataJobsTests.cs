@@ -262,4 +262,52 @@ public class DataJobsTests
         Assert.EndsWith(" " + result[4], result[2]);
         Assert.Equal(result[4] + " " + result[4], result[3]);
     }
+
+    [Fact]
+    public void TOUBillingIssuesAnInvoiceWorkbookFromTheBillingTemplate()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            var db = new DBCommunication();
+            DataRow meter = db.GetMeterListMeterReadingForBillingScreenReading().NewRow();
+            foreach (var v in new Dictionary<string, object> { { "select", 1 }, { "select_lp", 0 }, { "meter_name", name }, { "meter_serial", name + "S" }, { "meter_ct", "1" } })
+            {
+                meter[v.Key] = v.Value;
+            }
+            db.InsertMeterReadingForBilling(new[] { meter });
+            DataRow info = db.GetCustomerInfoList().Select("meter_name = '" + name + "'").Single();
+            info["cust_name"] = "Customer";
+            info["billing_type_file_name"] = "TOU Billing.xlsx";
+            // The tariff, as the customer info screen sets it.
+            foreach (string price in new[] { "peak_energy_price", "offpeak_energy_price", "holiday_energy_price", "peak_demand_price", "monthly_service_charge", "ft_price", "discount_percent", "vat_percent" })
+            {
+                info[price] = "2";
+            }
+            db.UpdateCustomerInfo(new[] { info });
+
+            var screen = Hosted(new SC3030_TOUBilling());
+            foreach (DataRow row in Data(screen, "dgcMeterList").Rows)
+            {
+                row["select"] = row["meter_name"].ToString() == name ? 1 : 0;
+            }
+            string folder = Path.Combine(Dir, "invoices");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            ChooseFolder(folder);
+            Click(screen, "btnIssueBilling");
+            WaitFor(() => Shown.Count == 2);
+            db.DeleteCustomerInfo(Convert.ToInt32(info["id"]));
+            string[] files = Directory.GetFiles(folder);
+            using (var book = new ClosedXML.Excel.XLWorkbook(files.Single()))
+            {
+                var sheet = book.Worksheet(1);
+                return new[] { string.Join("|", Shown), Message("4035") + "|" + Message("3031"), Path.GetFileName(files[0]), sheet.Cell(9, 2).GetString() + " " + sheet.Cell(6, 2).GetString(), name };
+            }
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.EndsWith("_" + result[4] + "S__Customer.xlsx", result[2]);
+        Assert.Equal(result[4] + "S Customer", result[3]);
+    }
 }
