@@ -22,7 +22,7 @@ public class ReadingJobsTests
 {
     static readonly List<string> Shown = new List<string>();
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-reading");
-    static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg");
+    static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg"), Xlsx = Path.Combine(Dir, "reading.xlsx");
 
     // A 1P2W SX4 meter: identity, clock, an energy register.
     const string Identity = @"physical 7789
@@ -164,6 +164,10 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
                 OnFileDialog("Save As", Csv, "Save");
                 screen.ClickExportCSVButton();
                 WaitFor(() => Find<SimpleButton>(screen, "btnSave").Enabled);
+                File.Delete(Xlsx);
+                OnFileDialog("Save As", Xlsx, "Save");
+                screen.ClickExportXLSXButton();
+                WaitFor(() => Find<SimpleButton>(screen, "btnSave").Enabled);
                 OnFileDialog("Save Reading Template", Saved, "Save");
                 screen.ClickSaveButton();
 
@@ -177,6 +181,10 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         Assert.StartsWith("True,2,Meter Date/Time,0.0.1.0.0.255,02/01/2024 01:00:", result[3]);
         Assert.Equal("True,4,Active energy import,1.0.1.8.0.255,1234.567,Wh,,Energy", result[5]);
         Assert.Contains("True,4,Active energy import,1.0.1.8.0.255,1234.567,Wh,,", File.ReadAllLines(Csv));
+        using (var book = new ClosedXML.Excel.XLWorkbook(Xlsx))
+        {
+            Assert.Equal(new[] { "Active energy import", "1234.567", "Wh" }, new[] { "C7", "E7", "F7" }.Select(c => book.Worksheet("Data").Cell(c).GetString()));
+        }
         // The saved template keeps the ticked tab and the values read.
         Assert.Equal(new[] { "True", "True,3,Active energy import,1.0.1.8.0.255,1234.567,Wh,,Energy" }, new[] { result[6], result[9] });
     }
