@@ -84,7 +84,7 @@ namespace MEATH
                 GXReplyData reply = new GXReplyData();
                 if (ReadData(new GXDLMSData { LogicalName = BillingDateObis }, ObjectType.Data, 2, reply) && reply.Value is byte[] date)
                 {
-                    dr["meter_billing_date"] = DLMSConvert.ByteValue12ToDateTime(date).ToString("dd'/'MM'/'yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                    dr["meter_billing_date"] = DLMSConvert.ByteValue12ToDateTime(date);
                 }
                 bool ok = total.HasValue;
                 dr["read_status"] = ok ? "Pass" : "Read meter data fail";

@@ -8,7 +8,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using MEATH;
 using UX_EvaluationPro;
+using VellaDor.Tests;
 using Xunit;
 
 /// <summary>
@@ -309,5 +311,55 @@ public class DataJobsTests
         Assert.Equal(result[1], result[0]);
         Assert.EndsWith("_" + result[4] + "S__Customer.xlsx", result[2]);
         Assert.Equal(result[4] + "S Customer", result[3]);
+    }
+
+    // A meter for the billing read: the screen's own link defaults (client 5, level 3, its password),
+    // serial, project name, energy registers in Wh with scaler 0, and the last billing date.
+    const string BillingMeter = @"physical 7789
+object 15 0.0.40.0.1.255 3 {i8:5 u16:1} 7 os:3030303030303030303030303030303030303033
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.3.255 2 u8:2
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+object 3 1.0.1.8.0.255 2 u32:1500000 3 {i8:0 e:30}
+object 3 1.0.1.8.0.101 2 u32:1000000 3 {i8:0 e:30}
+object 3 1.0.1.8.1.255 2 u32:900000 3 {i8:0 e:30}
+object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
+";
+
+    [Fact]
+    public void SelectedBillingMetersAreReadOverTCPAndTheirUnitsSaved()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            using (var standIn = new MeterStandInProcess(BillingMeter))
+            {
+                SC2000_Main.Meter = new DLMSMeter();
+                SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+                string name = NewName();
+                var db = new DBCommunication();
+                DataRow meter = db.GetMeterListMeterReadingForBillingScreenReading().NewRow();
+                foreach (var v in new Dictionary<string, object> { { "select", 0 }, { "select_lp", 0 }, { "meter_name", name }, { "meter_serial", "123456789" }, { "ip_address", "127.0.0.1" }, { "ip_port", standIn.Port.ToString() }, { "commu_port", "TCP/IP" }, { "meter_ct", "1" } })
+                {
+                    meter[v.Key] = v.Value;
+                }
+                db.InsertMeterReadingForBilling(new[] { meter });
+                var screen = Hosted(new SC3010_MeterReadingForBilling());
+                WaitFor(() => Data(screen, "dgcMeterList") != null);
+                Click(screen, "btnReadAllSelect");
+                foreach (DataRow row in Data(screen, "dgcMeterList").Rows)
+                {
+                    row["select"] = row["meter_name"].ToString() == name ? 1 : 0;
+                }
+                SimpleButton read = Find<SimpleButton>(screen, "btnReadAllSelect");
+                read.PerformClick();
+                WaitFor(() => read.Enabled && !Find<Control>(screen, "prgOperation").Visible, 30);
+                DataRow info = db.GetCustomerInfoList().Select("meter_name = '" + name + "'").Single();
+                db.DeleteCustomerInfo(Convert.ToInt32(info["id"]));
+                return new[] { string.Join("|", Shown), Message("1007"), info["read_status"] + " " + info["present_unit"] + " " + info["current_unit"] + " " + info["peak_energy_unit"] + " " + Convert.ToDateTime(info["meter_billing_date"]).ToString("yyyy-MM-dd") };
+            }
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Equal("Pass 1500.00 500.00 900.00 2026-11-01", result[2]);
     }
 }
