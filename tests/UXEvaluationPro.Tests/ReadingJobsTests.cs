@@ -320,4 +320,69 @@ object 1 0.0.96.56.2.255 2 u16:16
     }
 
     static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+
+    const string BillingProfile = @"
+object 7 0.0.98.1.0.255
+  3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010800FF i8:2 u16:0} ]
+  2 [ {dt:2024-05-31T00:00:00 u32:5000000} {dt:2024-06-15T00:00:00 u32:7654321} ]
+";
+
+    [Fact]
+    public void SX4BillingDataIsReadFromTheMeterSavedListedAndRemoved()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + BillingProfile))
+            {
+                AfterLogin(standIn.Port);
+                // The PEA billing template the config names, in the program's billing template folder.
+                var template = new SMTemplate
+                {
+                    TemplateType = "billing", MeterType = "SX4", MeterPhaseWire = "1P2W", TemplateForSMVersion = "3.2.1",
+                    ItemList = new List<TemplateItem>
+                    {
+                        Item("Billing Data", "Billing Profile", "Billing Profile", 7, "0.0.98.1.0.255", 8),
+                        Item("Billing Data", "Capture Object", "Clock", 8, "0.0.1.0.0.255", 9),
+                        Item("Billing Data", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3)
+                    }
+                };
+                string folder = ProgramDomain.Directory + "Meter Template/Billing Data/";
+                Directory.CreateDirectory(folder);
+                DLMSMeter.DLMSUtil.CompressTemplate(folder + "PEA Test.prg", DLMSMeter.DLMSUtil.SerializeObjectToFile(template));
+                var screen = new SC2110_BillingDataSX4();
+                var host = new Form();
+                host.Controls.Add(screen);
+                host.Show();
+                foreach (var setting in new[] { new[] { "CustomerName", "PEA" }, new[] { "BillingTemplateType", "PEA Test" } })
+                {
+                    typeof(SC2110_BillingDataSX4).GetField(setting[0], BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, setting[1]);
+                }
+                screen.LoadBillingTemplate();
+                WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
+                Shown.Clear();
+                Find<SimpleButton>(screen, "btnRead").PerformClick();
+                WaitFor(() => Shown.Count > 0);
+                var shown = new List<string> { string.Join("|", Shown), Rows(Find<GridControl>(screen, "dgcBillingData")) };
+
+                // Saved under the prefix, serial and billing date; listed; then ticked and removed.
+                GridControl list = Find<GridControl>(screen, "dgcBillingReport");
+                Find<SimpleButton>(screen, "btnSave").PerformClick();
+                string name = "Billing" + SC2000_Main.Meter.Communication.MeterSerialNo + "_20240615000000";
+                Func<DataRow[]> saved = () => list.DataSource is DataTable t ? t.Select("billing_report_name LIKE '" + name + "%'") : new DataRow[0];
+                WaitFor(() => saved().Length > 0 && Find<SimpleButton>(screen, "btnRead").Enabled);
+                DataRow report = saved().Last();
+                shown.Add(report["billing_report_name"].ToString().Substring(0, name.Length) + "|" + report["billing_date"]);
+                string reportName = report["billing_report_name"].ToString();
+                report["select"] = 1;
+                Find<SimpleButton>(screen, "btnRemoveReport").PerformClick();
+                WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled && new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count == 0);
+                shown.Add(new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count.ToString());
+                File.Delete(folder + "PEA Test.prg");
+                return shown.ToArray();
+            }
+        });
+        // The newest billing period (entry in use) with the formats of Billing Capture Object Lists SX4.csv.
+        Assert.Equal(new[] { "Reading completed.", "1,Clock,0.0.1.0.0.255,150624,,,,,9|2,Active energy import,1.0.1.8.0.255,000007,,,,,6",
+            "Billing01272456789_20240615000000|20240615000000", "0" }, result);
+    }
 }
