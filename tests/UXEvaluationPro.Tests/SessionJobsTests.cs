@@ -68,10 +68,11 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         SC2000_Main.MeterPassword = UserInformation.MeterPassword;
         Call(main, "InitailCommunicationSupport");
         main.SetSelectedMeterModel(model);
+        // What the start (Shown) reads before it stops at the licence.
         MEATH.DLMSMeter.DLMSCommunication.operate_as_mfg = mfg;
         typeof(SC2000_Main).GetField("Config", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None));
         main.InitializeMain();
-        // The start (Shown) already ran and stopped at the licence.
+        // The start already ran.
         main.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "SC2000_Main_Shown");
         main.Show();
         main.SetLastCommunicationType();
