@@ -14,9 +14,14 @@ using Xunit;
 /// The session and connection jobs of the main screen, in the program's domain after what a login
 /// leaves behind (the licence itself stays closed), against the meter stand-in over TCP/IP.
 /// </summary>
-public class SessionJobsTests
+public class SessionJobsTests : IDisposable
 {
     static readonly List<string> Shown = new List<string>();
+
+    // The connection a test saves goes back to the shipped one afterwards, for the other tests.
+    readonly string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+
+    public void Dispose() => File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
 
     // Level 1 (client 3) and level 3 (client 5) associations, the identity a connect checks.
     const string Meter = @"physical 7381
