@@ -22,7 +22,7 @@ public class ReadingJobsTests
 {
     static readonly List<string> Shown = new List<string>();
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-reading");
-    static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg"), Xlsx = Path.Combine(Dir, "reading.xlsx");
+    static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg"), Xlsx = Path.Combine(Dir, "reading.xlsx"), Pea = Path.Combine(Dir, "PEA Report.csv");
 
     // A 1P2W SX4 meter: identity, clock, an energy register.
     const string Identity = @"physical 7789
@@ -98,6 +98,16 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         typeof(SC2120_MeterReading).GetField("TemplateFullFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, file);
         screen.LoadLastReadingTemplate();
         return screen;
+    }
+
+    /// <summary>A billing template in the program's billing template folder, as the config names it; deleted with the result.</summary>
+    static string BillingTemplate(string wire, params TemplateItem[] items)
+    {
+        var template = new SMTemplate { TemplateType = "billing", MeterPhaseWire = wire, TemplateForSMVersion = "3.2.1", ItemList = items.ToList() };
+        string folder = ProgramDomain.Directory + "Meter Template/Billing Data/";
+        Directory.CreateDirectory(folder);
+        DLMSMeter.DLMSUtil.CompressTemplate(folder + "PEA Test.prg", DLMSMeter.DLMSUtil.SerializeObjectToFile(template));
+        return folder + "PEA Test.prg";
     }
 
     static T Tab<T>(Control screen, string panel) where T : Control => (T)Find<Control>(screen, panel).Controls[0];
@@ -335,20 +345,10 @@ object 7 0.0.98.1.0.255
             using (var standIn = new MeterStandInProcess(Identity + BillingProfile))
             {
                 AfterLogin(standIn.Port);
-                // The PEA billing template the config names, in the program's billing template folder.
-                var template = new SMTemplate
-                {
-                    TemplateType = "billing", MeterType = "SX4", MeterPhaseWire = "1P2W", TemplateForSMVersion = "3.2.1",
-                    ItemList = new List<TemplateItem>
-                    {
-                        Item("Billing Data", "Billing Profile", "Billing Profile", 7, "0.0.98.1.0.255", 8),
-                        Item("Billing Data", "Capture Object", "Clock", 8, "0.0.1.0.0.255", 9),
-                        Item("Billing Data", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3)
-                    }
-                };
-                string folder = ProgramDomain.Directory + "Meter Template/Billing Data/";
-                Directory.CreateDirectory(folder);
-                DLMSMeter.DLMSUtil.CompressTemplate(folder + "PEA Test.prg", DLMSMeter.DLMSUtil.SerializeObjectToFile(template));
+                string file = BillingTemplate("1P2W",
+                    Item("Billing Data", "Billing Profile", "Billing Profile", 7, "0.0.98.1.0.255", 8),
+                    Item("Billing Data", "Capture Object", "Clock", 8, "0.0.1.0.0.255", 9),
+                    Item("Billing Data", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3));
                 var screen = new SC2110_BillingDataSX4();
                 var host = new Form();
                 host.Controls.Add(screen);
@@ -377,12 +377,53 @@ object 7 0.0.98.1.0.255
                 Find<SimpleButton>(screen, "btnRemoveReport").PerformClick();
                 WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled && new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count == 0);
                 shown.Add(new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count.ToString());
-                File.Delete(folder + "PEA Test.prg");
+                File.Delete(file);
                 return shown.ToArray();
             }
         });
         // The newest billing period (entry in use) with the formats of Billing Capture Object Lists SX4.csv.
         Assert.Equal(new[] { "Reading completed.", "1,Clock,0.0.1.0.0.255,150624,,,,,9|2,Active energy import,1.0.1.8.0.255,000007,,,,,6",
             "Billing01272456789_20240615000000|20240615000000", "0" }, result);
+    }
+
+    [Fact]
+    public void AnSMW110PEAReportIsImportedListedAndRemoved()
+    {
+        // One PEA record of the header's 70 fields (483 characters): meter, reading date (field 5), billing date (field 8).
+        int[] widths = new[] { 7, 3, 6, 10, 8, 5, 2, 8, 7 }.Concat(Enumerable.Repeat(7, 61)).ToArray();
+        string[] fields = widths.Select(w => new string('0', w)).ToArray();
+        fields[0] = "1234567";
+        fields[4] = "15/06/24";
+        fields[7] = "31/05/24";
+        Directory.CreateDirectory(Dir);
+        File.WriteAllText(Pea, string.Concat(fields) + Environment.NewLine);
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(0);
+            var screen = new SC2110_BillingDataSM();
+            var host = new Form();
+            host.Controls.Add(screen);
+            host.Show();
+            foreach (var setting in new[] { new[] { "CustomerName", "PEA" }, new[] { "BillingTemplateType", "PEA Test" } })
+            {
+                typeof(SC2110_BillingDataSM).GetField(setting[0], BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, setting[1]);
+            }
+            // As the login loads it: the PEA template's scale and profile items.
+            string file = BillingTemplate("3P4W", Item("Billing Data", "Scale Read", "Scale", 3, "1.0.1.8.0.255", 3), Item("Billing Data", "Billing Profile", "Billing Profile", 7, "0.0.98.1.0.255", 8));
+            screen.LoadBillingTemplate();
+            File.Delete(file);
+            GridControl list = Find<GridControl>(screen, "dgcBillingReport");
+            Func<DataRow[]> imported = () => list.DataSource is DataTable t ? t.Select("reportname = 'PEA Report'") : new DataRow[0];
+            OnFileDialog("Import Billing Report", Pea, "Open");
+            Find<SimpleButton>(screen, "btnImport").PerformClick();
+            WaitFor(() => imported().Length > 0);
+            var shown = new List<string> { string.Join("|", imported().Select(r => r["billingdate"] + "|" + r["readingdate"] + "|" + r["value"].ToString().Length)) };
+            imported().Single()["select"] = true;
+            Find<SimpleButton>(screen, "btnRemoveReport").PerformClick();
+            shown.Add(imported().Length + "|" + new SMDatabase().LoadBillingReportList().Count(r => r.billing_report_name == "PEA Report"));
+            return shown.ToArray();
+        });
+        // Billing date from field 8, reading date from field 5; the record kept whole in SMDB.sdf until removed.
+        Assert.Equal(new[] { "31/05/2024|15/06/2024 00:00:00|483", "0|0" }, result);
     }
 }
