@@ -245,7 +245,13 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     {
         string[] result = ProgramDomain.Run(() =>
         {
-            using (var standIn = new MeterStandInProcess(Meter + "object 1 1.0.199.128.134.255 2 u32:16381\n"))
+            // The meter's long serial, clock and energy; clear script 2 resets the energy, 1 and 3 clear logs and alarms.
+            using (var standIn = new MeterStandInProcess(Meter + @"object 1 1.0.199.128.134.255 2 u32:16381
+object 8 0.0.1.0.0.255 2 dt:2020-01-01T00:00:00
+object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
+object 9 0.0.10.128.0.255 2 [ {u16:1 []} {u16:2 [ {e:2 u16:3 os:0100010800FF i8:1 i8:0} ]} ]
+object 9 0.0.10.129.0.255 2 [ {u16:3 []} ]
+"))
             {
                 SC2000_Main main = LogIn("SX4", 3, true);
                 SaveTCP(main, standIn.Port);
@@ -259,9 +265,18 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
                     Call(main, "SC2000_Main_ExistNewMeterSerial", null, EventArgs.Empty);
                     WaitFor(() => Shown.Count > results && !Field<bool>(main, "Busy"));
                 }
-                return new[] { string.Join("|", Shown) }.Concat(File.ReadAllLines(log).Skip(1).Select(l => l.Substring(20))).ToArray();
+                var meter = new MEATH.DLMSMeter();
+                meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 3, 1, "11111111");
+                meter.Communication.ConnectWithOutSerialPhaseWireProjectName();
+                var clock = new Gurux.DLMS.GXReplyData();
+                var energy = new Gurux.DLMS.GXReplyData();
+                meter.Communication.ReadData(new Gurux.DLMS.Objects.GXDLMSData { LogicalName = "0.0.1.0.0.255" }, Gurux.DLMS.Enums.ObjectType.Clock, 2, clock);
+                meter.Communication.ReadData(new Gurux.DLMS.Objects.GXDLMSData { LogicalName = "1.0.1.8.0.255" }, Gurux.DLMS.Enums.ObjectType.Register, 2, energy);
+                meter.Communication.Disconnect();
+                string set = MEATH.DLMSMeter.DLMSConvert.ByteValue12ToDateTime((byte[])clock.Value).Year + " " + energy.Value;
+                return new[] { string.Join("|", Shown), set }.Concat(File.ReadAllLines(log).Skip(1).Select(l => l.Substring(20))).ToArray();
             }
         });
-        Assert.Equal(new[] { "OK|NG", "00000016381,OK,", "00000099999,NG,Meter serial number not match" }, result);
+        Assert.Equal(new[] { "OK|NG", DateTime.Now.Year + " 0", "00000016381,OK,", "00000099999,NG,Meter serial number not match" }, result);
     }
 }
