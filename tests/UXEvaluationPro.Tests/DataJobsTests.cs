@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using MEATH;
 using UX_EvaluationPro;
+using UX_EvaluationPro.MultiProcessSC;
 using VellaDor.Tests;
 using Xunit;
 
@@ -30,6 +31,7 @@ public class DataJobsTests
         // The main screen's log, as InitializeMain sets it up after a login.
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
         var timer = new Timer { Interval = 50 };
+        Timers.Add(timer);
         timer.Tick += (s, e) =>
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
@@ -41,13 +43,14 @@ public class DataJobsTests
         timer.Start();
     }
 
-    // Acts on the next visible modal form with this title (Mono's file dialogs: "Open", "Save As").
+    // Acts on the next visible modal form with this title or class name (Mono's file dialogs: "Open", "Save As").
     static void OnDialog(string title, Action<Form> act)
     {
         var timer = new Timer { Interval = 50 };
+        Timers.Add(timer);
         timer.Tick += (s, e) =>
         {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && (f.Text == title || f.GetType().Name == title));
             if (dialog == null) return;
             timer.Stop();
             act(dialog);
@@ -78,6 +81,19 @@ public class DataJobsTests
         {
             Application.DoEvents();
         }
+    }
+
+    static readonly List<Timer> Timers = new List<Timer>();
+
+    /// <summary>Inside ProgramDomain.Run, last: stops the dialog timers and closes the forms before the domain goes.</summary>
+    static T Done<T>(T result)
+    {
+        Timers.ForEach(t => t.Dispose());
+        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+        {
+            form.Dispose();
+        }
+        return result;
     }
 
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
@@ -124,7 +140,7 @@ public class DataJobsTests
             string name = NewName();
             bool[] group = AddAndRemove(Hosted(new SC2220_AreaGroup()), "dgcAreaGroup", "grp_name", name, () => db.GetGroupList().Select("grp_name = '" + name + "'").Length == 1);
             bool[] hhu = AddAndRemove(Hosted(new SC2240_HHUSetting()), "dgcHHUSetting", "hhu_name", name, () => db.GetHHUList().Select("hhu_name = '" + name + "'").Length == 1);
-            return group.Concat(hhu).Concat(new[] { Shown.SequenceEqual(new[] { "3017", "4003", "3018", "3017", "4003", "3018" }.Select(Message)) }).ToArray();
+            return Done(group.Concat(hhu).Concat(new[] { Shown.SequenceEqual(new[] { "3017", "4003", "3018", "3017", "4003", "3018" }.Select(Message)) }).ToArray());
         });
         Assert.Equal(new[] { true, false, true, false, true }, result);
     }
@@ -132,22 +148,25 @@ public class DataJobsTests
     [Fact]
     public void MetersImportedFromAnXlsxAreSavedWithTheFirstAreaGroupAndHHU()
     {
+        // The sheets are written here: OpenXml's first use in the program's domain can crash Mono's JIT.
+        string name = NewName();
+        Directory.CreateDirectory(Dir);
+        File.WriteAllText(Path.Combine(Dir, "name.txt"), name);
+        using (var book = new ClosedXML.Excel.XLWorkbook())
+        {
+            var sheet = book.AddWorksheet("meters");
+            string[][] rows = { new[] { "meter_name", "meter_model", "meter_serial", "bluetooth_address" }, new[] { name + "a", "SX4", name + "1", name + ":1" }, new[] { name + "b", "SX4", name + "2", name + ":2" } };
+            for (int r = 0; r < rows.Length; r++)
+                for (int c = 0; c < 4; c++)
+                    sheet.Cell(r + 1, c + 1).Value = rows[r][c];
+            book.SaveAs(Path.Combine(Dir, "meters.xlsx"));
+            sheet.Column(4).Delete();
+            book.SaveAs(Path.Combine(Dir, "short.xlsx"));
+        }
         string[] result = ProgramDomain.Run(() =>
         {
             AfterLogin();
-            string name = NewName();
-            Directory.CreateDirectory(Dir);
-            using (var book = new ClosedXML.Excel.XLWorkbook())
-            {
-                var sheet = book.AddWorksheet("meters");
-                string[][] rows = { new[] { "meter_name", "meter_model", "meter_serial", "bluetooth_address" }, new[] { name + "a", "SX4", name + "1", name + ":1" }, new[] { name + "b", "SX4", name + "2", name + ":2" } };
-                for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < 4; c++)
-                        sheet.Cell(r + 1, c + 1).Value = rows[r][c];
-                book.SaveAs(Path.Combine(Dir, "meters.xlsx"));
-                sheet.Column(4).Delete();
-                book.SaveAs(Path.Combine(Dir, "short.xlsx"));
-            }
+            string name = File.ReadAllText(Path.Combine(Dir, "name.txt"));
             var db = new DBCommunication();
             HHUWithMeters(db, name);
             var screen = Hosted(new SC2230_MeterInfoSetting());
@@ -163,7 +182,7 @@ public class DataJobsTests
             DataRow[] saved = db.GetMeterListForMeterInfoScreenRev1().Select("meter_name LIKE '" + name + "%'", "meter_name");
             RemoveHHU(db, name);
             DataTable first = db.GetAreaList();
-            return new[] { string.Join("|", Shown), Message("2001") + "|" + Message("3017"), string.Join(" ", saved.Select(r => r["meter_serial"] + ":" + r["meter_area_id"] + ":" + r["meter_group_id"])), name + "1:" + first.Rows[0]["are_id"] + ":-1 " + name + "2:" + first.Rows[0]["are_id"] + ":-1" };
+            return Done(new[] { string.Join("|", Shown), Message("2001") + "|" + Message("3017"), string.Join(" ", saved.Select(r => r["meter_serial"] + ":" + r["meter_area_id"] + ":" + r["meter_group_id"])), name + "1:" + first.Rows[0]["are_id"] + ":-1 " + name + "2:" + first.Rows[0]["are_id"] + ":-1" });
         });
         Assert.Equal(result[1], result[0]);
         Assert.Equal(result[3], result[2]);
@@ -211,7 +230,7 @@ public class DataJobsTests
             Click(form, "btnBackupDatabase");
             WaitFor(() => Shown.Count == 2);
             RemoveHHU(db, name);
-            return new[] { string.Join("|", Shown), Message("3023") + "|" + Message("2033"), string.Join(" ", read.Rows.Cast<DataRow>().Select(r => r["meter_name"])), name + "a " + name + "b" };
+            return Done(new[] { string.Join("|", Shown), Message("3023") + "|" + Message("2033"), string.Join(" ", read.Rows.Cast<DataRow>().Select(r => r["meter_name"])), name + "a " + name + "b" });
         });
         Assert.Equal(result[1], result[0]);
         Assert.Equal(result[3], result[2]);
@@ -258,7 +277,7 @@ public class DataJobsTests
             string shifted = meter();
             RemoveHHU(db, name);
             string read = DateTime.Today.AddHours(10) + "=1234";
-            return new[] { string.Join("|", Shown), Message("3017") + "|" + Message("4026") + "|" + Message("3017"), imported, shifted, read };
+            return Done(new[] { string.Join("|", Shown), Message("3017") + "|" + Message("4026") + "|" + Message("3017"), imported, shifted, read });
         });
         Assert.Equal(result[1], result[0]);
         Assert.EndsWith(" " + result[4], result[2]);
@@ -301,16 +320,14 @@ public class DataJobsTests
             Click(screen, "btnIssueBilling");
             WaitFor(() => Shown.Count == 2);
             db.DeleteCustomerInfo(Convert.ToInt32(info["id"]));
-            string[] files = Directory.GetFiles(folder);
-            using (var book = new ClosedXML.Excel.XLWorkbook(files.Single()))
-            {
-                var sheet = book.Worksheet(1);
-                return new[] { string.Join("|", Shown), Message("4035") + "|" + Message("3031"), Path.GetFileName(files[0]), sheet.Cell(9, 2).GetString() + " " + sheet.Cell(6, 2).GetString(), name };
-            }
+            return Done(new[] { string.Join("|", Shown), Message("4035") + "|" + Message("3031"), Directory.GetFiles(folder).Single(), name });
         });
         Assert.Equal(result[1], result[0]);
-        Assert.EndsWith("_" + result[4] + "S__Customer.xlsx", result[2]);
-        Assert.Equal(result[4] + "S Customer", result[3]);
+        Assert.EndsWith("_" + result[3] + "S__Customer.xlsx", result[2]);
+        using (var book = new ClosedXML.Excel.XLWorkbook(result[2]))
+        {
+            Assert.Equal(result[3] + "S Customer", book.Worksheet(1).Cell(9, 2).GetString() + " " + book.Worksheet(1).Cell(6, 2).GetString());
+        }
     }
 
     // A meter for the billing read: the screen's own link defaults (client 5, level 3, its password),
@@ -356,10 +373,38 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
                 WaitFor(() => read.Enabled && !Find<Control>(screen, "prgOperation").Visible, 30);
                 DataRow info = db.GetCustomerInfoList().Select("meter_name = '" + name + "'").Single();
                 db.DeleteCustomerInfo(Convert.ToInt32(info["id"]));
-                return new[] { string.Join("|", Shown), Message("1007"), info["read_status"] + " " + info["present_unit"] + " " + info["current_unit"] + " " + info["peak_energy_unit"] + " " + Convert.ToDateTime(info["meter_billing_date"]).ToString("yyyy-MM-dd") };
+                return Done(new[] { string.Join("|", Shown), Message("1007"), info["read_status"] + " " + info["present_unit"] + " " + info["current_unit"] + " " + info["peak_energy_unit"] + " " + Convert.ToDateTime(info["meter_billing_date"]).ToString("yyyy-MM-dd") });
             }
         });
         Assert.Equal(result[1], result[0]);
         Assert.Equal("Pass 1500.00 500.00 900.00 2026-11-01", result[2]);
+    }
+
+    [Fact]
+    public void SchedulerMetersAddedInThePopupAreListedAndANameTakenIsRefused()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            Environment.CurrentDirectory = ProgramDomain.Directory;
+            File.Copy(Path.Combine("Model", "SMDB.sdf"), "SMDB.sdf", true);
+            SC2610_Meter meters = Descendants(Hosted(new SC2600_MultiProcess())).OfType<SC2610_Meter>().Single();
+            foreach (string name in new[] { "M1", "M1" })
+            {
+                OnDialog("SC2611_PopUpAddMeter", popup =>
+                {
+                    Find<TextEdit>(popup, "txtMeterName").Text = name;
+                    Find<TextEdit>(popup, "txtIPAddress").Text = "127.0.0.1";
+                    Find<TextEdit>(popup, "txtPort").Text = "4059";
+                    Click(popup, "btnAdd");
+                    Click(popup, Shown.Count == 0 ? "btnSave" : "btnCancel");
+                });
+                Click(meters, "btnAdd");
+            }
+            DataTable list = Data(meters, "dgcMeterCommu");
+            return Done(new[] { string.Join("|", Shown), Message("3017") + "|" + Message("1023") + "|" + Message("4021"), string.Join(" ", list.Rows.Cast<DataRow>().Select(r => r["meterName"] + "@" + r["meterIp"] + ":" + r["meterPort"])) });
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Equal("M1@127.0.0.1:4059", result[2]);
     }
 }
