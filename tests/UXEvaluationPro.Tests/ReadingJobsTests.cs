@@ -222,16 +222,22 @@ object 7 1.0.99.1.0.255
                     Item("Load Profile", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3)));
                 var tab = Tab<UX_EvaluationPro.MeterReadingSC.SC2122_LoadProfileSX4>(screen, "pnlLoadProfileSX4");
                 tab.checkBoxReadLoadProfileEnabled = true;
+                // The daily graph of the profile's day.
+                Find<CheckBox>(tab, "checkBoxShowGraph").Checked = true;
+                Find<DateEdit>(tab, "dateEditFromShowGraph").DateTime = new DateTime(2024, 1, 2);
                 Read(screen);
                 WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
                 DataTable grid = tab.GetDataFromDatagridAll.GetAllDatafromGrid();
+                var chart = Descendants(tab).OfType<UX_EvaluationPro.MeterReadingSC.MEATHCHART>().Single();
                 return new[] { string.Join("|", Shown), tab.interval_textbox, string.Join("|", grid.Columns.Cast<DataColumn>().Select(c => c.ColumnName)),
-                    string.Join("|", grid.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))) };
+                    string.Join("|", grid.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))),
+                    string.Join("|", chart.GetAllSeries().Cast<DevExpress.XtraCharts.Series>().Select(x => x.Name + ":" + x.Points.Count)) };
             }
         });
-        // The clock column splits into date and time stamps; energy is scaled (-3) to kWh, newest first.
+        // The clock column splits into date and time stamps; energy is scaled (-3) to kWh, newest first; the
+        // chart draws the day in 96 quarter hours.
         Assert.Equal(new[] { "Reading completed.", "15", "EntryNo.|datestamp|timestamp|Active energy import",
-            "3,02/01/2024,00:45:00,31|2,02/01/2024,00:30:00,25|1,02/01/2024,00:15:00,12" }, result);
+            "3,02/01/2024,00:45:00,31|2,02/01/2024,00:30:00,25|1,02/01/2024,00:15:00,12", "Active energy import (Y):96" }, result);
     }
 
     [Fact]
