@@ -407,4 +407,39 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
         Assert.Equal(result[1], result[0]);
         Assert.Equal("M1@127.0.0.1:4059", result[2]);
     }
+
+    [Fact]
+    public void AMetersCustomerIsShownWithItsDetailsAndKeptOnSave()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            var db = new DBCommunication();
+            DataRow customer = db.GetCustomerList().NewRow();
+            customer["cust_id"] = "C" + name;
+            customer["cust_name"] = "Customer " + name;
+            customer["cust_city"] = "City";
+            db.InsertCustomer(new[] { customer });
+            int id = Convert.ToInt32(db.GetCustomerList().Select("cust_id = 'C" + name + "'").Single()["id_no"]);
+            HHUWithMeters(db, name, name + "a");
+            DataRow mapped = db.GetMeterListForMeterInfoScreenRev1().Select("meter_name = '" + name + "a'").Single();
+            mapped.Table.Columns.Add("cust_id");
+            mapped["cust_id"] = id;
+            db.UpdateCustomerID(new[] { mapped });
+            var screen = Hosted(new SC2320_MeterMapping());
+            DataTable list = Data(screen, "dgcMeterMapping");
+            Click(screen, "btnEdit");
+            string shown = list.Select("meter_name = '" + name + "a'").Single()["cust_name"] + " " + list.Select("meter_name = '" + name + "a'").Single()["cust_city"];
+            Click(screen, "btnSave");
+            object saved = db.GetMeterListForMeterInfoScreenRev1().Select("meter_name = '" + name + "a'").Single()["id"];
+            saved = db.CustomQuery("SELECT cust_id FROM meter WHERE id = " + saved).Rows[0][0];
+            RemoveHHU(db, name);
+            db.CustomQuery("DELETE FROM customer WHERE id_no = " + id);
+            return Done(new[] { string.Join("|", Shown), Message("3017"), shown, "Customer " + name + " City", saved.ToString(), id.ToString() });
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Equal(result[3], result[2]);
+        Assert.Equal(result[5], result[4]);
+    }
 }
