@@ -442,4 +442,30 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
         Assert.Equal(result[3], result[2]);
         Assert.Equal(result[5], result[4]);
     }
+
+    [Fact]
+    public void CustomReadingInfoListsOnlyTheMetersOfACustomTemplate()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            var db = new DBCommunication();
+            DataTable rows = db.GetMeterListForMultipleReadingScreen();
+            foreach (int select in new[] { 4, 1 })
+            {
+                DataRow meter = rows.NewRow();
+                meter["meter_name"] = name + select;
+                meter["template_select"] = select;
+                rows.Rows.Add(meter);
+            }
+            db.InsertMultipleRead(rows.Select("meter_name LIKE '" + name + "%'"));
+            var screen = Hosted(new SC2750_MultipleCustomReadingInfo());
+            WaitFor(() => Find<GridControl>(screen, "dgcMeterList").DataSource != null);
+            string listed = string.Join(" ", Data(screen, "dgcMeterList").Select("meter_name LIKE '" + name + "%'").Select(r => r["meter_name"]));
+            db.CustomQuery("DELETE FROM multipleread WHERE meter_name LIKE '" + name + "%'");
+            return Done(new[] { listed, name + "4" });
+        });
+        Assert.Equal(result[1], result[0]);
+    }
 }
