@@ -51,7 +51,7 @@ namespace UX_EvaluationPro
         private bool isProgramReportInfoEnabledSMW110 = false;
         private string CustomerNameSX4;
         private bool isProgramReportInfoEnabledSX4 = false;
-        private ProgramReportInfo programReportInfo;
+        private ProgramReportInfo programReportInfo = new ProgramReportInfo();
         private string support_template_versions = string.Empty;
         private string[] support_template_versions_array;
 

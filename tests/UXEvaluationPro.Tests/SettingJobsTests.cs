@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using MEATH;
+using UX_EvaluationPro;
+using UX_EvaluationPro.MeterSettingSC;
+using VellaDor.Tests;
+using Xunit;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+
+/// <summary>
+/// The meter setting jobs (Meter Management, Meter Setting) through SC2140_MeterSetting and its tabs, in the
+/// program's domain as after a login; file dialogs are answered as a user does, the meter is the stand-in.
+/// Run with MONO_IOMAP=all: the code joins paths with backslashes.
+/// </summary>
+public class SettingJobsTests
+{
+    static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-setting");
+    static readonly List<string> Shown = new List<string>();
+
+    static void AfterLogin(SC2000_Main.MeterModel model)
+    {
+        SC2000_Main.AuthorizeLevel = 3;
+        SC2000_Main.MeterModels = model;
+        SC2000_Main.Meter = new DLMSMeter();
+        SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+        AnswerMessages();
+        // The main screen's log, as InitializeMain sets it up.
+        typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
+    }
+
+    // Message boxes are kept and answered Yes, as long as the body runs.
+    static void AnswerMessages()
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+            {
+                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                box.DialogResult = DialogResult.Yes;
+            }
+        };
+        timer.Start();
+    }
+
+    // The next Mono file dialog with this title: the file name box, then the button.
+    static void FileDialog(string title, string path, string button)
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.Modal && d.Text == title);
+            if (f == null) return;
+            timer.Stop();
+            f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
+            f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == button).PerformClick();
+        };
+        timer.Start();
+    }
+
+    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
+
+    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
+
+    static void Click(Control screen, string button) => Find<SimpleButton>(screen, button).PerformClick();
+
+    static void WaitIdle(Control screen)
+    {
+        Application.DoEvents();
+        for (DateTime end = DateTime.Now.AddSeconds(30); (!Find<SimpleButton>(screen, "btnBrowse").Enabled || Find<ProgressControl>(screen, "pgbSettingControl").Visible) && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
+    }
+
+    static List<TemplateAttribute> Attributes(int count, string write) => Enumerable.Range(1, count).Select(i => new TemplateAttribute
+    {
+        Index = (byte)i, AccessLn1 = "R", AccessLn2 = "R", AccessLn3 = i == 1 ? "R" : write, AccessLn4 = write, Value = new TemplateValue()
+    }).ToList();
+
+    static TemplateItem Item(string screen, int ic, string obis, int attributes, string write)
+    {
+        return new TemplateItem
+        {
+            Name = obis, Screen = screen, Group = screen, InterfaceClass = ic, Obis = obis, Active = true, Enabled = true,
+            AttributeList = Attributes(attributes, write), MethodList = new List<TemplateMethod>(),
+            SupportMeterList = new[] { "1P2W", "3P3W", "3P4W" }.Select(w => new SupportMeter { MeterPhaseWire = w, SupportStatus = "Y" }).ToList()
+        };
+    }
+
+    static SMTemplate Template(string wire, params TemplateItem[] items)
+    {
+        return new SMTemplate
+        {
+            TemplateType = "setting", MeterType = "SX4", MeterPhaseWire = wire, TemplateForSMVersion = "3.2.1", ItemList = items.ToList(),
+            MultiProcessItemList = new List<MultiProcessItems> { new MultiProcessItems { MeterSettingGeneral = true, MeterSettingSelfReading = true } }
+        };
+    }
+
+    static string WriteTemplate(SMTemplate template, string name)
+    {
+        if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+        Directory.CreateDirectory(Dir);
+        string path = Path.Combine(Dir, name);
+        DLMSUtil.CompressTemplate(path, DLMSUtil.SerializeObjectToFile(template));
+        return path;
+    }
+
+    const string SX4Table = @"physical 7789
+object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
+object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.3.255 2 u8:0
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+object 1 0.0.96.50.0.255 2 u16:7
+";
+
+    [Fact]
+    public void ASettingTemplateIsBrowsedReadProgrammedSavedAndExported()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            using (var standIn = new MeterStandInProcess(SX4Table))
+            {
+                SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                TemplateItem serial = Item("General", 1, "0.0.96.1.0.255", 2, "R");
+                serial.AttributeList[1].Value = new TemplateValue { DataType = 6, DataLength = 4, ByteValue = new byte[4] };
+                TemplateItem value = Item("General", 1, "0.0.96.50.0.255", 2, "R/W");
+                value.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2, ByteValue = new byte[2] };
+                // The first items of a setting template: the serial, and at index 3 the program id; read-only, not written.
+                serial.Enabled = false;
+                TemplateItem programId = Item("General", 1, "1.0.0.0.9.255", 2, "R");
+                programId.Enabled = false;
+                programId.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2, ByteValue = new byte[] { 0, 12 }, DisplayValue = "12" };
+                string file = WriteTemplate(Template("1P2W", serial, value, programId, programId), "general.prg");
+
+                var host = new Form();
+                var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
+                host.Controls.Add(screen);
+                host.Show();
+                screen.VisibleSubScreen();
+                FileDialog("Browse Setting Template", file, "Open");
+                screen.ClickBrowseButton();
+                screen.ClickReadButton();
+                WaitIdle(screen);
+                DataTable general = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "dgcGeneralSetting").DataSource;
+                string read = string.Join(" ", general.Rows.Cast<DataRow>().Select(r => r["value"]));
+                general.Select("obis = '0.0.96.50.0.255'").Single()["value"] = "9";
+                screen.ClickProgramButton();
+                WaitIdle(screen);
+
+                TemplateItem again = Item("General", 1, "0.0.96.50.0.255", 2, "R/W");
+                again.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2 };
+                SC2000_Main.Meter.Communication.Connect();
+                SC2000_Main.Meter.Service.GetData(again);
+                SC2000_Main.Meter.Communication.Disconnect();
+
+                string saved = Path.Combine(Dir, "saved.prg"), report = Path.Combine(Dir, "report.csv");
+                FileDialog("Save Setting Template", saved, "Save");
+                screen.ClickSaveButton();
+                FileDialog("Export Setting Report", report, "Save");
+                screen.ClickExportCSVButton();
+                TemplateItem kept = DLMSUtil.DeserializeObjectFromFile(DLMSUtil.ExtractTemplate(saved)).ItemList[1];
+                return new[] { read, again.AttributeList[1].Value.DisplayValue, kept.AttributeList[1].Value.DisplayValue, string.Join("|", Shown), Message("3019") + "|" + Message("3020"), File.ReadAllText(report) };
+            }
+        });
+        Assert.Equal(new[] { "00200000000 7 0012 0012", "9", "9", result[4] }, result.Take(4));
+        Assert.Contains("0.0.96.50.0.255,9,", result[5]);
+    }
+}
