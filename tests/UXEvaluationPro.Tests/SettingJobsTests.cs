@@ -123,6 +123,54 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
 object 1 0.0.96.50.0.255 2 u16:7
 ";
 
+    // The first items of an SX4 setting template: the serial, a setting, and at index 3 the program id.
+    static List<TemplateItem> GeneralItems()
+    {
+        TemplateItem serial = Item("General", 1, "0.0.96.1.0.255", 2, "R");
+        serial.AttributeList[1].Value = new TemplateValue { DataType = 6, DataLength = 4, ByteValue = new byte[4] };
+        serial.Enabled = false;
+        TemplateItem value = Item("General", 1, "0.0.96.50.0.255", 2, "R/W");
+        value.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2, ByteValue = new byte[2] };
+        TemplateItem programId = Item("General", 1, "1.0.0.0.9.255", 2, "R");
+        programId.Enabled = false;
+        programId.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2, ByteValue = new byte[] { 12, 0 }, DisplayValue = "12" };
+        return new List<TemplateItem> { serial, value, programId, programId };
+    }
+
+    /// <summary>
+    /// Opens the template in the setting screen and reads the meter; edit changes a tab, then the screen programs the meter
+    /// and the item is read back. Gives what edit saw, the item's value on the meter, the messages shown and those expected.
+    /// </summary>
+    static string[] ReadEditProgram(MeterStandInProcess standIn, SMTemplate template, Func<SC2140_MeterSetting, string> edit, TemplateItem readBack, int attribute, params string[] messages)
+    {
+        SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+        string file = WriteTemplate(template, "setting.prg");
+        var host = new Form();
+        var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
+        host.Controls.Add(screen);
+        host.Show();
+        screen.VisibleSubScreen();
+        FileDialog("Browse Setting Template", file, "Open");
+        screen.ClickBrowseButton();
+        screen.ClickReadButton();
+        WaitIdle(screen);
+        string read = edit(screen);
+        screen.ClickProgramButton();
+        WaitIdle(screen);
+        SC2000_Main.Meter.Communication.Connect();
+        SC2000_Main.Meter.Service.GetData(readBack);
+        SC2000_Main.Meter.Communication.Disconnect();
+        TemplateValue back = readBack.AttributeList[attribute - 1].Value;
+        string value = back.CompositeValue.Count == 0 ? back.DisplayValue : string.Join(" ", back.CompositeValue.Select(v => string.Join("/", v.CompositeValue.Select(c => c.DisplayValue))));
+        return new[] { read, value, string.Join("|", Shown), string.Join("|", messages.Select(Message)) };
+    }
+
+    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+
+    static T Tab<T>(Control screen) => Descendants(screen).OfType<T>().Single();
+
+    static T In<T>(Control tab, string name) where T : Control => (T)tab.Controls.Find(name, true).Single();
+
     [Fact]
     public void ASettingTemplateIsBrowsedReadProgrammedSavedAndExported()
     {
@@ -131,49 +179,59 @@ object 1 0.0.96.50.0.255 2 u16:7
             AfterLogin(SC2000_Main.MeterModel.SX4);
             using (var standIn = new MeterStandInProcess(SX4Table))
             {
-                SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
-                TemplateItem serial = Item("General", 1, "0.0.96.1.0.255", 2, "R");
-                serial.AttributeList[1].Value = new TemplateValue { DataType = 6, DataLength = 4, ByteValue = new byte[4] };
-                TemplateItem value = Item("General", 1, "0.0.96.50.0.255", 2, "R/W");
-                value.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2, ByteValue = new byte[2] };
-                // The first items of a setting template: the serial, and at index 3 the program id; read-only, not written.
-                serial.Enabled = false;
-                TemplateItem programId = Item("General", 1, "1.0.0.0.9.255", 2, "R");
-                programId.Enabled = false;
-                programId.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2, ByteValue = new byte[] { 0, 12 }, DisplayValue = "12" };
-                string file = WriteTemplate(Template("1P2W", serial, value, programId, programId), "general.prg");
-
-                var host = new Form();
-                var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
-                host.Controls.Add(screen);
-                host.Show();
-                screen.VisibleSubScreen();
-                FileDialog("Browse Setting Template", file, "Open");
-                screen.ClickBrowseButton();
-                screen.ClickReadButton();
-                WaitIdle(screen);
-                DataTable general = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "dgcGeneralSetting").DataSource;
-                string read = string.Join(" ", general.Rows.Cast<DataRow>().Select(r => r["value"]));
-                general.Select("obis = '0.0.96.50.0.255'").Single()["value"] = "9";
-                screen.ClickProgramButton();
-                WaitIdle(screen);
-
-                TemplateItem again = Item("General", 1, "0.0.96.50.0.255", 2, "R/W");
-                again.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2 };
-                SC2000_Main.Meter.Communication.Connect();
-                SC2000_Main.Meter.Service.GetData(again);
-                SC2000_Main.Meter.Communication.Disconnect();
+                SC2140_MeterSetting shown = null;
+                string[] run = ReadEditProgram(standIn, Template("1P2W", GeneralItems().ToArray()), screen =>
+                {
+                    shown = screen;
+                    DataTable general = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "dgcGeneralSetting").DataSource;
+                    string read = string.Join(" ", general.Rows.Cast<DataRow>().Select(r => r["value"]));
+                    general.Select("obis = '0.0.96.50.0.255'").Single()["value"] = "9";
+                    return read;
+                }, GeneralItems()[1], 2, "3019", "3020");
 
                 string saved = Path.Combine(Dir, "saved.prg"), report = Path.Combine(Dir, "report.csv");
                 FileDialog("Save Setting Template", saved, "Save");
-                screen.ClickSaveButton();
+                shown.ClickSaveButton();
                 FileDialog("Export Setting Report", report, "Save");
-                screen.ClickExportCSVButton();
+                shown.ClickExportCSVButton();
                 TemplateItem kept = DLMSUtil.DeserializeObjectFromFile(DLMSUtil.ExtractTemplate(saved)).ItemList[1];
-                return new[] { read, again.AttributeList[1].Value.DisplayValue, kept.AttributeList[1].Value.DisplayValue, string.Join("|", Shown), Message("3019") + "|" + Message("3020"), File.ReadAllText(report) };
+                return run.Concat(new[] { kept.AttributeList[1].Value.DisplayValue, File.ReadAllText(report) }).ToArray();
             }
         });
-        Assert.Equal(new[] { "00200000000 7 0012 0012", "9", "9", result[4] }, result.Take(4));
+        Assert.Equal(new[] { "00200000000 7 0012 0012", "9", result[3], result[3], "9" }, result.Take(5));
         Assert.Contains("0.0.96.50.0.255,9,", result[5]);
+    }
+
+    static TemplateItem BillingProfile()
+    {
+        TemplateItem item = Item("Billing SX4", 7, "1.0.98.1.0.255", 8, "N");
+        item.AttributeList[2].AccessLn3 = "R/W";
+        item.AttributeList[2].Value = new TemplateValue { CompositeValue = new List<TemplateValue>() };
+        return item;
+    }
+
+    [Fact]
+    public void ABillingChannelAddedOnTheTabIsProgrammedIntoTheBillingProfile()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            SC2000_Main.vBillingProfileSetting = true;
+            using (var standIn = new MeterStandInProcess(SX4Table + "object 7 1.0.98.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010800FF i8:2 u16:0} ]\n"))
+            {
+                SMTemplate template = Template("1P2W", GeneralItems().Concat(new[] { BillingProfile() }).ToArray());
+                template.MultiProcessItemList[0].MeterSettingBillingProfile = true;
+                return ReadEditProgram(standIn, template, screen =>
+                {
+                    var tab = Tab<SC2148_BillingSettingSX4>(screen);
+                    string read = string.Join(",", tab.DtbBillingProfileCaptureObject.Rows.Cast<DataRow>().Select(r => r["item"]));
+                    var list = (DevExpress.XtraGrid.Views.Grid.GridView)In<DevExpress.XtraGrid.GridControl>(tab, "dgcBillingProfileChannelList").MainView;
+                    list.FocusedRowHandle = 3;
+                    In<SimpleButton>(tab, "btnAdd").PerformClick();
+                    return read;
+                }, BillingProfile(), 3, "3019", "4034", "3020");
+            }
+        });
+        Assert.Equal(new[] { "Clock,Active energy import", "8/0000010000FF/2/0 3/0100010800FF/2/0 3/0100030800FF/2/0", result[3] }, result.Take(3));
     }
 }
