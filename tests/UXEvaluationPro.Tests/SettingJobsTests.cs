@@ -202,9 +202,10 @@ object 1 0.0.96.50.0.255 2 u16:7
         Assert.Contains("0.0.96.50.0.255,9,", result[5]);
     }
 
-    static TemplateItem BillingProfile()
+    // A profile generic whose capture objects (attribute 3) the level may write.
+    static TemplateItem Profile(string screen, string obis)
     {
-        TemplateItem item = Item("Billing SX4", 7, "1.0.98.1.0.255", 8, "N");
+        TemplateItem item = Item(screen, 7, obis, 8, "N");
         item.AttributeList[2].AccessLn3 = "R/W";
         item.AttributeList[2].Value = new TemplateValue { CompositeValue = new List<TemplateValue>() };
         return item;
@@ -219,7 +220,7 @@ object 1 0.0.96.50.0.255 2 u16:7
             SC2000_Main.vBillingProfileSetting = true;
             using (var standIn = new MeterStandInProcess(SX4Table + "object 7 1.0.98.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010800FF i8:2 u16:0} ]\n"))
             {
-                SMTemplate template = Template("1P2W", GeneralItems().Concat(new[] { BillingProfile() }).ToArray());
+                SMTemplate template = Template("1P2W", GeneralItems().Concat(new[] { Profile("Billing SX4", "1.0.98.1.0.255") }).ToArray());
                 template.MultiProcessItemList[0].MeterSettingBillingProfile = true;
                 return ReadEditProgram(standIn, template, screen =>
                 {
@@ -229,9 +230,38 @@ object 1 0.0.96.50.0.255 2 u16:7
                     list.FocusedRowHandle = 3;
                     In<SimpleButton>(tab, "btnAdd").PerformClick();
                     return read;
-                }, BillingProfile(), 3, "3019", "4034", "3020");
+                }, Profile("Billing SX4", "1.0.98.1.0.255"), 3, "3019", "4034", "3020");
             }
         });
         Assert.Equal(new[] { "Clock,Active energy import", "8/0000010000FF/2/0 3/0100010800FF/2/0 3/0100030800FF/2/0", result[3] }, result.Take(3));
+    }
+
+    [Fact]
+    public void LoadProfileChannelsResetAndAddedOnTheTabAreProgrammedKeepingClockAndStatus()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            SC2000_Main.vLoadProfileSetting = true;
+            using (var standIn = new MeterStandInProcess(SX4Table + "object 7 1.0.99.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:1 os:0000600A01FF i8:2 u16:0} {u16:3 os:0100010800FF i8:2 u16:0} ]\n"))
+            {
+                SMTemplate template = Template("1P2W", GeneralItems().Concat(new[] { Profile("Load Profile SX4", "1.0.99.1.0.255") }).ToArray());
+                template.MultiProcessItemList[0].MeterSettingLoadProfile = true;
+                return ReadEditProgram(standIn, template, screen =>
+                {
+                    var tab = Tab<SC2147_LoadProfileSettingSX4>(screen);
+                    DataTable channels = (DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").DataSource;
+                    string read = string.Join(",", channels.Rows.Cast<DataRow>().Select(r => r["item"]));
+                    In<SimpleButton>(tab, "btnRemoveAll").PerformClick();
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)In<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelList").MainView).FocusedRowHandle = 2;
+                    In<SimpleButton>(tab, "btnAdd").PerformClick();
+                    // The clock stays.
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)In<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").MainView).FocusedRowHandle = 0;
+                    In<SimpleButton>(tab, "btnRemove").PerformClick();
+                    return read;
+                }, Profile("Load Profile SX4", "1.0.99.1.0.255"), 3, "3019", "4004", "4033", "3020");
+            }
+        });
+        Assert.Equal(new[] { "DateTimeStamp,Status,Active energy import", "8/0000010000FF/2/0 1/0000600A01FF/2/0 3/0100020800FF/2/0", result[3] }, result.Take(3));
     }
 }
