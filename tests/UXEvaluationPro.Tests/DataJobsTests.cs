@@ -363,11 +363,13 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
                 db.InsertMeterReadingForBilling(new[] { meter });
                 var screen = Hosted(new SC3010_MeterReadingForBilling());
                 WaitFor(() => Data(screen, "dgcMeterList") != null);
-                Click(screen, "btnReadAllSelect");
-                foreach (DataRow row in Data(screen, "dgcMeterList").Rows)
+                DataTable list = Data(screen, "dgcMeterList");
+                foreach (DataRow row in list.Rows)
                 {
-                    row["select"] = row["meter_name"].ToString() == name ? 1 : 0;
+                    row["select"] = 0;
                 }
+                Click(screen, "btnReadAllSelect");
+                list.Select("meter_name = '" + name + "'").Single()["select"] = 1;
                 SimpleButton read = Find<SimpleButton>(screen, "btnReadAllSelect");
                 read.PerformClick();
                 WaitFor(() => read.Enabled && !Find<Control>(screen, "prgOperation").Visible, 30);
