@@ -264,4 +264,49 @@ object 1 0.0.96.50.0.255 2 u16:7
         });
         Assert.Equal(new[] { "DateTimeStamp,Status,Active energy import", "8/0000010000FF/2/0 1/0000600A01FF/2/0 3/0100020800FF/2/0", result[3] }, result.Take(3));
     }
+
+    static TemplateItem Flags(string obis)
+    {
+        TemplateItem item = Item("Event SX4", 1, obis, 2, "R/W");
+        item.AttributeList[1].Value = new TemplateValue { DataType = 6, DataLength = 4, ByteValue = new byte[4], CompositeValue = new List<TemplateValue>() };
+        return item;
+    }
+
+    static string Checked(Control tab, string grid) =>
+        string.Join(",", ((DataTable)In<DevExpress.XtraGrid.GridControl>(tab, grid).DataSource).Rows.Cast<DataRow>().Where(r => (bool)r["check"]).Select(r => r["item"]));
+
+    [Fact]
+    public void EventsTickedOnTheTabAreProgrammedAndReadBackTicked()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            SC2000_Main.vEventSetting = true;
+            string table = SX4Table + "object 1 0.0.96.56.0.255 2 {u32:0 u32:0 u32:0 u32:0 u32:0 u32:0 u32:0 u32:0}\n"
+                + "object 1 0.0.97.98.10.255 2 u32:0\nobject 1 0.0.97.98.11.255 2 u32:0\nobject 1 0.0.96.56.4.255 2 u32:0\n";
+            using (var standIn = new MeterStandInProcess(table))
+            {
+                TemplateItem[] events = new[] { "0.0.96.56.0.255", "0.0.97.98.10.255", "0.0.97.98.11.255", "0.0.96.56.4.255" }.Select(o => Flags(o)).ToArray();
+                SMTemplate template = Template("1P2W", GeneralItems().Concat(events).ToArray());
+                template.MultiProcessItemList[0].MeterSettingEvent = true;
+                SC2140_MeterSetting screen = null;
+                string[] run = ReadEditProgram(standIn, template, s =>
+                {
+                    screen = s;
+                    var tab = Tab<SC2145_EventSettingSX4>(s);
+                    string read = Checked(tab, "dgcEventEnabled") + "|" + Checked(tab, "dgcEventTamper");
+                    foreach (var tick in new[] { new[] { "dgcEventEnabled", "Voltage swell" }, new[] { "dgcEventAlarm", "Clock invalid" }, new[] { "dgcEventTamper", "Magnetic field" } })
+                    {
+                        ((DataTable)In<DevExpress.XtraGrid.GridControl>(tab, tick[0]).DataSource).Select("item = '" + tick[1] + "'").Single()["check"] = true;
+                    }
+                    return read;
+                }, Flags("0.0.96.56.4.255"), 2, "3019", "3020");
+                screen.ClickReadButton();
+                WaitIdle(screen);
+                var again = Tab<SC2145_EventSettingSX4>(screen);
+                return run.Concat(new[] { Checked(again, "dgcEventEnabled") + "|" + Checked(again, "dgcEventAlarm") + "|" + Checked(again, "dgcEventTamper") }).ToArray();
+            }
+        });
+        Assert.Equal(new[] { "|", result[3], result[3], "Voltage swell|Clock invalid|Magnetic field" }, new[] { result[0], result[2], result[3], result[4] });
+    }
 }
