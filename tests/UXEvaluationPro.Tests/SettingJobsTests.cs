@@ -161,7 +161,7 @@ object 1 0.0.96.50.0.255 2 u16:7
         SC2000_Main.Meter.Service.GetData(readBack);
         SC2000_Main.Meter.Communication.Disconnect();
         TemplateValue back = readBack.AttributeList[attribute - 1].Value;
-        string value = back.CompositeValue.Count == 0 ? back.DisplayValue : string.Join(" ", back.CompositeValue.Select(v => string.Join("/", v.CompositeValue.Select(c => c.DisplayValue))));
+        string value = (back.CompositeValue?.Count ?? 0) == 0 ? back.DisplayValue : string.Join(" ", back.CompositeValue.Select(v => string.Join("/", v.CompositeValue.Select(c => c.DisplayValue))));
         return new[] { read, value, string.Join("|", Shown), string.Join("|", messages.Select(Message)) };
     }
 
@@ -308,5 +308,36 @@ object 1 0.0.96.50.0.255 2 u16:7
             }
         });
         Assert.Equal(new[] { "|", result[3], result[3], "Voltage swell|Clock invalid|Magnetic field" }, new[] { result[0], result[2], result[3], result[4] });
+    }
+
+    [Fact]
+    public void ALowLevelPasswordChangedOnTheSecurityTabIsTheOneTheMeterTakesNext()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            SC2000_Main.vSecuritySetting = true;
+            using (var standIn = new MeterStandInProcess(SX4Table))
+            {
+                // The association's secret (attribute 7), the only attribute the level reads and writes.
+                TemplateItem association = Item("Security", 15, "0.0.40.0.1.255", 9, "N");
+                association.AttributeList[6].AccessLn3 = "R/W";
+                SMTemplate template = Template("1P2W", GeneralItems().Concat(new[] { association }).ToArray());
+                template.MultiProcessItemList[0].MeterSettingSecurity = true;
+                string[] run = ReadEditProgram(standIn, template, screen =>
+                {
+                    DataTable rows = (DataTable)In<DevExpress.XtraGrid.GridControl>(Tab<SC2146_SecuritySetting>(screen), "dgcSecuritySetting").DataSource;
+                    string read = string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["value"]));
+                    rows.Rows[0]["value"] = "87654321";
+                    return read;
+                }, Item("Security", 15, "0.0.40.0.1.255", 9, "N"), 7, "3019", "3020");
+                bool oldRefused = !SC2000_Main.Meter.Communication.Connect();
+                SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "87654321");
+                bool newTaken = SC2000_Main.Meter.Communication.Connect();
+                SC2000_Main.Meter.Communication.Disconnect();
+                return new[] { run[0], run[2], run[3], oldRefused.ToString(), newTaken.ToString() };
+            }
+        });
+        Assert.Equal(new[] { "12345678", result[2], result[2], "True", "True" }, result);
     }
 }
