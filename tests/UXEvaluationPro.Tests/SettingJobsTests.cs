@@ -340,4 +340,52 @@ object 1 0.0.96.50.0.255 2 u16:7
         });
         Assert.Equal(new[] { "12345678", result[2], result[2], "True", "True" }, result);
     }
+
+    [Fact]
+    public void TheBatchCalendarPopupProgramsTheSelectedTCPMeterAndRecordsThePass()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
+            // The popup's own link: client 5 at level 3, when the licence names no user.
+            string table = SX4Table + "object 15 0.0.40.0.2.255 3 {i8:5 u16:1} 7 os:3030303030303030303030303030303030303033\n"
+                + "object 20 0.0.13.0.0.255 6 os:4F4C44\n";
+            using (var standIn = new MeterStandInProcess(table))
+            {
+                var db = new DBCommunication();
+                string name = "t" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                var rows = new DataTable();
+                foreach (string column in new[] { "meter_name", "meter_serial", "location_info", "ip_address", "ip_port", "commu_port", "meter_ct" }) rows.Columns.Add(column);
+                rows.Rows.Add(name, "123456789", "", "127.0.0.1", standIn.Port.ToString(), "TCP/IP", "1");
+                db.InsertBatchSettingTOUCalendar(rows.Select());
+                try
+                {
+                    TemplateItem calendar = Item("Calendar", 20, "0.0.13.0.0.255", 10, "N");
+                    calendar.AttributeList[5].AccessLn3 = "R/W";
+                    calendar.AttributeList[5].Value = new TemplateValue { DataType = 9, DataLength = 3, ByteValue = System.Text.Encoding.ASCII.GetBytes("NEW") };
+                    var popup = new PopupCalendarBatchSettingSMW110(new List<TemplateItem> { calendar });
+                    popup.Show();
+                    for (DateTime end = DateTime.Now.AddSeconds(20); In<DevExpress.XtraGrid.GridControl>(popup, "dgcMeterList").DataSource == null && DateTime.Now < end;) Application.DoEvents();
+                    DataTable list = (DataTable)In<DevExpress.XtraGrid.GridControl>(popup, "dgcMeterList").DataSource;
+                    list.Select("meter_name = '" + name + "'").Single()["select"] = 1;
+                    In<SimpleButton>(popup, "btnProgramAllSelect").PerformClick();
+                    for (DateTime end = DateTime.Now.AddSeconds(30); !In<SimpleButton>(popup, "btnProgramAllSelect").Enabled && DateTime.Now < end;) Application.DoEvents();
+
+                    TemplateItem back = Item("Calendar", 20, "0.0.13.0.0.255", 10, "N");
+                    back.AttributeList[5].AccessLn3 = "R";
+                    SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                    SC2000_Main.Meter.Communication.Connect();
+                    SC2000_Main.Meter.Service.GetData(back);
+                    SC2000_Main.Meter.Communication.Disconnect();
+                    DataRow stored = db.GetMeterListBatchSettingTOUCalendar().Select("meter_name = '" + name + "'").Single();
+                    return new[] { System.Text.Encoding.ASCII.GetString(back.AttributeList[5].Value.ByteValue ?? new byte[0]), stored["program_status"].ToString() };
+                }
+                finally
+                {
+                    db.DeleteBatchSettingTOUCalendar(db.GetMeterListBatchSettingTOUCalendar().Select("meter_name = '" + name + "'"));
+                }
+            }
+        });
+        Assert.Equal(new[] { "NEW", "Pass" }, result);
+    }
 }
