@@ -388,4 +388,48 @@ object 1 0.0.96.50.0.255 2 u16:7
         });
         Assert.Equal(new[] { "NEW", "Pass" }, result);
     }
+
+    // SMW110 tabs: the screen's own read and program of SMW110 start with the auto time sync keys, which
+    // are stored through the maker's cipher; so these tabs are filled and emptied as the screen does,
+    // with the meter link's own get and set.
+    static string ThroughTab(string table, TemplateItem item, Func<TemplateItem, Control> load, Action<Control> edit, Func<Control, string> shown)
+    {
+        using (var standIn = new MeterStandInProcess(table))
+        {
+            SC2140_MeterSetting.SettingTemplate = Template("3P4W", item);
+            SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+            SC2000_Main.Meter.Communication.Connect();
+            SC2000_Main.Meter.Service.GetData(item);
+            edit(load(item));
+            bool set = SC2000_Main.Meter.Service.SetData(item);
+            TemplateItem again = SC2140_MeterSetting.SettingTemplate.ItemList[0] = DLMSUtil.DeserializeObjectFromFile(DLMSUtil.SerializeObjectToFile(Template("3P4W", item))).ItemList[0];
+            SC2000_Main.Meter.Service.GetData(again);
+            SC2000_Main.Meter.Communication.Disconnect();
+            return set + " " + shown(load(again));
+        }
+    }
+
+    [Fact]
+    public void RelayCausesTickedOnTheRelayTabAreProgrammedAndReadBack()
+    {
+        string shown = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
+            TemplateItem relay = Item("Relay Control", 1, "0.0.96.57.0.255", 2, "R/W");
+            relay.AttributeList[1].Value = new TemplateValue { DataType = 18, DataLength = 2 };
+            return ThroughTab(SX4Table + "object 1 0.0.96.57.0.255 2 u16:0\n", relay, item =>
+            {
+                var tab = new SC24A0_RelayControlSettingSMW110();
+                tab.SetRelayControlSettingList(new List<TemplateItem> { item });
+                return tab;
+            }, tab =>
+            {
+                DataTable causes = (DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcRelayControl").DataSource;
+                causes.Rows[2]["enabled"] = true;
+                causes.Rows[9]["enabled"] = true;
+                ((SC24A0_RelayControlSettingSMW110)tab).UpdateRelayControlSettingList();
+            }, tab => string.Join(",", ((DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcRelayControl").DataSource).Select("enabled").Select(r => r["relay_control"])));
+        });
+        Assert.Equal("True Over Current Disconnection(g),Reactive Demand Overload Disconnection(g)", shown);
+    }
 }
