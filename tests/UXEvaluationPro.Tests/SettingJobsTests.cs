@@ -432,4 +432,28 @@ object 1 0.0.96.50.0.255 2 u16:7
         });
         Assert.Equal("True Over Current Disconnection(g),Reactive Demand Overload Disconnection(g)", shown);
     }
+
+    [Fact]
+    public void RatiosEnteredOnTheOtherSettingTabAreProgrammedAndReadBack()
+    {
+        string shown = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
+            TemplateItem ratios = Item("Other", 1, "1.0.199.128.130.255", 2, "R/W");
+            ratios.AttributeList[1].Value = new TemplateValue { CompositeValue = new List<TemplateValue>() };
+            string Text(Control tab, string box) => Convert.ToString(In<TextEdit>(tab, box).EditValue);
+            return ThroughTab(SX4Table + "object 1 1.0.199.128.130.255 2 {vs:200 vs:1 vs:1}\n", ratios, item =>
+            {
+                var tab = new SC24B0_OtherSettingSMW110();
+                tab.SetOtherSettingList(new List<TemplateItem> { item });
+                return tab;
+            }, tab =>
+            {
+                In<TextEdit>(tab, "txtCTRatio").EditValue = "400";
+                In<TextEdit>(tab, "txtMultipier").EditValue = "2.5";
+                ((SC24B0_OtherSettingSMW110)tab).UpdateOtherSettingList();
+            }, tab => Text(tab, "txtCTRatio") + "/" + Text(tab, "txtVTRatio") + "/" + Text(tab, "txtMultipier"));
+        });
+        Assert.Equal("True 400/1/2.5", shown);
+    }
 }
