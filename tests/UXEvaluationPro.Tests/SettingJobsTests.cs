@@ -456,4 +456,40 @@ object 1 0.0.96.50.0.255 2 u16:7
         });
         Assert.Equal("True 400/1/2.5", shown);
     }
+
+    [Fact]
+    public void APrepaymentThresholdAndWeekPatternEditedOnTheTabAreProgrammed()
+    {
+        string shown = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
+            TemplateItem threshold = Item("Prepayment", 3, "1.0.96.52.1.255", 3, "R/W");
+            threshold.AttributeList[2].AccessLn3 = "R";
+            TemplateItem script = Item("Prepayment", 1, "1.0.96.52.17.255", 2, "R/W");
+            TemplateItem week = Item("Prepayment", 1, "1.0.96.52.18.255", 2, "R/W");
+            var items = new List<TemplateItem> { threshold, script, week };
+            string table = SX4Table + "object 3 1.0.96.52.1.255 2 u32:1000 3 {i8:-2 e:33}\n"
+                + "object 1 1.0.96.52.17.255 2 {os:00000000 os:00000000 os:00000000}\n"
+                + "object 1 1.0.96.52.18.255 2 {u8:1 u8:1 u8:1 u8:1 u8:1 u8:1 u8:1}\n";
+            using (var standIn = new MeterStandInProcess(table))
+            {
+                SC2140_MeterSetting.SettingTemplate = Template("3P4W", items.ToArray());
+                SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                SC2000_Main.Meter.Communication.Connect();
+                items.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+                var tab = new SC2460_PrePaymentSettingSMW110();
+                tab.SetPrepaymentSettingList(items);
+                DataTable rows = (DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcPrepaymentSetting").DataSource;
+                string read = string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["value"]));
+                rows.Rows[0]["value"] = "12.5";
+                In<DevExpress.XtraEditors.ComboBoxEdit>(tab, "cboMonday").SelectedIndex = 1;
+                tab.UpdatePrepaymentSettingList();
+                bool set = items.All(i => SC2000_Main.Meter.Service.SetData(i));
+                items.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+                SC2000_Main.Meter.Communication.Disconnect();
+                return read + " " + set + " " + threshold.AttributeList[1].Value.DisplayValue + " " + week.AttributeList[1].Value.CompositeValue[0].DisplayValue;
+            }
+        });
+        Assert.Equal("10 True 1250 2", shown);
+    }
 }
