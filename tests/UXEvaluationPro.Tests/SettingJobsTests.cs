@@ -18,7 +18,8 @@ using static MEATH.SMTemplate;
 /// <summary>
 /// The meter setting jobs (Meter Management, Meter Setting) through SC2140_MeterSetting and its tabs, in the
 /// program's domain as after a login; file dialogs are answered as a user does, the meter is the stand-in.
-/// Run with MONO_IOMAP=all: the code joins paths with backslashes.
+/// The batch calendar test needs the project's MariaDB (db/start.sh). Run with MONO_IOMAP=all: the code joins
+/// paths with backslashes.
 /// </summary>
 public class SettingJobsTests
 {
@@ -69,8 +70,6 @@ public class SettingJobsTests
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
 
     static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
-
-    static void Click(Control screen, string button) => Find<SimpleButton>(screen, button).PerformClick();
 
     static void WaitIdle(Control screen)
     {
