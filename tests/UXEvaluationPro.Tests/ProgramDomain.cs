@@ -10,17 +10,6 @@ static class ProgramDomain
 {
     public static readonly string Directory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
-    // Mono crashes at random when OpenXml's package types are first initialised in a domain other than
-    // the first one: a workbook written here first lets the program's domains use them safely.
-    static ProgramDomain()
-    {
-        using (var book = new ClosedXML.Excel.XLWorkbook())
-        {
-            book.AddWorksheet("warm-up");
-            book.SaveAs(new MemoryStream());
-        }
-    }
-
     public static T Run<T>(Func<T> body)
     {
         var setup = new AppDomainSetup { ApplicationBase = Directory, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
