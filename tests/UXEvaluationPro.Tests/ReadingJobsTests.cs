@@ -379,6 +379,15 @@ object 7 0.0.98.1.0.255
                 DataRow report = saved().Last();
                 shown.Add(report["billing_report_name"].ToString().Substring(0, name.Length) + "|" + report["billing_date"]);
                 string reportName = report["billing_report_name"].ToString();
+
+                // A click on the report shows its saved items and values.
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)list.MainView;
+                int row = ((DataTable)list.DataSource).Rows.IndexOf(report);
+                view.FocusedRowHandle = row;
+                DataGridView cells = Descendants(list).OfType<DataGridView>().First();
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                shown.Add(Rows(Find<GridControl>(screen, "dgcBillingData")));
                 report["select"] = 1;
                 Find<SimpleButton>(screen, "btnRemoveReport").PerformClick();
                 WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled && new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count == 0);
@@ -389,7 +398,7 @@ object 7 0.0.98.1.0.255
         });
         // The newest billing period (entry in use) with the formats of Billing Capture Object Lists SX4.csv.
         Assert.Equal(new[] { "Reading completed.", "1,Clock,0.0.1.0.0.255,150624,,,,,9|2,Active energy import,1.0.1.8.0.255,000007,,,,,6",
-            "Billing01272456789_20240615000000|20240615000000", "0" }, result);
+            "Billing01272456789_20240615000000|20240615000000", "1,Clock,0.0.1.0.0.255,150624,,,,,|2,Active energy import,1.0.1.8.0.255,000007,,,,,", "0" }, result);
     }
 
     [Fact]
