@@ -22,7 +22,7 @@ public class ReadingJobsTests
 {
     static readonly List<string> Shown = new List<string>();
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-reading");
-    static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg"), Xlsx = Path.Combine(Dir, "reading.xlsx"), Pea = Path.Combine(Dir, "PEA Report.csv");
+    static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg"), Xlsx = Path.Combine(Dir, "reading.xlsx"), Pea = Path.Combine(Dir, "PEA Report.csv"), Bil = Path.Combine(Dir, "reports.bil");
 
     // A 1P2W SX4 meter: identity, clock, an energy register.
     const string Identity = @"physical 7789
@@ -388,17 +388,33 @@ object 7 0.0.98.1.0.255
                 typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
                 shown.Add(Rows(Find<GridControl>(screen, "dgcBillingData")));
+                // Exported to a .bil file, removed, then imported back from it; then removed again.
+                Func<int> stored = () => new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count;
+                Action remove = () =>
+                {
+                    saved().Single(r => r["billing_report_name"].ToString() == reportName)["select"] = 1;
+                    Find<SimpleButton>(screen, "btnRemoveReport").PerformClick();
+                    WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled && stored() == 0);
+                };
                 report["select"] = 1;
-                Find<SimpleButton>(screen, "btnRemoveReport").PerformClick();
-                WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled && new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count == 0);
-                shown.Add(new DBCommunication().GetBillingReportListDuplicateNameSX4(reportName).Rows.Count.ToString());
+                File.Delete(Bil);
+                OnFileDialog("Export Billing Report", Bil, "Save");
+                Find<SimpleButton>(screen, "btnExport").PerformClick();
+                WaitFor(() => File.Exists(Bil) && Find<SimpleButton>(screen, "btnRead").Enabled);
+                remove();
+                shown.Add(stored().ToString());
+                OnFileDialog("Import Billing Report", Bil, "Open");
+                Find<SimpleButton>(screen, "btnImport").PerformClick();
+                WaitFor(() => stored() == 1 && saved().Any(r => r["billing_report_name"].ToString() == reportName) && Find<SimpleButton>(screen, "btnRead").Enabled);
+                shown.Add(stored() + "|" + saved().Count(r => r["billing_report_name"].ToString() == reportName));
+                remove();
                 File.Delete(file);
                 return shown.ToArray();
             }
         });
         // The newest billing period (entry in use) with the formats of Billing Capture Object Lists SX4.csv.
         Assert.Equal(new[] { "Reading completed.", "1,Clock,0.0.1.0.0.255,150624,,,,,9|2,Active energy import,1.0.1.8.0.255,000007,,,,,6",
-            "Billing01272456789_20240615000000|20240615000000", "1,Clock,0.0.1.0.0.255,150624,,,,,|2,Active energy import,1.0.1.8.0.255,000007,,,,,", "0" }, result);
+            "Billing01272456789_20240615000000|20240615000000", "1,Clock,0.0.1.0.0.255,150624,,,,,|2,Active energy import,1.0.1.8.0.255,000007,,,,,", "0", "1|1" }, result);
     }
 
     [Fact]
