@@ -13,16 +13,11 @@ static class ProgramDomain
     public static T Run<T>(Func<T> body)
     {
         var setup = new AppDomainSetup { ApplicationBase = Directory, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+        // The domain is not unloaded: Mono's WinForms timers and forms that a test leaves in it would
+        // fire into an unloaded domain and bring the test host down.
         AppDomain domain = AppDomain.CreateDomain("program", null, setup);
-        try
-        {
-            domain.SetData("body", body);
-            domain.DoCallBack(() => AppDomain.CurrentDomain.SetData("result", ((Func<T>)AppDomain.CurrentDomain.GetData("body"))()));
-            return (T)domain.GetData("result");
-        }
-        finally
-        {
-            AppDomain.Unload(domain);
-        }
+        domain.SetData("body", body);
+        domain.DoCallBack(() => AppDomain.CurrentDomain.SetData("result", ((Func<T>)AppDomain.CurrentDomain.GetData("body"))()));
+        return (T)domain.GetData("result");
     }
 }
