@@ -28,6 +28,15 @@ public class DataJobsTests
     static void AfterLogin()
     {
         SC2000_Main.AuthorizeLevel = 3;
+        // A meter needs an area (the register screens take the first one): a new database has none.
+        DataTable areas = new DBCommunication().GetAreaList();
+        if (areas.Rows.Count == 0)
+        {
+            DataRow area = areas.NewRow();
+            area["are_name"] = "Area 1";
+            area["are_detail"] = "";
+            new DBCommunication().InsertArea(new[] { area });
+        }
         // The main screen's log, as InitializeMain sets it up after a login.
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
         var timer = new Timer { Interval = 50 };
