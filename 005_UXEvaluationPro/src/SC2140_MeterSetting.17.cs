@@ -110,18 +110,7 @@ namespace UX_EvaluationPro
 
             if (IsAnySettingGroupEnabledSX4())
             {
-                SC2000_Main.WriteLog("Program Meter Setting");
-                bgwProgramSettingData = new BackgroundWorker();
-                bgwProgramSettingData.DoWork += new DoWorkEventHandler(bgwProgramSettingData_DoWork);
-                bgwProgramSettingData.ProgressChanged += new ProgressChangedEventHandler(bgwProgramSettingData_ProgressChanged);
-                bgwProgramSettingData.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwProgramSettingData_RunWorkerCompleted);
-                bgwProgramSettingData.WorkerReportsProgress = true;
-                bgwProgramSettingData.WorkerSupportsCancellation = true;
-                SetGuiState("DISABLE_ALL");
-                pgbSettingControl.Show();
-                pgbSettingControl.SetProressMessage("Programming Setting Item...");
-                pgbSettingControl.SetPercentageProgressValue(0);
-                bgwProgramSettingData.RunWorkerAsync();
+                StartProgramSettingWorker();
             }
             else
             {

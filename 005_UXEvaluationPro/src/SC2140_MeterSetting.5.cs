@@ -698,6 +698,32 @@ namespace UX_EvaluationPro
             }
         }
 
+        /// <summary>
+        /// Starts the worker that programs the enabled setting groups; both models call it.
+        /// </summary>
+        private void StartProgramSettingWorker()
+        {
+            SC2000_Main.WriteLog("Program Meter Setting");
+            // A new worker is created on each call, so the handlers attach only to this
+            // instance and are never added twice.
+            bgwProgramSettingData = new BackgroundWorker();
+            bgwProgramSettingData.DoWork += new DoWorkEventHandler(bgwProgramSettingData_DoWork);
+            bgwProgramSettingData.ProgressChanged += new ProgressChangedEventHandler(bgwProgramSettingData_ProgressChanged);
+            bgwProgramSettingData.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwProgramSettingData_RunWorkerCompleted);
+
+            // Both flags are set before RunWorkerAsync. The work method reports progress
+            // and can be cancelled.
+            bgwProgramSettingData.WorkerReportsProgress = true;
+            bgwProgramSettingData.WorkerSupportsCancellation = true;
+            // All controls are disabled before the worker starts, so the user cannot start
+            // a second operation while this one is running.
+            SetGuiState("DISABLE_ALL");
+            pgbSettingControl.Show();
+            pgbSettingControl.SetProressMessage("Programming Setting Item...");
+            pgbSettingControl.SetPercentageProgressValue(0);
+            bgwProgramSettingData.RunWorkerAsync();
+        }
+
         private void ProgramOperationSMW110()
         {
             if (SettingTemplate != null)
@@ -716,25 +742,7 @@ namespace UX_EvaluationPro
                 || sscRelayControlSettingSMW110.isRelayControlEnabled && tbcSetting.TabPages.Contains(tbpRelayControlSMW110)
                 || sscOtherSettingSMW110.isOtherSettingEnabled && tbcSetting.TabPages.Contains(tbpOtherSMW110))
                 {
-                    SC2000_Main.WriteLog("Program Meter Setting");
-                    // A new worker is created on each call, so the handlers attach only to this
-                    // instance and are never added twice.
-                    bgwProgramSettingData = new BackgroundWorker();
-                    bgwProgramSettingData.DoWork += new DoWorkEventHandler(bgwProgramSettingData_DoWork);
-                    bgwProgramSettingData.ProgressChanged += new ProgressChangedEventHandler(bgwProgramSettingData_ProgressChanged);
-                    bgwProgramSettingData.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgwProgramSettingData_RunWorkerCompleted);
-
-                    // Both flags are set before RunWorkerAsync. The work method reports progress
-                    // and can be cancelled.
-                    bgwProgramSettingData.WorkerReportsProgress = true;
-                    bgwProgramSettingData.WorkerSupportsCancellation = true;
-                    // All controls are disabled before the worker starts, so the user cannot start
-                    // a second operation while this one is running.
-                    SetGuiState("DISABLE_ALL");
-                    pgbSettingControl.Show();
-                    pgbSettingControl.SetProressMessage("Programming Setting Item...");
-                    pgbSettingControl.SetPercentageProgressValue(0);
-                    bgwProgramSettingData.RunWorkerAsync();
+                    StartProgramSettingWorker();
                 }
                 else
                 {
