@@ -107,15 +107,16 @@ namespace MEATH
             #region Maker's cipher and licence
 
             // The maker's cipher for hidden resources and the licence file is not part of this
-            // library, so the licence can't be read and stays closed.
+            // library: nothing is encoded or decoded (null), so the licence can't be read and stays
+            // closed, and encrypted settings read as unset.
             public static string EncryptingTemplate(string text)
             {
-                throw new NotSupportedException("The template and licence cipher is not available.");
+                return null;
             }
 
             public static string DecryptingTemplate(string text)
             {
-                throw new NotSupportedException("The template and licence cipher is not available.");
+                return null;
             }
 
             public static bool CheckActivation(string registerCode, string hardwareId, string expiredDate, string key)

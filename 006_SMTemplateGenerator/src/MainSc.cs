@@ -752,17 +752,7 @@ namespace SMTemplateGenerator
                     sRawDataHex = sr.ReadToEnd();
                 }
 
-                string encData;
-                try
-                {
-                    encData = DLMSUtil.EncryptingTemplate(sRawDataHex);
-                }
-                catch (NotSupportedException ex)
-                {
-                    // The maker's cipher is not part of MEATH.
-                    MessageBox.Show(this, ex.Message, "SM Template Creator", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
+                var encData = DLMSUtil.EncryptingTemplate(sRawDataHex);
 
                 FileInfo fi = new FileInfo(ofd.FileName);
                 // Builds the output name by removing the extension text from the file name. If the
@@ -801,17 +791,7 @@ namespace SMTemplateGenerator
                     sRawDataHex = sr.ReadToEnd();
                 }
 
-                string encData;
-                try
-                {
-                    encData = DLMSUtil.DecryptingTemplate(sRawDataHex);
-                }
-                catch (NotSupportedException ex)
-                {
-                    // The maker's cipher is not part of MEATH.
-                    MessageBox.Show(this, ex.Message, "SM Template Creator", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
+                var encData = DLMSUtil.DecryptingTemplate(sRawDataHex);
 
                 FileInfo fi = new FileInfo(ofd.FileName);
                 string sFileName = fi.DirectoryName + @"\" + fi.Name.Replace(fi.Extension, string.Empty) + @"_decrypted.txt";

@@ -110,8 +110,8 @@ namespace MEATH.Tests
         [Fact]
         public void LicenceStaysClosed()
         {
-            Assert.Throws<NotSupportedException>(() => DLMSUtil.DecryptingTemplate("anything"));
-            Assert.Throws<NotSupportedException>(() => DLMSUtil.EncryptingTemplate("<LicenseFile />"));
+            Assert.Null(DLMSUtil.DecryptingTemplate("anything"));
+            Assert.Null(DLMSUtil.EncryptingTemplate("<LicenseFile />"));
             string id = DLMSUtil.GetHardwareId();
             Assert.Equal(id, DLMSUtil.GetHardwareId());
             string code = DLMSUtil.GenerateHash(id, "", "key");

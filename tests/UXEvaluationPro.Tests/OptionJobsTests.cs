@@ -13,8 +13,7 @@ using static MEATH.DLMSMeter;
 
 /// <summary>
 /// The Meter Option tabs (SC2130_MeterOption) on the meter stand-in, in the program's domain as after a
-/// login. The parent can't be built whole (its auto time sync tab reads its settings through the maker's
-/// cipher): each tab is built as the parent builds it, on the parent's template and progress bar.
+/// login: each tab is built as the parent builds it, on the parent's template and progress bar.
 /// </summary>
 public class OptionJobsTests
 {

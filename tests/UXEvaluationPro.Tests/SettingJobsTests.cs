@@ -388,9 +388,7 @@ object 1 0.0.96.50.0.255 2 u16:7
         Assert.Equal(new[] { "NEW", "Pass" }, result);
     }
 
-    // SMW110 tabs: the screen's own read and program of SMW110 start with the auto time sync keys, which
-    // are stored through the maker's cipher; so these tabs are filled and emptied as the screen does,
-    // with the meter link's own get and set.
+    // SMW110 tabs: filled and emptied as the screen does, with the meter link's own get and set.
     static string ThroughTab(string table, TemplateItem item, Func<TemplateItem, Control> load, Action<Control> edit, Func<Control, string> shown)
     {
         using (var standIn = new MeterStandInProcess(table))
