@@ -19,9 +19,9 @@ public class SessionJobsTests : IDisposable
     static readonly List<string> Shown = new List<string>();
 
     // The connection a test saves goes back to the shipped one afterwards, for the other tests.
-    readonly string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+    readonly string config = File.ReadAllText(ProgramDomain.Program + ".config");
 
-    public void Dispose() => File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
+    public void Dispose() => File.WriteAllText(ProgramDomain.Program + ".config", config);
 
     // Level 1 (client 3) and level 3 (client 5) associations, the identity a connect checks.
     const string Meter = @"physical 7381
@@ -41,7 +41,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     static void SetUser(string name, object value) =>
         typeof(UserInformation).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
 
-    /// <summary>Inside ProgramDomain.Run: the main screen as the login's OK leaves it, message boxes answered Yes.</summary>
+    /// <summary>Inside ProgramDomain.RunAsProgram: the main screen as the login's OK leaves it, message boxes answered Yes.</summary>
     static SC2000_Main LogIn(string model, int level, bool mfg = false)
     {
         var timer = new Timer { Interval = 50 };
@@ -66,9 +66,8 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         SetUser("_ProjectNameListSX4", new List<string> { "PROJECT-A" });
         SetUser("_ProjectNameListSMW110", new List<string> { "PROJECT-A" });
         SC2000_Main main = SC2000_Main.MainSC;
-        // The screens the first menu page opens (the program builds them all in InitMainMenu).
-        main.BillingDataSC = new SC2110_BillingDataSM();
-        main.BillingDataSCSX4 = new SC2110_BillingDataSX4();
+        // The initial screen builds the menu screens while the login shows.
+        main.InitMainMenu();
         SC2000_Main.AuthorizeLevel = (byte)level;
         SC2000_Main.MeterPassword = UserInformation.MeterPassword;
         Call(main, "InitailCommunicationSupport");
@@ -82,6 +81,13 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         main.Show();
         main.SetLastCommunicationType();
         main.SetInitialParameter();
+        if (model == "SX4")
+            main.BillingDataSCSX4.LoadBillingTemplate();
+        else
+            main.BillingDataSC.LoadBillingTemplate();
+        main.MeterReadingSC.LoadLastReadingTemplate();
+        // The screen the login opens reads its list in a worker, with the port selection locked.
+        WaitFor(() => Field<Panel>(main, "panelTCP").Enabled);
         return main;
     }
 
@@ -105,10 +111,35 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         edit.PerformClick();
     }
 
+    /// <summary>Inside ProgramDomain.RunAsProgram: the screens InitMainMenu leaves unbuilt, the ribbon and the screen the login opens.</summary>
+    static string[] LoggedIn(string model, int level)
+    {
+        SC2000_Main main = LogIn(model, level);
+        var unbuilt = typeof(SC2000_Main).GetFields(BindingFlags.Public | BindingFlags.Instance)
+            .Where(f => f.FieldType.Name.StartsWith("SC") && f.GetValue(main) == null).Select(f => f.Name);
+        var pages = new[] { "ribPageMeterManagement", "ribPageHHUManagement", "ribPageDataCollection", "ribPageMeterDataForBilling" }
+            .Select(p => Field<DevExpress.XtraBars.Ribbon.RibbonPage>(main, p).Visible);
+        return new[] { string.Join(" ", unbuilt), main.Visible + " " + string.Join(" ", pages),
+            Field<DevExpress.XtraBars.BarStaticItem>(main, "txtUserInUse").Caption,
+            Field<DevExpress.XtraBars.BarStaticItem>(main, "barStaticChangeRS485Protocol").Visibility.ToString(),
+            Field<Control>(main, "pnlScrollableMain").Controls.Cast<Control>().Single().GetType().Name };
+    }
+
+    [Fact]
+    public void ALoginOfEitherModelBuildsEveryScreenAndShowsTheRibbonOfItsLevel()
+    {
+        // SX4 has no meter-data-for-billing page.
+        Assert.Equal(new[] { "", "True True True True False", " [Level 1]", "Never", nameof(SC2110_BillingDataSX4) },
+            ProgramDomain.RunAsProgram(() => LoggedIn("SX4", 1)));
+        // The SMW110 HHU, data collection and billing-data pages are the licence's to open.
+        Assert.Equal(new[] { "", "True True False False False", " [Level 3]", "Always", nameof(SC2110_BillingDataSM) },
+            ProgramDomain.RunAsProgram(() => LoggedIn("SMW110", 3)));
+    }
+
     [Fact]
     public void TheTCPAddressEditedAndSavedConnectsAndIsKept()
     {
-        string[] result = ProgramDomain.Run(() =>
+        string[] result = ProgramDomain.RunAsProgram(() =>
         {
             using (var standIn = new MeterStandInProcess(Meter))
             {
@@ -128,7 +159,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     [Fact]
     public void AnRS485MeterBehindTCPIsReachedByItsSerialNumberOnly()
     {
-        string[] result = ProgramDomain.Run(() =>
+        string[] result = ProgramDomain.RunAsProgram(() =>
         {
             using (var standIn = new MeterStandInProcess(Meter))
             {
@@ -155,7 +186,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     [Fact]
     public void ALevelThreeUserConnectsWithATemporaryLevelAndPassword()
     {
-        string[] result = ProgramDomain.Run(() =>
+        string[] result = ProgramDomain.RunAsProgram(() =>
         {
             using (var standIn = new MeterStandInProcess(Meter))
             {
@@ -182,7 +213,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     [Fact]
     public void TheLogShowsTheMeterLinkHidesAndIsSavedWhenCleared()
     {
-        string[] result = ProgramDomain.Run(() =>
+        string[] result = ProgramDomain.RunAsProgram(() =>
         {
             using (var standIn = new MeterStandInProcess(Meter))
             {
@@ -209,7 +240,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     [Fact]
     public void TheRS485ProtocolDialogSwitchesTheMeterToModbusRTUAndBack()
     {
-        string[] result = ProgramDomain.Run(() =>
+        string[] result = ProgramDomain.RunAsProgram(() =>
         {
             using (var standIn = new MeterStandInProcess(Meter + "object 1 0.0.96.63.10.255 2 e:0\n"))
             {
@@ -243,7 +274,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     [Fact]
     public void EachScannedMeterIsSetUpAndLoggedOKOrNG()
     {
-        string[] result = ProgramDomain.Run(() =>
+        string[] result = ProgramDomain.RunAsProgram(() =>
         {
             // The meter's long serial, clock and energy; clear script 2 resets the energy, 1 and 3 clear logs and alarms.
             using (var standIn = new MeterStandInProcess(Meter + @"object 1 1.0.199.128.134.255 2 u32:16381
