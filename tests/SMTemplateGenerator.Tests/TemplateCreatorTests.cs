@@ -12,14 +12,13 @@ using Xunit;
 
 namespace SMTemplateGenerator.Tests
 {
-    // Drives 006's own forms as the user does; modal dialogs are answered from a timer by their title.
+    // Drives 006's own forms as the user does; modal dialogs are answered by their title (Dialogs).
     public class TemplateCreatorTests : IDisposable
     {
         private readonly string catalogue = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ObjectItemDB.xml");
         private readonly string shipped;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "smtg-" + Guid.NewGuid().ToString("N"));
         private readonly MainSc main = new MainSc();
-        private readonly System.Collections.Generic.List<Timer> timers = new System.Collections.Generic.List<Timer>();
 
         public TemplateCreatorTests()
         {
@@ -31,43 +30,19 @@ namespace SMTemplateGenerator.Tests
 
         public void Dispose()
         {
-            timers.ForEach(t => t.Dispose());
             main.Dispose();
             File.WriteAllText(catalogue, shipped);
             Directory.Delete(dir, true);
+            Dialogs.Check();
         }
 
         private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         private static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
         private SMTemplate Template => Get<SMTemplate>(main, "Template");
 
-        // Acts on the next shown form with this title (the modal dialog the next step opens).
-        private void OnDialog(string title, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 50 };
-            timers.Add(timer);
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && x.Text == title);
-                if (f == null) return;
-                timer.Dispose();
-                act(f);
-            };
-            timer.Start();
-        }
-
-        private static void Press(Form f, string button) => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-
-        // Mono's file dialog: the file name box, then Open or Save.
-        private void OnFileDialog(string title, string path, string button) => OnDialog(title, f =>
-        {
-            f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-            Press(f, button);
-        });
-
         private void NewTemplate(int typeIndex)
         {
-            OnDialog("Create New Template", f =>
+            Dialogs.On("Create New Template", f =>
             {
                 ((ComboBoxEdit)f.Controls["cboTemplateType"]).SelectedIndex = typeIndex;
                 ((SimpleButton)f.Controls["btnCreateTemplate"]).PerformClick();
@@ -121,12 +96,12 @@ namespace SMTemplateGenerator.Tests
 
             // Attribute 2 (time): remark and limits in AttributeView, data type and length in ValueView,
             // each opened by its View button in the grid.
-            OnDialog("Attribute", f =>
+            Dialogs.On("Attribute", f =>
             {
                 DataTable attributes = Get<DataTable>(f, "DtbAttributeList");
                 attributes.Rows[1]["remark"] = "meter time ";
                 attributes.Rows[1]["max"] = "99";
-                OnDialog("Value", v =>
+                Dialogs.On("Value", v =>
                 {
                     Get<LookUpEdit>(v, "lkuDataType").EditValue = 25;
                     Get<TextEdit>(v, "txbDataLength").Text = "12";
@@ -148,14 +123,14 @@ namespace SMTemplateGenerator.Tests
             settings.SetItemChecked(1, true);
 
             string prg = Path.Combine(dir, "clock.prg");
-            OnFileDialog("Save SM Template File", prg, "Save");
+            Dialogs.File("Save SM Template File", prg, "Save");
             Get<ToolStripMenuItem>(main, "saveToolStripMenuItem").PerformClick();
             Assert.Equal(DLMSMeter.DLMSUtil.SerializeObjectToFile(Template), DLMSMeter.DLMSUtil.ExtractTemplate(prg));
 
             using (var other = new MainSc())
             {
                 other.Show();
-                OnFileDialog("Open SM Template File", prg, "Open");
+                Dialogs.File("Open SM Template File", prg, "Open");
                 Get<ToolStripMenuItem>(other, "loadToolStripMenuItem").PerformClick();
 
                 SMTemplate.TemplateItem item = Assert.Single(Get<SMTemplate>(other, "Template").ItemList);
@@ -178,7 +153,7 @@ namespace SMTemplateGenerator.Tests
             string before = execute.AccessLn1;
 
             Get<GridView>(main, "dgvTemplateItemList").FocusedRowHandle = 0;
-            OnDialog("Method", f =>
+            Dialogs.On("Method", f =>
             {
                 DoubleClickCell(f, "dgvMethodList", 0, "col_access_ln1");
                 f.Close();
@@ -192,7 +167,7 @@ namespace SMTemplateGenerator.Tests
         public void DeletingCatalogueObjectRemovesItFromListAndStore()
         {
             Get<GridView>(main, "dgvObjectItemList").FocusedRowHandle = CatalogueRow("0.0.1.0.0.255");
-            OnDialog("SM Template Creator", f => Press(f, "Yes"));
+            Dialogs.On("SM Template Creator", f => Dialogs.Press(f, "Yes"));
             Call(main, "dgcObjectItemList_ProcessGridKey", null, new KeyEventArgs(Keys.Delete));
 
             Assert.DoesNotContain("0.0.1.0.0.255", CatalogueObis());
@@ -202,13 +177,13 @@ namespace SMTemplateGenerator.Tests
 
         private void AddObject(string name, string obis, bool refused)
         {
-            OnDialog("New Object", f =>
+            Dialogs.On("New Object", f =>
             {
                 f.Controls["Name"].Text = name;
                 ((ComboBoxEdit)f.Controls["ClassID"]).SelectedIndex = 1;
                 f.Controls["OBIS"].Text = obis;
                 f.Controls["Group"].Text = "Present Energy Register";
-                if (refused) OnDialog("SM Template Creator", m => Press(m, "OK"));
+                if (refused) Dialogs.On("SM Template Creator", m => Dialogs.Press(m, "OK"));
                 f.Controls.OfType<SimpleButton>().Single().PerformClick();
                 f.Close();
             });
@@ -255,7 +230,7 @@ namespace SMTemplateGenerator.Tests
 
             // Delete (confirmed) removes the focused item and renumbers the rest.
             view.FocusedRowHandle = 0;
-            OnDialog("SM Template Creator", f => Press(f, "Yes"));
+            Dialogs.On("SM Template Creator", f => Dialogs.Press(f, "Yes"));
             Call(main, "dgcTemplateItemList_ProcessGridKey", null, new KeyEventArgs(Keys.Delete));
             Assert.Equal(CatalogueObis().Skip(1), Template.ItemList.Select(i => i.Obis));
             Assert.Equal(second, rows.Rows[0]["itm_obis"]);
@@ -268,8 +243,8 @@ namespace SMTemplateGenerator.Tests
             string txt = Path.Combine(dir, "plain.txt");
             File.WriteAllText(txt, "<SMTemplate />");
             bool reported = false;
-            OnFileDialog("Open Text File", txt, "Open");
-            OnDialog("SM Template Creator", m => { reported = true; Press(m, "OK"); });
+            Dialogs.File("Open Text File", txt, "Open");
+            Dialogs.On("SM Template Creator", m => { reported = true; Dialogs.Press(m, "OK"); });
             Get<ToolStripMenuItem>(main, "encryptToolStripMenuItem").PerformClick();
 
             Assert.True(reported);

@@ -36,6 +36,7 @@ public class TouReportTests : IDisposable
         Directory.Delete(dir, true);
         Sql("DROP TABLE IF EXISTS amr_fenvitia_meter.`" + serial + "`", "DROP EVENT IF EXISTS amr_fenvitia_meter.`Event_" + serial + "`",
             "DELETE FROM ux_evaluation_pro.meter_value_info WHERE meter_serial LIKE '" + serial + "%'");
+        Dialogs.Check();
     }
 
     // Fri 9 to Tue 13 Jan 2026 with Mon 12/01/2026 a day type 3 special day and 13/01 every year a day
@@ -178,16 +179,11 @@ public class TouReportTests : IDisposable
     // Clicks the button with each text in turn on the dialogs the code opens next.
     private static void Answer(params string[] texts)
     {
-        int next = 0;
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
+        foreach (string text in texts)
         {
-            Button b = Application.OpenForms.Cast<Form>().Reverse().SelectMany(f => Buttons(f)).FirstOrDefault(x => x.Text == texts[next] && x.Visible);
-            if (b == null) return;
-            if (++next == texts.Length) timer.Dispose();
-            b.PerformClick();
-        };
-        timer.Start();
+            Func<Form, Button> button = f => Buttons(f).FirstOrDefault(x => x.Text == text && x.Visible);
+            Dialogs.On("a dialog with " + text, f => button(f) != null, f => button(f).PerformClick());
+        }
     }
 
     private static System.Collections.Generic.IEnumerable<Button> Buttons(Control c) =>

@@ -21,44 +21,6 @@ public class BillingExportTests
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-billing-export");
     static readonly List<string> Shown = new List<string>();
 
-    // Acts on the next modal form with this title; message boxes are kept and closed.
-    static void OnDialog(string title, Action<Form> act)
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.OK;
-            }
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
-            if (dialog == null || act == null) return;
-            timer.Stop();
-            act(dialog);
-        };
-        timer.Start();
-    }
-
-    static void Press(Form f, string button) => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-
-    // Mono's file dialog: the file name box, then Save.
-    static void SaveAs(string path) => OnDialog("Export Billing Report", f =>
-    {
-        f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-        Press(f, "Save");
-    });
-
-    // Mono's folder dialog: its tree belongs to the FolderBrowserDialog, which takes the path.
-    static void ChooseFolder(string path) => OnDialog("Browse For Folder", f =>
-    {
-        Control tree = Descendants(f).First(c => c.GetType().Name == "FolderBrowserTreeView");
-        ((FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree)).SelectedPath = path;
-        Press(f, "OK");
-    });
-
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
-
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
 
     static Control Hosted(Control screen)
@@ -72,8 +34,8 @@ public class BillingExportTests
     static void IssueBilling(Control screen, string folder)
     {
         Directory.CreateDirectory(folder);
-        ChooseFolder(folder);
-        OnDialog("", null);
+        Dialogs.Folder(folder);
+        Dialogs.AnswerMessages(Shown, DialogResult.OK);
         Find<SimpleButton>(Hosted(screen), "btnIssueBilling").PerformClick();
         for (DateTime end = DateTime.Now.AddSeconds(60); !Shown.Contains("Issue Billing Success") && DateTime.Now < end;)
         {
@@ -112,7 +74,7 @@ public class BillingExportTests
         Directory.CreateDirectory(Dir);
         string name = ProgramDomain.Run(() =>
         {
-            OnDialog("", null);
+            Dialogs.AnswerMessages(Shown, DialogResult.OK);
             // The main screen's log, as InitializeMain sets it up after a login.
             typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
             string report = "MEA" + Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -142,13 +104,13 @@ public class BillingExportTests
 
             list.Select("billing_report_name = '" + report + "_1'")[0]["select"] = 1;
             Find<CheckEdit>(screen, "chkAddReportHeader").Checked = true;
-            SaveAs(Path.Combine(Dir, "one.csv"));
+            Dialogs.File("Export Billing Report", Path.Combine(Dir, "one.csv"), "Save");
             export.PerformClick();
 
             list.Select("billing_report_name = '" + report + "_2'")[0]["select"] = 1;
             Find<CheckEdit>(screen, "chkAddReportHeader").Checked = false;
             Find<CheckEdit>(screen, "chkSingleFile").Checked = false;
-            ChooseFolder(Dir);
+            Dialogs.Folder(Dir);
             export.PerformClick();
             db.DeleteBillingReportListSX4(list.Select("select='1'"));
             return report;

@@ -39,48 +39,8 @@ public class DataJobsTests
         }
         // The main screen's log, as InitializeMain sets it up after a login.
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
-        var timer = new Timer { Interval = 50 };
-        Timers.Add(timer);
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-            }
-        };
-        timer.Start();
+        Dialogs.AnswerMessages(Shown);
     }
-
-    // Acts on the next visible modal form with this title or class name (Mono's file dialogs: "Open", "Save As").
-    static void OnDialog(string title, Action<Form> act)
-    {
-        var timer = new Timer { Interval = 50 };
-        Timers.Add(timer);
-        timer.Tick += (s, e) =>
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && (f.Text == title || f.GetType().Name == title));
-            if (dialog == null) return;
-            timer.Stop();
-            act(dialog);
-        };
-        timer.Start();
-    }
-
-    // Mono's file dialog: the file name box, then its button.
-    static void PickFile(string title, string path, string button) => OnDialog(title, f =>
-    {
-        f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-    });
-
-    // Mono's folder dialog: its tree belongs to the FolderBrowserDialog, which takes the path.
-    static void ChooseFolder(string path) => OnDialog("Browse For Folder", f =>
-    {
-        Control tree = Descendants(f).First(c => c.GetType().Name == "FolderBrowserTreeView");
-        ((FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree)).SelectedPath = path;
-        f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
-    });
 
     static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
@@ -92,12 +52,9 @@ public class DataJobsTests
         }
     }
 
-    static readonly List<Timer> Timers = new List<Timer>();
-
-    /// <summary>Inside ProgramDomain.Run, last: stops the dialog timers and closes the forms before the domain goes.</summary>
+    /// <summary>Inside ProgramDomain.Run, last: closes the forms before the domain goes.</summary>
     static T Done<T>(T result)
     {
-        Timers.ForEach(t => t.Dispose());
         foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
         {
             form.Dispose();
@@ -182,7 +139,7 @@ public class DataJobsTests
             WaitFor(() => Find<SimpleButton>(screen, "btnImport").Enabled);
             foreach (string file in new[] { "short.xlsx", "meters.xlsx" })
             {
-                PickFile("Open", Path.Combine(Dir, file), "Open");
+                Dialogs.File("Open", Path.Combine(Dir, file), "Open");
                 Click(screen, "btnImport");
                 WaitFor(() => Find<SimpleButton>(screen, "btnSave").Enabled);
             }
@@ -230,12 +187,12 @@ public class DataJobsTests
             Data(form, "dgcHHUSetting").Select("hhu_name = '" + name + "'").Single()["select"] = true;
             string folder = Path.Combine(Dir, "export");
             Directory.CreateDirectory(folder);
-            ChooseFolder(folder);
+            Dialogs.Folder(folder);
             Click(form, "btnExport");
             WaitFor(() => Shown.Count == 1);
             DataTable read = new SqliteDB().ReadMeterDataFromHHUDatabase(Path.Combine(folder, name + ".db"));
 
-            PickFile("Backup Database", Path.Combine(Dir, "backup.uxk"), "Save");
+            Dialogs.File("Backup Database", Path.Combine(Dir, "backup.uxk"), "Save");
             Click(form, "btnBackupDatabase");
             WaitFor(() => Shown.Count == 2);
             RemoveHHU(db, name);
@@ -268,7 +225,7 @@ public class DataJobsTests
             SimpleButton edit = Find<SimpleButton>(screen, "btnEdit"), import = Find<SimpleButton>(screen, "btnImport");
             WaitFor(() => edit.Enabled);
             Click(screen, "btnEdit");
-            PickFile("Open", file, "Open");
+            Dialogs.File("Open", file, "Open");
             Click(screen, "btnImport");
             WaitFor(() => import.Enabled);
             Click(screen, "btnSave");
@@ -325,7 +282,7 @@ public class DataJobsTests
             string folder = Path.Combine(Dir, "invoices");
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
-            ChooseFolder(folder);
+            Dialogs.Folder(folder);
             Click(screen, "btnIssueBilling");
             WaitFor(() => Shown.Count == 2);
             db.DeleteCustomerInfo(Convert.ToInt32(info["id"]));
@@ -402,7 +359,7 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
             SC2610_Meter meters = Descendants(Hosted(new SC2600_MultiProcess())).OfType<SC2610_Meter>().Single();
             foreach (string name in new[] { "M1", "M1" })
             {
-                OnDialog("SC2611_PopUpAddMeter", popup =>
+                Dialogs.On("SC2611_PopUpAddMeter", popup =>
                 {
                     Find<TextEdit>(popup, "txtMeterName").Text = name;
                     Find<TextEdit>(popup, "txtIPAddress").Text = "127.0.0.1";

@@ -27,16 +27,7 @@ public class MissingScreensTests
     static void AfterLogin()
     {
         SC2000_Main.AuthorizeLevel = 3;
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-            }
-        };
-        timer.Start();
+        Dialogs.AnswerMessages(Shown);
     }
 
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();

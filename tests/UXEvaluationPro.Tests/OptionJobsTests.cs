@@ -40,16 +40,7 @@ object 7 0.0.99.98.5.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} ] 2 [ ]
         SC2000_Main.Meter = new DLMSMeter();
         SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
         SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", port, 1, 3, "12345678");
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-            }
-        };
-        timer.Start();
+        Dialogs.AnswerMessages(Shown);
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
         // The parent stops before its tabs: it reads its template from Application.StartupPath, which is
         // the test host's folder here, so the test loads the program's own file as it would, then builds
@@ -69,21 +60,6 @@ object 7 0.0.99.98.5.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} ] 2 [ ]
         T tab = new T { Dock = DockStyle.Fill };
         host.Controls.Add(tab);
         return tab;
-    }
-
-    // Mono's file dialog with this title: the file name box, then Open.
-    static void OpenFile(string title, string path)
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
-            if (dialog == null) return;
-            timer.Stop();
-            dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-            dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-        };
-        timer.Start();
     }
 
     static void WaitFor(string message)
@@ -213,7 +189,7 @@ object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
         System.IO.File.WriteAllBytes(image, data);
         var tab = Tab<SC2134_FirmwareUpgradeSMW110>(SC2000_Main.MeterModel.SMW110, port);
         before = Version(tab);
-        OpenFile("Browse Firmware file", image);
+        Dialogs.File("Browse Firmware file", image, "Open");
         Click(tab, "btnBrowseImageFile");
         return tab;
     }

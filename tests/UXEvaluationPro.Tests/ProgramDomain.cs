@@ -46,7 +46,26 @@ static class ProgramDomain
         // fire into an unloaded domain and bring the test host down.
         AppDomain domain = AppDomain.CreateDomain("program", null, setup);
         domain.SetData("body", body);
-        domain.DoCallBack(() => AppDomain.CurrentDomain.SetData("result", ((Func<T>)AppDomain.CurrentDomain.GetData("body"))()));
+        // A dialog the body awaited that did not come, or one left open and closed, fails the test, and
+        // is told first when the body failed too: it is the likely cause.
+        try
+        {
+            domain.DoCallBack(() => AppDomain.CurrentDomain.SetData("result", ((Func<T>)AppDomain.CurrentDomain.GetData("body"))()));
+        }
+        catch (Exception failure)
+        {
+            string noted = Noted(domain);
+            if (noted != null) throw new InvalidOperationException(noted, failure);
+            throw;
+        }
+        string notes = Noted(domain);
+        if (notes != null) throw new InvalidOperationException(notes);
         return (T)domain.GetData("result");
+    }
+
+    static string Noted(AppDomain domain)
+    {
+        domain.DoCallBack(() => AppDomain.CurrentDomain.SetData("noted", Dialogs.Noted()));
+        return (string)domain.GetData("noted");
     }
 }

@@ -21,7 +21,8 @@ using static MEATH.SMTemplate;
 public class ReadingJobsTests
 {
     static readonly List<string> Shown = new List<string>();
-    static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-reading");
+    // Made here: every test writes or reads its files in it, whichever runs first.
+    static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "uxep-reading")).FullName;
     static readonly string Csv = Path.Combine(Dir, "reading.csv"), Saved = Path.Combine(Dir, "saved.prg"), Xlsx = Path.Combine(Dir, "reading.xlsx"), Pea = Path.Combine(Dir, "PEA Report.csv"), Bil = Path.Combine(Dir, "reports.bil");
 
     // A 1P2W SX4 meter: identity, clock, an energy register.
@@ -43,17 +44,7 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         SC2000_Main.Meter = new DLMSMeter();
         SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
         SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", port, 1, 3, "12345678");
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f.Text == "Exception").ToArray())
-            {
-                Shown.Add(box.Text == "Exception" ? "Exception" : Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-                box.Close();
-            }
-        };
-        timer.Start();
+        Dialogs.AnswerMessages(Shown);
     }
 
     static TemplateValue Empty() => new TemplateValue { CompositeValue = new List<TemplateValue>() };
@@ -123,21 +114,6 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         }
     }
 
-    // Acts on the next modal form with this title: Mono's file dialog, its file name box, then the button.
-    static void OnFileDialog(string title, string path, string button)
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
-            if (dialog == null) return;
-            timer.Stop();
-            dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-            dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-        };
-        timer.Start();
-    }
-
     static void WaitFor(Func<bool> done)
     {
         for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end;)
@@ -171,14 +147,14 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
                 string read = string.Join("|", Shown) + "|" + Message("3019") + "|" + Rows(Find<GridControl>(tab, "dgcMeterData"));
 
                 File.Delete(Csv);
-                OnFileDialog("Save As", Csv, "Save");
+                Dialogs.File("Save As", Csv, "Save");
                 screen.ClickExportCSVButton();
                 WaitFor(() => Find<SimpleButton>(screen, "btnSave").Enabled);
                 File.Delete(Xlsx);
-                OnFileDialog("Save As", Xlsx, "Save");
+                Dialogs.File("Save As", Xlsx, "Save");
                 screen.ClickExportXLSXButton();
                 WaitFor(() => Find<SimpleButton>(screen, "btnSave").Enabled);
-                OnFileDialog("Save Reading Template", Saved, "Save");
+                Dialogs.File("Save Reading Template", Saved, "Save");
                 screen.ClickSaveButton();
 
                 var again = Reading(Saved);
@@ -367,7 +343,8 @@ object 7 0.0.98.1.0.255
                 WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
                 Shown.Clear();
                 Find<SimpleButton>(screen, "btnRead").PerformClick();
-                WaitFor(() => Shown.Count > 0);
+                // The message comes before the worker's end fills the grid.
+                WaitFor(() => Shown.Count > 0 && Find<GridControl>(screen, "dgcBillingData").DataSource != null);
                 var shown = new List<string> { string.Join("|", Shown), Rows(Find<GridControl>(screen, "dgcBillingData")) };
 
                 // Saved under the prefix, serial and billing date; listed; then ticked and removed.
@@ -398,12 +375,12 @@ object 7 0.0.98.1.0.255
                 };
                 report["select"] = 1;
                 File.Delete(Bil);
-                OnFileDialog("Export Billing Report", Bil, "Save");
+                Dialogs.File("Export Billing Report", Bil, "Save");
                 Find<SimpleButton>(screen, "btnExport").PerformClick();
                 WaitFor(() => File.Exists(Bil) && Find<SimpleButton>(screen, "btnRead").Enabled);
                 remove();
                 shown.Add(stored().ToString());
-                OnFileDialog("Import Billing Report", Bil, "Open");
+                Dialogs.File("Import Billing Report", Bil, "Open");
                 Find<SimpleButton>(screen, "btnImport").PerformClick();
                 WaitFor(() => stored() == 1 && saved().Any(r => r["billing_report_name"].ToString() == reportName) && Find<SimpleButton>(screen, "btnRead").Enabled);
                 shown.Add(stored() + "|" + saved().Count(r => r["billing_report_name"].ToString() == reportName));
@@ -445,7 +422,7 @@ object 7 0.0.98.1.0.255
             File.Delete(file);
             GridControl list = Find<GridControl>(screen, "dgcBillingReport");
             Func<DataRow[]> imported = () => list.DataSource is DataTable t ? t.Select("reportname = 'PEA Report'") : new DataRow[0];
-            OnFileDialog("Import Billing Report", Pea, "Open");
+            Dialogs.File("Import Billing Report", Pea, "Open");
             Find<SimpleButton>(screen, "btnImport").PerformClick();
             WaitFor(() => imported().Length > 0);
             var shown = new List<string> { string.Join("|", imported().Select(r => r["billingdate"] + "|" + r["readingdate"] + "|" + r["value"].ToString().Length)) };

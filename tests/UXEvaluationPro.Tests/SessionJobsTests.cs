@@ -44,14 +44,10 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     /// <summary>Inside ProgramDomain.RunAsProgram: the main screen as the login's OK leaves it, message boxes answered Yes.</summary>
     static SC2000_Main LogIn(string model, int level, bool mfg = false)
     {
+        Dialogs.AnswerMessages(Shown);
         var timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-            }
             // An MFG result is answered as the next scan does.
             foreach (SC5100_MFGResultNew result in Application.OpenForms.OfType<SC5100_MFGResultNew>().ToArray())
             {

@@ -32,39 +32,9 @@ public class SettingJobsTests
         SC2000_Main.MeterModels = model;
         SC2000_Main.Meter = new DLMSMeter();
         SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
-        AnswerMessages();
+        Dialogs.AnswerMessages(Shown);
         // The main screen's log, as InitializeMain sets it up.
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
-    }
-
-    // Message boxes are kept and answered Yes, as long as the body runs.
-    static void AnswerMessages()
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-            }
-        };
-        timer.Start();
-    }
-
-    // The next Mono file dialog with this title: the file name box, then the button.
-    static void FileDialog(string title, string path, string button)
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.Modal && d.Text == title);
-            if (f == null) return;
-            timer.Stop();
-            f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-            f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == button).PerformClick();
-        };
-        timer.Start();
     }
 
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
@@ -149,7 +119,7 @@ object 1 0.0.96.50.0.255 2 u16:7
         host.Controls.Add(screen);
         host.Show();
         screen.VisibleSubScreen();
-        FileDialog("Browse Setting Template", file, "Open");
+        Dialogs.File("Browse Setting Template", file, "Open");
         screen.ClickBrowseButton();
         screen.ClickReadButton();
         WaitIdle(screen);
@@ -189,9 +159,9 @@ object 1 0.0.96.50.0.255 2 u16:7
                 }, GeneralItems()[1], 2, "3019", "3020");
 
                 string saved = Path.Combine(Dir, "saved.prg"), report = Path.Combine(Dir, "report.csv");
-                FileDialog("Save Setting Template", saved, "Save");
+                Dialogs.File("Save Setting Template", saved, "Save");
                 shown.ClickSaveButton();
-                FileDialog("Export Setting Report", report, "Save");
+                Dialogs.File("Export Setting Report", report, "Save");
                 shown.ClickExportCSVButton();
                 TemplateItem kept = DLMSUtil.DeserializeObjectFromFile(DLMSUtil.ExtractTemplate(saved)).ItemList[1];
                 return run.Concat(new[] { kept.AttributeList[1].Value.DisplayValue, File.ReadAllText(report) }).ToArray();
