@@ -275,7 +275,7 @@ namespace MEATH
             /// </summary>
             public static DateTime ByteValue12ToDateTime(byte[] byteValue)
             {
-                int year = Math.Min(byteValue[0] << 8 | byteValue[1], 9999);
+                int year = Math.Max(Math.Min(byteValue[0] << 8 | byteValue[1], 9999), 1);
                 int month = byteValue[2] > 12 ? 1 : byteValue[2];
                 int day = byteValue[3] > 31 ? 1 : byteValue[3];
                 int hour = byteValue[5] > 23 ? 0 : byteValue[5];

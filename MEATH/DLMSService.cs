@@ -146,7 +146,10 @@ namespace MEATH
                 return v;
             }
 
-            /// <summary>The value to send for a TemplateValue, typed so that Gurux encodes it with its tag.</summary>
+            /// <summary>
+            /// The value to send for a TemplateValue, typed so that Gurux encodes it with its tag: numbers from
+            /// ByteValue in machine order (as BitConverter fills it) at the type's size, octet strings at DataLength.
+            /// </summary>
             internal static object ToObject(TemplateValue v)
             {
                 switch (v.DataType)
@@ -163,11 +166,13 @@ namespace MEATH
                     case 10: return Encoding.ASCII.GetString(v.ByteValue);
                     case 12: return Encoding.UTF8.GetString(v.ByteValue);
                     case 22: return new GXEnum(v.ByteValue[0]);
-                    case 4:
+                    case 4: return v.ByteValue;
                     case 9:
                     case 25:
                     case 26:
-                    case 27: return v.ByteValue;
+                    case 27:
+                        // The template's length: the tabs build a time or date as a 12-byte date-time.
+                        return v.DataLength > 0 && v.ByteValue.Length > v.DataLength ? v.ByteValue.Take(v.DataLength).ToArray() : v.ByteValue;
                     default: return DLMSConvert.ToAnyValue(v.ByteValue, v.DataType, v.DataLength, v.OctetStringType);
                 }
             }
@@ -303,7 +308,10 @@ namespace MEATH
                 return Result(reply, ok, "Get meter program id");
             }
 
-            /// <summary>The active firmware identifier: its first three bytes as major.minor.patch.</summary>
+            /// <summary>
+            /// The active firmware identifier: its first three bytes as major.minor.patch, two digits each, as the
+            /// setting screens compare it with "33.10.03".
+            /// </summary>
             public bool GetMeterFirmware()
             {
                 GXReplyData reply = new GXReplyData();
@@ -311,7 +319,7 @@ namespace MEATH
                 if (ok)
                 {
                     byte[] b = (byte[])reply.Value;
-                    MeterFirmwareVersion = string.Format("{0}.{1}.{2}", b[0], b[1], b[2]);
+                    MeterFirmwareVersion = string.Format("{0:00}.{1:00}.{2:00}", b[0], b[1], b[2]);
                 }
                 return Result(reply, ok, "Get meter firmware version");
             }

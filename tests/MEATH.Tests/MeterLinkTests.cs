@@ -210,7 +210,7 @@ object 7 1.0.99.1.0.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:3 os:0100010
             Assert.True(meter.Service.ImageActivation(meter, transfer));
 
             Assert.True(meter.Service.GetMeterFirmware());
-            Assert.Equal("4.5.6", meter.Service.MeterFirmwareVersion);
+            Assert.Equal("04.05.06", meter.Service.MeterFirmwareVersion);
         }
 
         [Fact]

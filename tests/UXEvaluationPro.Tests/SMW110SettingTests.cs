@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MEATH;
+using UX_EvaluationPro;
+using UX_EvaluationPro.MeterSettingSC;
+using VellaDor.Tests;
+using Xunit;
+using static MEATH.DLMSMeter;
+using static MEATH.SMTemplate;
+
+/// <summary>
+/// SMW110 meter setting jobs through SC2140_MeterSetting and its SMW110 tabs, in the program's domain as after a
+/// level 3 login, against the meter stand-in with the setting objects of its SMW110 sample table. Run with
+/// MONO_IOMAP=all: the code joins paths with backslashes.
+/// </summary>
+public class SMW110SettingTests
+{
+    static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-smw110-setting");
+    static readonly List<string> Shown = new List<string>();
+
+    // The link's basics (association, serial, 3P4W, licensed project, firmware 33.10.03), then the sample table.
+    const string Basics = @"physical 7789
+object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
+object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.3.255 2 e:2
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+object 1 1.0.0.2.0.255 2 os:210A03
+";
+
+    static string Table() => Basics + File.ReadAllText(Path.Combine(ProgramDomain.Directory, "smw110-meter.txt"));
+
+    static void AfterLogin()
+    {
+        SC2000_Main.AuthorizeLevel = 3;
+        SC2000_Main.MeterModels = SC2000_Main.MeterModel.SMW110;
+        SC2000_Main.Meter = new DLMSMeter();
+        SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+        typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
+    }
+
+    // Message boxes and the next file dialog with this title are answered while the body runs; both stop after a minute.
+    static void Answer(string title, string path, string button)
+    {
+        var timer = new Timer { Interval = 50 };
+        DateTime end = DateTime.Now.AddMinutes(1);
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+            {
+                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                box.DialogResult = DialogResult.Yes;
+            }
+            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.Modal && d.Text == title);
+            if (f != null)
+            {
+                f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
+                f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == button).PerformClick();
+                title = null;
+            }
+            if (DateTime.Now > end) timer.Stop();
+        };
+        timer.Start();
+    }
+
+    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
+
+    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
+
+    static void WaitIdle(Control screen)
+    {
+        Application.DoEvents();
+        for (DateTime end = DateTime.Now.AddSeconds(30); (!Find<SimpleButton>(screen, "btnBrowse").Enabled || Find<ProgressControl>(screen, "pgbSettingControl").Visible) && DateTime.Now < end;)
+        {
+            Application.DoEvents();
+        }
+    }
+
+    static TemplateItem Item(string screen, int ic, string obis, int attributes)
+    {
+        return new TemplateItem
+        {
+            Name = obis, Screen = screen, Group = screen, InterfaceClass = ic, Obis = obis, Active = true, Enabled = true,
+            AttributeList = Enumerable.Range(1, attributes).Select(i => new TemplateAttribute
+            {
+                Index = (byte)i, AccessLn1 = "R", AccessLn2 = "R", AccessLn3 = i == 1 ? "R" : "R/W", AccessLn4 = "R/W", Value = new TemplateValue()
+            }).ToList(),
+            MethodList = new List<TemplateMethod>(),
+            SupportMeterList = new[] { "1P2W", "3P3W", "3P4W" }.Select(w => new SupportMeter { MeterPhaseWire = w, SupportStatus = "Y" }).ToList()
+        };
+    }
+
+    // A setting template: the General tab's clock with its sync tolerance (not programmed here), and the items.
+    static SMTemplate Template(params TemplateItem[] items)
+    {
+        TemplateItem clock = Item("General", 8, "0.0.1.0.0.255", 2);
+        clock.AttributeList[1].Remark = "1-60";
+        return new SMTemplate
+        {
+            TemplateType = "setting", MeterType = "SMW110", MeterPhaseWire = "3P4W", TemplateForSMVersion = "3.2.1",
+            ItemList = new[] { clock }.Concat(items).ToList(), MultiProcessItemList = new List<MultiProcessItems> { new MultiProcessItems() }
+        };
+    }
+
+    /// <summary>
+    /// Browses the template in the setting screen and reads the meter, edits a tab, programs the meter, and reads the
+    /// items back with the meter link's own get. Gives what edit saw, the item read back, the messages shown and those expected.
+    /// </summary>
+    static string[] ReadEditProgram(SMTemplate template, Func<SC2140_MeterSetting, string> edit, TemplateItem[] readBack, params string[] messages)
+    {
+        using (var standIn = new MeterStandInProcess(Table()))
+        {
+            SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+            // The template holds the values of an earlier read, as one saved from the screen does.
+            SC2000_Main.Meter.Communication.Connect();
+            template.ItemList.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+            SC2000_Main.Meter.Communication.Disconnect();
+            if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+            Directory.CreateDirectory(Dir);
+            string file = Path.Combine(Dir, "setting.prg");
+            DLMSUtil.CompressTemplate(file, DLMSUtil.SerializeObjectToFile(template));
+            var host = new Form();
+            var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
+            host.Controls.Add(screen);
+            host.Show();
+            screen.VisibleSubScreen();
+            Answer("Browse Setting Template", file, "Open");
+            screen.ClickBrowseButton();
+            screen.ClickReadButton();
+            WaitIdle(screen);
+            string read = edit(screen);
+            screen.ClickProgramButton();
+            WaitIdle(screen);
+            SC2000_Main.Meter.Communication.Connect();
+            readBack.ToList().ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+            SC2000_Main.Meter.Communication.Disconnect();
+            return new[] { read, string.Join("|", Shown), string.Join("|", messages.Select(Message)) };
+        }
+    }
+
+    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+
+    // The tab, with its page shown as a click on its header shows it.
+    static T Tab<T>(Control screen) where T : Control
+    {
+        T tab = Descendants(screen).OfType<T>().Single();
+        Control page = tab;
+        while (!(page is DevExpress.XtraTab.XtraTabPage)) page = page.Parent;
+        ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page;
+        for (int i = 0; i < 5; i++) Application.DoEvents();
+        return tab;
+    }
+
+    // A click on the check box of a grid's row, as a user ticks it.
+    static void Tick(Control grid, string item)
+    {
+        var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)grid).MainView;
+        DataGridView cells = Descendants(grid).OfType<DataGridView>().First();
+        int row = Enumerable.Range(0, view.RowCount).First(i => view.GetVisibleRowHandle(i) >= 0 && Equals(view.GetRowCellValue(view.GetVisibleRowHandle(i), "item"), item));
+        int column = cells.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "check").Index;
+        typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+    }
+
+    static string Checked(Control tab, string grid) =>
+        string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, grid).DataSource).Rows.Cast<DataRow>().Where(r => (bool)r["check"]).Select(r => r["item"]));
+
+    [Fact]
+    public void EventsTickedOnTheTabAreProgrammedIntoTheMeterFlags()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            SC2000_Main.vEventSetting = true;
+            SMTemplate template = Template(Item("Event", 1, "0.0.96.56.0.255", 2), Item("Event", 1, "0.0.96.56.1.255", 2));
+            template.MultiProcessItemList[0].MeterSettingEvent = true;
+            TemplateItem back = Item("Event", 1, "0.0.96.56.0.255", 2);
+            TemplateItem alarms = Item("Event", 1, "0.0.96.56.1.255", 2);
+            string[] run = ReadEditProgram(template, screen =>
+            {
+                var tab = Tab<SC2145_EventSettingSMW110>(screen);
+                string read = Checked(tab, "dgcEventEnabled");
+                Tick(Find<Control>(tab, "dgcEventEnabled"), "Voltage swell");
+                Tick(Find<Control>(tab, "dgcEventEnabled"), "Magnetic field");
+                Tick(Find<Control>(tab, "dgcEventAlarm"), "Over current");
+                return read;
+            }, new[] { back, alarms }, "3019", "3020");
+            Func<TemplateItem, string> flags = i => string.Join(" ", i.AttributeList[1].Value.CompositeValue.Select(v => v.DisplayValue));
+            return run.Concat(new[] { flags(back), flags(alarms) }).ToArray();
+        });
+        Assert.Equal(new[] { "Voltage sag", result[2], result[2], "3 0 0 2 0 0", "0 1 0 0 0 0" }, result);
+    }
+
+    // The item with only this attribute readable and writable at level 3.
+    static TemplateItem Only(TemplateItem item, int attribute)
+    {
+        item.AttributeList.ForEach(a => a.AccessLn3 = a.Index == attribute ? "R/W" : "N");
+        return item;
+    }
+
+    static string Bytes(TemplateItem item) => string.Join(" ", item.AttributeList[1].Value.CompositeValue.Select(v => v.DisplayValue));
+
+    [Fact]
+    public void LoadProfileChannelsSetOnTheTabAreProgrammedAsCaptureObjects()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            SC2000_Main.vLoadProfileSetting = true;
+            SMTemplate template = Template(Item("Load Profile", 3, "1.0.0.8.4.255", 3), Only(Item("Load Profile", 7, "1.0.99.1.0.255", 8), 3));
+            template.MultiProcessItemList[0].MeterSettingLoadProfile = true;
+            TemplateItem back = Only(Item("Load Profile", 7, "1.0.99.1.0.255", 8), 3);
+            string[] run = ReadEditProgram(template, screen =>
+            {
+                var tab = Tab<SC2147_LoadProfileSettingSMW110>(screen);
+                Func<string> channels = () => string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["item"]));
+                string read = channels();
+                Find<SimpleButton>(tab, "btnRemoveAll").PerformClick();
+                var list = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelList").MainView;
+                list.FocusedRowHandle = Enumerable.Range(0, list.DataRowCount).First(h => Equals(list.GetRowCellValue(h, "item"), "Voltage L1"));
+                Find<SimpleButton>(tab, "btnAdd").PerformClick();
+                return read + "|" + channels();
+            }, new[] { back }, "3019", "4004", "4015", "3020");
+            return run.Concat(new[] { string.Join(" ", back.AttributeList[2].Value.CompositeValue.Select(c => string.Join("/", c.CompositeValue.Select(v => v.DisplayValue)))) }).ToArray();
+        });
+        Assert.Equal(new[] { "DateTimeStamp,Active energy import|DateTimeStamp,Voltage L1", result[2], result[2], "8/0000010000FF/2/0 3/0100200700FF/2/0" }, result);
+    }
+
+    [Fact]
+    public void DisplayItemsAndScrollingTimeSetOnTheUtilityTabAreProgrammedAfterTheCTDefault()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            SC2000_Main.vDisplaySetting = true;
+            Func<TemplateItem[]> items = () => new[] { "0.0.96.50.0.255", "0.0.96.50.1.255", "0.0.96.50.2.255", "0.0.21.0.0.255", "0.0.21.0.1.255", "0.0.21.0.2.255",
+                "0.0.96.50.3.255", "0.0.96.50.4.255", "0.0.96.50.5.255", "0.0.96.52.5.255", "0.0.96.51.1.255" }.Select(o => Item("Display Setting", 1, o, 2)).ToArray();
+            SMTemplate template = Template(items());
+            template.MultiProcessItemList[0].MeterSettingDisplaySetting = true;
+            TemplateItem[] back = items();
+            TemplateItem ct = Item("Other", 3, "1.0.0.4.2.255", 2);
+            string[] run = ReadEditProgram(template, screen =>
+            {
+                var tab = Tab<SC2144_DisplaySettingUtilitySMW110>(screen);
+                Func<string> shown = () => string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDisplayItem").DataSource).Rows.Cast<DataRow>().Select(r => r["item"]));
+                string read = Find<ComboBoxEdit>(tab, "cboScrollingTime").Text + " " + shown();
+                Find<ComboBoxEdit>(tab, "cboScrollingTime").EditValue = 10;
+                var list = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDisplayItemList").MainView;
+                list.FocusedRowHandle = Enumerable.Range(0, list.DataRowCount).First(h => Equals(list.GetRowCellValue(h, "item"), "Voltage L1"));
+                Find<SimpleButton>(tab, "btnAdd").PerformClick();
+                return read + "|" + shown();
+            }, back.Concat(new[] { ct }).ToArray(), "3019", "3020");
+            return run.Concat(new[] { back[0].AttributeList[1].Value.DisplayValue, Bytes(back[3]), ct.AttributeList[1].Value.DisplayValue }).ToArray();
+        });
+        Assert.Equal(new[] { "5 Date,Active energy import|Date,Active energy import,Voltage L1", result[2], result[2],
+            "10", "0000010000FF0201 0100010800FF0200 0100200700FF0200", "1" }, result);
+    }
+
+    // A day schedule as read back: start time bytes and script selector, slot by slot.
+    static string Schedule(TemplateValue day) =>
+        string.Join(" ", day.CompositeValue[1].CompositeValue.Select(s => s.CompositeValue[0].DisplayValue + "/" + s.CompositeValue[2].DisplayValue));
+
+    [Fact]
+    public void ASwitchTimeAddedOnThePassiveCalendarIsStoredWithItsRateAndTime()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            SC2000_Main.vCalendarSetting = true;
+            Func<TemplateItem[]> items = () => new[]
+            {
+                Item("Calendar", 20, "0.0.13.0.0.255", 10), Item("Calendar", 11, "0.0.11.0.0.255", 2), Item("Calendar", 11, "0.0.11.0.1.255", 2),
+                Item("Calendar", 3, "1.0.0.8.0.255", 3), Item("Calendar", 1, "1.0.0.8.128.255", 2)
+            };
+            SMTemplate template = Template(items());
+            template.MultiProcessItemList[0].MeterSettingCalendar = true;
+            TemplateItem back = items()[0];
+            string[] run = ReadEditProgram(template, screen =>
+            {
+                var tab = Tab<SC2142_CalendarSettingSMW110>(screen);
+                Find<ComboBoxEdit>(tab, "cboCalendarType").SelectedIndex = 1;
+                Find<ComboBoxEdit>(tab, "cboDayProfile").SelectedIndex = 0;
+                Find<ComboBoxEdit>(tab, "cboHour").EditValue = "07";
+                Find<ComboBoxEdit>(tab, "cboMinute").EditValue = "30";
+                Find<ComboBoxEdit>(tab, "cboRate").EditValue = "Rate 3";
+                Find<SimpleButton>(tab, "btnAddSwitchTime").PerformClick();
+                return string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDayTypeSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["starttime"] + " " + r["rate"]));
+            }, new[] { back }, "3019", "3020");
+            return run.Concat(new[] { Schedule(back.AttributeList[8].Value.CompositeValue[0]) }).ToArray();
+        });
+        Assert.Equal(new[] { "00:00 Rate 1,07:30 Rate 3", result[2], result[2] }, result.Take(3));
+        Assert.Equal("0000FFFF/1 071EFFFF/3 FFFFFFFF/65535", result[3]);
+    }
+}
