@@ -59,9 +59,9 @@ namespace MEATH
                     case 25:
                         return ByteValue12ToDateTime(byteValue).ToString(DateTimeFormat, CultureInfo.InvariantCulture);
                     case 26:
-                        return new DateTime(byteValue[0] << 8 | byteValue[1], byteValue[2], byteValue[3]).ToString(DateFormat, CultureInfo.InvariantCulture);
+                        return ByteValue12ToDateTime(byteValue.Take(4).Concat(new byte[8]).ToArray()).ToString(DateFormat, CultureInfo.InvariantCulture);
                     case 27:
-                        return new DateTime(2000, 1, 1, byteValue[0], byteValue[1], byteValue[2] == 0xFF ? 0 : byteValue[2]).ToString(TimeFormat, CultureInfo.InvariantCulture);
+                        return ByteValue12ToDateTime(new byte[] { 0, 1, 1, 1, 0 }.Concat(byteValue.Take(3)).Concat(new byte[4]).ToArray()).ToString(TimeFormat, CultureInfo.InvariantCulture);
                     default:
                         object number = ToNumber(byteValue, dataType);
                         return number != null ? Convert.ToString(number) : string.Concat(byteValue.Select(b => b.ToString("X2")));
@@ -270,14 +270,14 @@ namespace MEATH
             }
 
             /// <summary>
-            /// Bytes 0-1 year, 2 month, 3 day, 5-7 hour, minute, second; a field out of range
-            /// falls back to a default instead of failing.
+            /// Bytes 0-1 year, 2 month, 3 day, 5-7 hour, minute, second; a field out of range or not
+            /// specified (0xFF) falls back to a default instead of failing. Dates and times go through it too.
             /// </summary>
             public static DateTime ByteValue12ToDateTime(byte[] byteValue)
             {
                 int year = Math.Max(Math.Min(byteValue[0] << 8 | byteValue[1], 9999), 1);
-                int month = byteValue[2] > 12 ? 1 : byteValue[2];
-                int day = byteValue[3] > 31 ? 1 : byteValue[3];
+                int month = byteValue[2] < 1 || byteValue[2] > 12 ? 1 : byteValue[2];
+                int day = byteValue[3] < 1 || byteValue[3] > DateTime.DaysInMonth(year, month) ? 1 : byteValue[3];
                 int hour = byteValue[5] > 23 ? 0 : byteValue[5];
                 int minute = byteValue[6] > 59 ? 0 : byteValue[6];
                 int second = byteValue[7] > 59 ? 0 : byteValue[7];

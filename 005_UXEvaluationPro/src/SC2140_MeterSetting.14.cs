@@ -132,11 +132,11 @@ namespace UX_EvaluationPro
 
         private void ExportSpacialXLSXReport()
         {
-            // Only the SC4_SMW_110 model has a special report. For any other model nothing is
+            // Only the SMW110 model has a special report. For any other model nothing is
             // exported.
             switch (SC2000_Main.MeterModels)
             {
-                case SC2000_Main.MeterModel.SC4_SMW_110:
+                case SC2000_Main.MeterModel.SMW110:
                     ExportSpecialXLSXReportSMW110();
                     break;
                 default:

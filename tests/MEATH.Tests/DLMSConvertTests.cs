@@ -17,6 +17,9 @@ namespace MEATH.Tests
             // Unspecified (0xFF) fields fall back instead of throwing, as in 005's twin.
             Assert.Equal(new DateTime(2024, 1, 1, 0, 0, 0), DLMSConvert.ByteValue12ToDateTime(new byte[] { 0x07, 0xE8, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x80, 0, 0xFF }));
             Assert.Equal(bytes, DLMSConvert.ToByteValue("29/02/2024 23:59:58", 9, 12, 25));
+            // So do a date (006 types a calendar's activation time so) and a time with nothing specified.
+            Assert.Equal("01/01/9999", DLMSConvert.ToStringValue(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x80, 0, 0xFF }, 9, 5, 26));
+            Assert.Equal("07:30:00", DLMSConvert.ToStringValue(new byte[] { 7, 30, 0xFF, 0xFF }, 9, 4, 27));
         }
 
         [Fact]

@@ -24,7 +24,7 @@ public class SMW110SettingTests
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-smw110-setting");
     static readonly List<string> Shown = new List<string>();
 
-    // The link's basics (association, serial, 3P4W, licensed project, firmware 33.10.03), then the sample table.
+    // The link's basics (association, serial, 3P4W, licensed project, firmware 33.10.03, program id, energy), then the sample table.
     const string Basics = @"physical 7789
 object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
 object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00
@@ -32,6 +32,9 @@ object 1 0.0.96.1.0.255 2 u32:123456789
 object 1 0.0.96.1.3.255 2 e:2
 object 1 1.0.199.128.128.255 2 vs:PROJECT-A
 object 1 1.0.0.2.0.255 2 os:210A03
+object 1 1.0.0.2.1.255 2 vs:PRG-0012
+object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
+object 3 1.0.1.8.0.101 2 u32:1200000 3 {i8:0 e:30}
 ";
 
     static string Table() => Basics + File.ReadAllText(Path.Combine(ProgramDomain.Directory, "smw110-meter.txt"));
@@ -232,6 +235,9 @@ object 1 1.0.0.2.0.255 2 os:210A03
         Assert.Equal(new[] { "DateTimeStamp,Active energy import|DateTimeStamp,Voltage L1", result[2], result[2], "8/0000010000FF/2/0 3/0100200700FF/2/0" }, result);
     }
 
+    static TemplateItem[] DisplayItems() => new[] { "0.0.96.50.0.255", "0.0.96.50.1.255", "0.0.96.50.2.255", "0.0.21.0.0.255", "0.0.21.0.1.255", "0.0.21.0.2.255",
+        "0.0.96.50.3.255", "0.0.96.50.4.255", "0.0.96.50.5.255", "0.0.96.52.5.255", "0.0.96.51.1.255" }.Select(o => Item("Display Setting", 1, o, 2)).ToArray();
+
     [Fact]
     public void DisplayItemsAndScrollingTimeSetOnTheUtilityTabAreProgrammedAfterTheCTDefault()
     {
@@ -239,11 +245,9 @@ object 1 1.0.0.2.0.255 2 os:210A03
         {
             AfterLogin();
             SC2000_Main.vDisplaySetting = true;
-            Func<TemplateItem[]> items = () => new[] { "0.0.96.50.0.255", "0.0.96.50.1.255", "0.0.96.50.2.255", "0.0.21.0.0.255", "0.0.21.0.1.255", "0.0.21.0.2.255",
-                "0.0.96.50.3.255", "0.0.96.50.4.255", "0.0.96.50.5.255", "0.0.96.52.5.255", "0.0.96.51.1.255" }.Select(o => Item("Display Setting", 1, o, 2)).ToArray();
-            SMTemplate template = Template(items());
+            SMTemplate template = Template(DisplayItems());
             template.MultiProcessItemList[0].MeterSettingDisplaySetting = true;
-            TemplateItem[] back = items();
+            TemplateItem[] back = DisplayItems();
             TemplateItem ct = Item("Other", 3, "1.0.0.4.2.255", 2);
             string[] run = ReadEditProgram(template, screen =>
             {
@@ -260,6 +264,63 @@ object 1 1.0.0.2.0.255 2 os:210A03
         });
         Assert.Equal(new[] { "5 Date,Active energy import|Date,Active energy import,Voltage L1", result[2], result[2],
             "10", "0000010000FF0201 0100010800FF0200 0100200700FF0200", "1" }, result);
+    }
+
+    [Fact]
+    public void TheProgramReportReadsTheShippedItemsAndExportsThem()
+    {
+        string config = Path.Combine(ProgramDomain.Directory, "MeterSetting.xml"), shipped = File.ReadAllText(config);
+        try
+        {
+            // The report group is shown at level 3 when the setting file asks for it.
+            File.WriteAllText(config, shipped.Replace("<show_read_and_export_group>False<", "<show_read_and_export_group>True<"));
+            string[] result = ProgramDomain.Run(() =>
+            {
+                AfterLogin();
+                // The reading screen, as the main menu builds it: its event names name the log's events.
+                new SC2120_MeterReading();
+                using (var standIn = new MeterStandInProcess(Table()))
+                {
+                    SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                    if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+                    Directory.CreateDirectory(Dir);
+                    string template = Path.Combine(Dir, "setting.prg"), csv = Path.Combine(Dir, "report.csv"), xlsx = Path.Combine(Dir, "report.xlsx");
+                    // The setting template in use, saved after a read, names the display items the report looks up.
+                    SMTemplate setting = Template(DisplayItems());
+                    SC2000_Main.Meter.Communication.Connect();
+                    setting.ItemList.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+                    SC2000_Main.Meter.Communication.Disconnect();
+                    DLMSUtil.CompressTemplate(template, DLMSUtil.SerializeObjectToFile(setting));
+                    var host = new Form();
+                    var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
+                    host.Controls.Add(screen);
+                    host.Show();
+                    screen.VisibleSubScreen();
+                    // F6 with no setting template browses one first, then reads and exports.
+                    Answer("Browse Setting Template", template, "Open");
+                    screen.ClickExportCSVReportProgramButton();
+                    Answer("Export Program Report", csv, "Save");
+                    screen.ClickExportCSVReportProgramButton();
+                    WaitIdle(screen);
+                    // F7: the same report as a workbook.
+                    Answer("Export Program Report", xlsx, "Save");
+                    screen.ClickExportXLSXReportprogramButton();
+                    WaitIdle(screen);
+                    var sheet = new ClosedXML.Excel.XLWorkbook(xlsx).Worksheet(1);
+                    return File.ReadAllLines(csv).Concat(new[] { "XLSX", sheet.Cell(1, 1).GetString(), sheet.Cell(2, 4).GetString() }).ToArray();
+                }
+            });
+            // The meter's values in each section, down to the display list at its end, and the workbook's first rows.
+            string[] lines = { "Active energy import (previous billing),1200000 Wh,1.0.1.8.0.101", "Active energy import,1234567 Wh,1.0.1.8.0.255",
+                "DT1,00:00 Rate 1,", "02/01/2024 00:30:00,2,Clock adjusted", "Energy,2,6,kWh/kvarh", "Active energy import,,1.0.1.8.0.255" };
+            Assert.Equal(lines, lines.Where(result.Contains));
+            Assert.EndsWith(",CT ratio :,200", result[6]);
+            Assert.Equal(new[] { "XLSX", "METER PROGRAMMING REPORT", "PRG-0012" }, result.Skip(result.Length - 3));
+        }
+        finally
+        {
+            File.WriteAllText(config, shipped);
+        }
     }
 
     // A day schedule as read back: start time bytes and script selector, slot by slot.
