@@ -24,17 +24,14 @@ public class SMW110SettingTests
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-smw110-setting");
     static readonly List<string> Shown = new List<string>();
 
-    // The link's basics (association, serial, 3P4W, licensed project, firmware 33.10.03, program id, energy), then the sample table.
+    // The meter's identity and energy import as the reading part of the sample table holds them, then the table.
     const string Basics = @"physical 7789
 object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
 object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00
 object 1 0.0.96.1.0.255 2 u32:123456789
-object 1 0.0.96.1.3.255 2 e:2
+object 1 0.0.96.1.3.255 2 u8:2
 object 1 1.0.199.128.128.255 2 vs:PROJECT-A
-object 1 1.0.0.2.0.255 2 os:210A03
-object 1 1.0.0.2.1.255 2 vs:PRG-0012
 object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
-object 3 1.0.1.8.0.101 2 u32:1200000 3 {i8:0 e:30}
 ";
 
     static string Table() => Basics + File.ReadAllText(Path.Combine(ProgramDomain.Directory, "smw110-meter.txt"));
@@ -207,8 +204,6 @@ object 3 1.0.1.8.0.101 2 u32:1200000 3 {i8:0 e:30}
         return item;
     }
 
-    static string Bytes(TemplateItem item) => string.Join(" ", item.AttributeList[1].Value.CompositeValue.Select(v => v.DisplayValue));
-
     [Fact]
     public void LoadProfileChannelsSetOnTheTabAreProgrammedAsCaptureObjects()
     {
@@ -260,10 +255,46 @@ object 3 1.0.1.8.0.101 2 u32:1200000 3 {i8:0 e:30}
                 Find<SimpleButton>(tab, "btnAdd").PerformClick();
                 return read + "|" + shown();
             }, back.Concat(new[] { ct }).ToArray(), "3019", "3020");
-            return run.Concat(new[] { back[0].AttributeList[1].Value.DisplayValue, Bytes(back[3]), ct.AttributeList[1].Value.DisplayValue }).ToArray();
+            return run.Concat(new[] { back[0].AttributeList[1].Value.DisplayValue, string.Join(" ", back[3].AttributeList[1].Value.CompositeValue.Select(v => v.DisplayValue)), ct.AttributeList[1].Value.DisplayValue }).ToArray();
         });
         Assert.Equal(new[] { "5 Date,Active energy import|Date,Active energy import,Voltage L1", result[2], result[2],
             "10", "0000010000FF0201 0100010800FF0200 0100200700FF0200", "1" }, result);
+    }
+
+    // A day schedule as read back: start time bytes and script selector, slot by slot.
+    static string Schedule(TemplateValue day) =>
+        string.Join(" ", day.CompositeValue[1].CompositeValue.Select(s => s.CompositeValue[0].DisplayValue + "/" + s.CompositeValue[2].DisplayValue));
+
+    [Fact]
+    public void ASwitchTimeAddedOnThePassiveCalendarIsStoredWithItsRateAndTime()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            SC2000_Main.vCalendarSetting = true;
+            Func<TemplateItem[]> items = () => new[]
+            {
+                Item("Calendar", 20, "0.0.13.0.0.255", 10), Item("Calendar", 11, "0.0.11.0.0.255", 2), Item("Calendar", 11, "0.0.11.0.1.255", 2),
+                Item("Calendar", 3, "1.0.0.8.0.255", 3), Item("Calendar", 1, "1.0.0.8.128.255", 2)
+            };
+            SMTemplate template = Template(items());
+            template.MultiProcessItemList[0].MeterSettingCalendar = true;
+            TemplateItem back = items()[0];
+            string[] run = ReadEditProgram(template, screen =>
+            {
+                var tab = Tab<SC2142_CalendarSettingSMW110>(screen);
+                Find<ComboBoxEdit>(tab, "cboCalendarType").SelectedIndex = 1;
+                Find<ComboBoxEdit>(tab, "cboDayProfile").SelectedIndex = 0;
+                Find<ComboBoxEdit>(tab, "cboHour").EditValue = "07";
+                Find<ComboBoxEdit>(tab, "cboMinute").EditValue = "30";
+                Find<ComboBoxEdit>(tab, "cboRate").EditValue = "Rate 3";
+                Find<SimpleButton>(tab, "btnAddSwitchTime").PerformClick();
+                return string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDayTypeSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["starttime"] + " " + r["rate"]));
+            }, new[] { back }, "3019", "3020");
+            return run.Concat(new[] { Schedule(back.AttributeList[8].Value.CompositeValue[0]) }).ToArray();
+        });
+        Assert.Equal(new[] { "00:00 Rate 1,07:30 Rate 3", result[2], result[2] }, result.Take(3));
+        Assert.Equal("0000FFFF/1 071EFFFF/3 FFFFFFFF/65535", result[3]);
     }
 
     [Fact]
@@ -321,41 +352,5 @@ object 3 1.0.1.8.0.101 2 u32:1200000 3 {i8:0 e:30}
         {
             File.WriteAllText(config, shipped);
         }
-    }
-
-    // A day schedule as read back: start time bytes and script selector, slot by slot.
-    static string Schedule(TemplateValue day) =>
-        string.Join(" ", day.CompositeValue[1].CompositeValue.Select(s => s.CompositeValue[0].DisplayValue + "/" + s.CompositeValue[2].DisplayValue));
-
-    [Fact]
-    public void ASwitchTimeAddedOnThePassiveCalendarIsStoredWithItsRateAndTime()
-    {
-        string[] result = ProgramDomain.Run(() =>
-        {
-            AfterLogin();
-            SC2000_Main.vCalendarSetting = true;
-            Func<TemplateItem[]> items = () => new[]
-            {
-                Item("Calendar", 20, "0.0.13.0.0.255", 10), Item("Calendar", 11, "0.0.11.0.0.255", 2), Item("Calendar", 11, "0.0.11.0.1.255", 2),
-                Item("Calendar", 3, "1.0.0.8.0.255", 3), Item("Calendar", 1, "1.0.0.8.128.255", 2)
-            };
-            SMTemplate template = Template(items());
-            template.MultiProcessItemList[0].MeterSettingCalendar = true;
-            TemplateItem back = items()[0];
-            string[] run = ReadEditProgram(template, screen =>
-            {
-                var tab = Tab<SC2142_CalendarSettingSMW110>(screen);
-                Find<ComboBoxEdit>(tab, "cboCalendarType").SelectedIndex = 1;
-                Find<ComboBoxEdit>(tab, "cboDayProfile").SelectedIndex = 0;
-                Find<ComboBoxEdit>(tab, "cboHour").EditValue = "07";
-                Find<ComboBoxEdit>(tab, "cboMinute").EditValue = "30";
-                Find<ComboBoxEdit>(tab, "cboRate").EditValue = "Rate 3";
-                Find<SimpleButton>(tab, "btnAddSwitchTime").PerformClick();
-                return string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDayTypeSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["starttime"] + " " + r["rate"]));
-            }, new[] { back }, "3019", "3020");
-            return run.Concat(new[] { Schedule(back.AttributeList[8].Value.CompositeValue[0]) }).ToArray();
-        });
-        Assert.Equal(new[] { "00:00 Rate 1,07:30 Rate 3", result[2], result[2] }, result.Take(3));
-        Assert.Equal("0000FFFF/1 071EFFFF/3 FFFFFFFF/65535", result[3]);
     }
 }
