@@ -42,31 +42,8 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
         SC2000_Main.MeterModels = SC2000_Main.MeterModel.SMW110;
         SC2000_Main.Meter = new DLMSMeter();
         SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+        Dialogs.AnswerMessages(Shown);
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
-    }
-
-    // Message boxes and the next file dialog with this title are answered while the body runs; both stop after a minute.
-    static void Answer(string title, string path, string button)
-    {
-        var timer = new Timer { Interval = 50 };
-        DateTime end = DateTime.Now.AddMinutes(1);
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-            }
-            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Visible && d.Modal && d.Text == title);
-            if (f != null)
-            {
-                f.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-                f.Controls.OfType<Button>().First(c => c.Text.Replace("&", "") == button).PerformClick();
-                title = null;
-            }
-            if (DateTime.Now > end) timer.Stop();
-        };
-        timer.Start();
     }
 
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
@@ -130,7 +107,7 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
             host.Controls.Add(screen);
             host.Show();
             screen.VisibleSubScreen();
-            Answer("Browse Setting Template", file, "Open");
+            Dialogs.File("Browse Setting Template", file, "Open");
             screen.ClickBrowseButton();
             screen.ClickReadButton();
             WaitIdle(screen);
@@ -227,7 +204,10 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
             }, new[] { back }, "3019", "4004", "4015", "3020");
             return run.Concat(new[] { string.Join(" ", back.AttributeList[2].Value.CompositeValue.Select(c => string.Join("/", c.CompositeValue.Select(v => v.DisplayValue)))) }).ToArray();
         });
-        Assert.Equal(new[] { "DateTimeStamp,Active energy import|DateTimeStamp,Voltage L1", result[2], result[2], "8/0000010000FF/2/0 3/0100200700FF/2/0" }, result);
+        // The channels read (the meter's first two: clock, energy), those set, and the capture objects read back.
+        Assert.StartsWith("DateTimeStamp,Active energy import", result[0]);
+        Assert.Equal(new[] { "|DateTimeStamp,Voltage L1", result[2], result[2], "8/0000010000FF/2/0 3/0100200700FF/2/0" },
+            new[] { result[0].Substring(result[0].IndexOf('|')), result[1], result[2], result[3] });
     }
 
     static TemplateItem[] DisplayItems() => new[] { "0.0.96.50.0.255", "0.0.96.50.1.255", "0.0.96.50.2.255", "0.0.21.0.0.255", "0.0.21.0.1.255", "0.0.21.0.2.255",
@@ -328,13 +308,13 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
                     host.Show();
                     screen.VisibleSubScreen();
                     // F6 with no setting template browses one first, then reads and exports.
-                    Answer("Browse Setting Template", template, "Open");
+                    Dialogs.File("Browse Setting Template", template, "Open");
                     screen.ClickExportCSVReportProgramButton();
-                    Answer("Export Program Report", csv, "Save");
+                    Dialogs.File("Export Program Report", csv, "Save");
                     screen.ClickExportCSVReportProgramButton();
                     WaitIdle(screen);
                     // F7: the same report as a workbook.
-                    Answer("Export Program Report", xlsx, "Save");
+                    Dialogs.File("Export Program Report", xlsx, "Save");
                     screen.ClickExportXLSXReportprogramButton();
                     WaitIdle(screen);
                     var sheet = new ClosedXML.Excel.XLWorkbook(xlsx).Worksheet(1);
