@@ -87,11 +87,12 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
 
     /// <summary>
     /// Browses the template in the setting screen and reads the meter, edits a tab, programs the meter, and reads the
-    /// items back with the meter link's own get. Gives what edit saw, the item read back, the messages shown and those expected.
+    /// items back with the meter link's own get; objects given before the table take the place of its own. Gives what edit
+    /// saw, the messages shown and those expected.
     /// </summary>
-    static string[] ReadEditProgram(SMTemplate template, Func<SC2140_MeterSetting, string> edit, TemplateItem[] readBack, params string[] messages)
+    static string[] ReadEditProgram(SMTemplate template, Func<SC2140_MeterSetting, string> edit, TemplateItem[] readBack, string before, params string[] messages)
     {
-        using (var standIn = new MeterStandInProcess(Table()))
+        using (var standIn = new MeterStandInProcess(before + Table()))
         {
             SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
             // The template holds the values of an earlier read, as one saved from the screen does.
@@ -167,7 +168,7 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
                 Tick(Find<Control>(tab, "dgcEventEnabled"), "Magnetic field");
                 Tick(Find<Control>(tab, "dgcEventAlarm"), "Over current");
                 return read;
-            }, new[] { back, alarms }, "3019", "3020");
+            }, new[] { back, alarms }, "", "3019", "3020");
             Func<TemplateItem, string> flags = i => string.Join(" ", i.AttributeList[1].Value.CompositeValue.Select(v => v.DisplayValue));
             return run.Concat(new[] { flags(back), flags(alarms) }).ToArray();
         });
@@ -201,7 +202,7 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
                 list.FocusedRowHandle = Enumerable.Range(0, list.DataRowCount).First(h => Equals(list.GetRowCellValue(h, "item"), "Voltage L1"));
                 Find<SimpleButton>(tab, "btnAdd").PerformClick();
                 return read + "|" + channels();
-            }, new[] { back }, "3019", "4004", "4015", "3020");
+            }, new[] { back }, "", "3019", "4004", "4015", "3020");
             return run.Concat(new[] { string.Join(" ", back.AttributeList[2].Value.CompositeValue.Select(c => string.Join("/", c.CompositeValue.Select(v => v.DisplayValue)))) }).ToArray();
         });
         // The channels read (the meter's first two: clock, energy), those set, and the capture objects read back.
@@ -234,7 +235,7 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
                 list.FocusedRowHandle = Enumerable.Range(0, list.DataRowCount).First(h => Equals(list.GetRowCellValue(h, "item"), "Voltage L1"));
                 Find<SimpleButton>(tab, "btnAdd").PerformClick();
                 return read + "|" + shown();
-            }, back.Concat(new[] { ct }).ToArray(), "3019", "3020");
+            }, back.Concat(new[] { ct }).ToArray(), "", "3019", "3020");
             return run.Concat(new[] { back[0].AttributeList[1].Value.DisplayValue, string.Join(" ", back[3].AttributeList[1].Value.CompositeValue.Select(v => v.DisplayValue)), ct.AttributeList[1].Value.DisplayValue }).ToArray();
         });
         Assert.Equal(new[] { "5 Date,Active energy import|Date,Active energy import,Voltage L1", result[2], result[2],
@@ -245,36 +246,46 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
     static string Schedule(TemplateValue day) =>
         string.Join(" ", day.CompositeValue[1].CompositeValue.Select(s => s.CompositeValue[0].DisplayValue + "/" + s.CompositeValue[2].DisplayValue));
 
-    [Fact]
-    public void ASwitchTimeAddedOnThePassiveCalendarIsStoredWithItsRateAndTime()
+    // Both models' calendar tabs, the SX4 one with its template on a 1P2W meter.
+    [Theory]
+    [InlineData(SC2000_Main.MeterModel.SMW110)]
+    [InlineData(SC2000_Main.MeterModel.SX4)]
+    public void ASwitchTimeAddedOnThePassiveCalendarIsStoredWithItsRateAndTime(SC2000_Main.MeterModel model)
     {
-        string[] result = ProgramDomain.Run(() =>
-        {
-            AfterLogin();
-            SC2000_Main.vCalendarSetting = true;
-            Func<TemplateItem[]> items = () => new[]
-            {
-                Item("Calendar", 20, "0.0.13.0.0.255", 10), Item("Calendar", 11, "0.0.11.0.0.255", 2), Item("Calendar", 11, "0.0.11.0.1.255", 2),
-                Item("Calendar", 3, "1.0.0.8.0.255", 3), Item("Calendar", 1, "1.0.0.8.128.255", 2)
-            };
-            SMTemplate template = Template(items());
-            template.MultiProcessItemList[0].MeterSettingCalendar = true;
-            TemplateItem back = items()[0];
-            string[] run = ReadEditProgram(template, screen =>
-            {
-                var tab = Tab<SC2142_CalendarSettingSMW110>(screen);
-                Find<ComboBoxEdit>(tab, "cboCalendarType").SelectedIndex = 1;
-                Find<ComboBoxEdit>(tab, "cboDayProfile").SelectedIndex = 0;
-                Find<ComboBoxEdit>(tab, "cboHour").EditValue = "07";
-                Find<ComboBoxEdit>(tab, "cboMinute").EditValue = "30";
-                Find<ComboBoxEdit>(tab, "cboRate").EditValue = "Rate 3";
-                Find<SimpleButton>(tab, "btnAddSwitchTime").PerformClick();
-                return string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDayTypeSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["starttime"] + " " + r["rate"]));
-            }, new[] { back }, "3019", "3020");
-            return run.Concat(new[] { Schedule(back.AttributeList[8].Value.CompositeValue[0]) }).ToArray();
-        });
+        // The body crosses into the program's domain: it captures nothing.
+        string[] result = ProgramDomain.Run(model == SC2000_Main.MeterModel.SX4 ? (Func<string[]>)(() => Calendar(true)) : () => Calendar(false));
         Assert.Equal(new[] { "00:00 Rate 1,07:30 Rate 3", result[2], result[2] }, result.Take(3));
+        // Start times as 4-byte times, rates as long-unsigned numbers: 3 is stored as 3.
         Assert.Equal("0000FFFF/1 071EFFFF/3 FFFFFFFF/65535", result[3]);
+    }
+
+    static string[] Calendar(bool sx4)
+    {
+        AfterLogin();
+        SC2000_Main.MeterModels = sx4 ? SC2000_Main.MeterModel.SX4 : SC2000_Main.MeterModel.SMW110;
+        SC2000_Main.vCalendarSetting = true;
+        string screenName = sx4 ? "Calendar SX4" : "Calendar";
+        Func<TemplateItem[]> items = () => new[]
+        {
+            Item(screenName, 20, "0.0.13.0.0.255", 10), Item(screenName, 11, "0.0.11.0.0.255", 2), Item(screenName, 11, "0.0.11.0.1.255", 2),
+            Item(screenName, 3, "1.0.0.8.0.255", 3), Item(screenName, 1, "1.0.0.8.128.255", 2)
+        };
+        SMTemplate template = Template(items());
+        template.MeterPhaseWire = sx4 ? "1P2W" : "3P4W";
+        template.MultiProcessItemList[0].MeterSettingCalendar = true;
+        TemplateItem back = items()[0];
+        string[] run = ReadEditProgram(template, screen =>
+        {
+            Control tab = sx4 ? (Control)Tab<SC2142_CalendarSettingSX4>(screen) : Tab<SC2142_CalendarSettingSMW110>(screen);
+            Find<ComboBoxEdit>(tab, "cboCalendarType").SelectedIndex = 1;
+            Find<ComboBoxEdit>(tab, "cboDayProfile").SelectedIndex = 0;
+            Find<ComboBoxEdit>(tab, "cboHour").EditValue = "07";
+            Find<ComboBoxEdit>(tab, "cboMinute").EditValue = "30";
+            Find<ComboBoxEdit>(tab, "cboRate").EditValue = "Rate 3";
+            Find<SimpleButton>(tab, "btnAddSwitchTime").PerformClick();
+            return string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDayTypeSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["starttime"] + " " + r["rate"]));
+        }, new[] { back }, sx4 ? "object 1 0.0.96.1.3.255 2 u8:0\n" : "", "3019", "3020");
+        return run.Concat(new[] { Schedule(back.AttributeList[8].Value.CompositeValue[0]) }).ToArray();
     }
 
     [Fact]
