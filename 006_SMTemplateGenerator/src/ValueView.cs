@@ -165,6 +165,7 @@ namespace SMTemplateGenerator
 
             int dataLength = 0;
             int.TryParse(txbDataLength.Text.Trim(), out dataLength);
+            this.Value.DataType = Convert.ToByte(dataType);
 
             // Tags 1, 2 and 19 are array, structure and compact array. A positive length replaces
             // the child list with that many new children of tag 0 (null-data), discarding earlier

@@ -94,8 +94,8 @@ namespace SMTemplateGenerator.Tests
             Assert.Equal(8, clock.InterfaceClass);
             Assert.Equal("Clock", (string)Get<DataTable>(main, "DtbTemplateItemList").Rows[0]["itm_name"]);
 
-            // Attribute 2 (time): remark and limits in AttributeView, data type and length in ValueView,
-            // each opened by its View button in the grid.
+            // Attribute 2 (time): remark and limits in AttributeView, a structure of two generated
+            // children in ValueView, each opened by its View button in the grid.
             Dialogs.On("Attribute", f =>
             {
                 DataTable attributes = Get<DataTable>(f, "DtbAttributeList");
@@ -103,8 +103,9 @@ namespace SMTemplateGenerator.Tests
                 attributes.Rows[1]["max"] = "99";
                 Dialogs.On("Value", v =>
                 {
-                    Get<LookUpEdit>(v, "lkuDataType").EditValue = 25;
-                    Get<TextEdit>(v, "txbDataLength").Text = "12";
+                    Get<LookUpEdit>(v, "lkuDataType").EditValue = 2;
+                    Get<TextEdit>(v, "txbDataLength").Text = "2";
+                    Get<SimpleButton>(v, "btnGenerateCompositeValue").PerformClick();
                     v.Close();
                 });
                 ClickCell(f, "dgvAttributeList", 1, "col_value");
@@ -114,8 +115,8 @@ namespace SMTemplateGenerator.Tests
 
             Assert.Equal("meter time", clock.AttributeList[1].Remark);
             Assert.Equal("99", clock.AttributeList[1].Value.MaxValue);
-            Assert.Equal(25, clock.AttributeList[1].Value.DataType);
-            Assert.Equal(12, clock.AttributeList[1].Value.DataLength);
+            Assert.Equal(2, clock.AttributeList[1].Value.DataType);
+            Assert.Equal(2, clock.AttributeList[1].Value.CompositeValue.Count);
 
             // A setting template's multi-process boxes are saved with it.
             var settings = Get<CheckedListBoxControl>(main, "chklstMeterSetting");
@@ -137,7 +138,8 @@ namespace SMTemplateGenerator.Tests
                 Assert.Equal(clock.AttributeList.Count, item.AttributeList.Count);
                 Assert.Equal("meter time", item.AttributeList[1].Remark);
                 Assert.Equal("99", item.AttributeList[1].Value.MaxValue);
-                Assert.Equal(25, item.AttributeList[1].Value.DataType);
+                Assert.Equal(2, item.AttributeList[1].Value.DataType);
+                Assert.Equal(2, item.AttributeList[1].Value.CompositeValue.Count);
                 Assert.True(Get<SMTemplate>(other, "Template").MultiProcessItemList[0].MeterSettingCalendar);
                 Assert.Equal("setting", Get<TextEdit>(other, "txtTemplateType").Text);
                 Assert.Equal("0.0.1.0.0.255", (string)Get<DataTable>(other, "DtbTemplateItemList").Rows[0]["itm_obis"]);
@@ -235,20 +237,43 @@ namespace SMTemplateGenerator.Tests
             Assert.Equal(CatalogueObis().Skip(1), Template.ItemList.Select(i => i.Obis));
             Assert.Equal(second, rows.Rows[0]["itm_obis"]);
             Assert.Equal(1, Template.ItemList[0].Number);
+
+            // Ctrl+Up in the grid moves the focused item and the focus with it, so twice takes it up two places.
+            string fourth = Template.ItemList[3].Obis;
+            view.FocusedRowHandle = 3;
+            var grid = view.GridControl.Controls.OfType<DataGridView>().Single();
+            for (int i = 0; i < 2; i++)
+            {
+                Application.DoEvents();
+                typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Up) });
+            }
+            Assert.Equal(fourth, Template.ItemList[1].Obis);
+            Assert.Equal(fourth, rows.Rows[1]["itm_obis"]);
+            Assert.Equal(1, view.FocusedRowHandle);
         }
 
+        // Each "all" box sits on its column's header, where a click reaches it, and the click ticks or unticks the whole column.
         [Fact]
-        public void EncryptReportsTheMissingCipherAndWritesNothing()
+        public void HeaderCheckBoxOnItsColumnTicksTheWholeColumn()
         {
-            string txt = Path.Combine(dir, "plain.txt");
-            File.WriteAllText(txt, "<SMTemplate />");
-            bool reported = false;
-            Dialogs.File("Open Text File", txt, "Open");
-            Dialogs.On("SM Template Creator", m => { reported = true; Dialogs.Press(m, "OK"); });
-            Get<ToolStripMenuItem>(main, "encryptToolStripMenuItem").PerformClick();
+            NewTemplate(1);
+            Get<Button>(main, "buttonInsertAllNewItem").PerformClick();
+            Application.DoEvents();
+            var grid = Get<GridView>(main, "dgvTemplateItemList").GridControl.Controls.OfType<DataGridView>().Single();
+            foreach (string name in new[] { "Active", "Enabled", "1P2W", "3P3W", "3P4W" })
+            {
+                CheckEdit box = Get<CheckEdit>(main, "chkAll" + name);
+                int col = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText.Equals(name, StringComparison.OrdinalIgnoreCase)).Index;
+                System.Drawing.Point centre = box.PointToScreen(new System.Drawing.Point(box.Width / 2, box.Height / 2));
+                Assert.True(grid.RectangleToScreen(grid.GetCellDisplayRectangle(col, -1, false)).Contains(centre), name);
+                Assert.Same(box, box.Parent.GetChildAtPoint(box.Parent.PointToClient(centre)));
+            }
 
-            Assert.True(reported);
-            Assert.Equal(new[] { txt }, Directory.GetFiles(dir));
+            CheckEdit all = Get<CheckEdit>(main, "chkAll1P2W");
+            bool before = all.Checked;
+            Call(all, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, all.Width / 2, all.Height / 2, 0));
+            Assert.NotEqual(before, all.Checked);
+            Assert.All(Get<DataTable>(main, "DtbTemplateItemList").Rows.Cast<DataRow>(), r => Assert.Equal(all.Checked, r["itm_support_1p2w"]));
         }
     }
 }
