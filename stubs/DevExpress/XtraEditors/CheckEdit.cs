@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.CheckEdit: a WinForms CheckBox whose EditValue is
 // Properties.ValueChecked / ValueUnchecked; CheckedChanged is raised when the check state moves.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -49,6 +50,8 @@ namespace DevExpress.XtraEditors
             Box.Text = Properties.Caption;
             Box.AutoCheck = !Properties.ReadOnly;
             Box.ThreeState = Properties.AllowGrayed;
+            Box.CheckAlign = Properties.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter
+                : Properties.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
         }
 
         protected override void UpdateInner() => Box.CheckState = CheckState;

@@ -57,8 +57,8 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
     }
 
     public class SplitGroupPanel : PanelControl
@@ -86,9 +86,30 @@ namespace DevExpress.XtraEditors
         public int SplitterPosition { get => splitterPosition; set { splitterPosition = value; PerformLayout(); } }
         public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; PerformLayout(); } }
 
+        // The designer adds the panels' controls before it sizes the container: the panels hold
+        // their controls still until the end of its init, then take their designed size, and
+        // controls anchored right or bottom keep their distance from that size's edges.
+        public override void BeginInit()
+        {
+            Panel1.SuspendLayout();
+            Panel2.SuspendLayout();
+        }
+
+        public override void EndInit()
+        {
+            LayoutPanels();
+            Panel1.ResumeLayout(false);
+            Panel2.ResumeLayout(false);
+        }
+
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            LayoutPanels();
+        }
+
+        private void LayoutPanels()
+        {
             Rectangle r = DisplayRectangle;
             int total = horizontal ? r.Width : r.Height;
             int first = Math.Max(0, Math.Min(total - SplitterWidth, fixedPanel == SplitFixedPanel.Panel2 ? total - SplitterWidth - splitterPosition : splitterPosition));

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid.GridControl: a WinForms UserControl that hosts its main view on a
-// DataGridView, with a find box above it and a summary footer below it.
+// DataGridView, with a find panel above it and a summary footer below it.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -22,7 +22,10 @@ namespace DevExpress.XtraGrid
         private ToolTipController toolTipController;
 
         internal readonly DataGridView Grid = new InnerGrid();
-        internal readonly TextBox FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
+        internal readonly TextBox FindBox = new TextBox { Dock = DockStyle.Top };
+        // The find panel holds the find box with room around it, as high as DevExpress's: forms place
+        // controls over the column headers under it.
+        internal readonly Panel FindPanel = new Panel { Dock = DockStyle.Top, Height = 46, Padding = new Padding(6, 13, 6, 0), Visible = false };
         internal readonly Panel Footer = new InnerPanel { Dock = DockStyle.Bottom, Height = 22, Visible = false };
 
         public GridControl()
@@ -31,7 +34,8 @@ namespace DevExpress.XtraGrid
             Grid.Dock = DockStyle.Fill;
             Controls.Add(Grid);
             Controls.Add(Footer);
-            Controls.Add(FindBox);
+            FindPanel.Controls.Add(FindBox);
+            Controls.Add(FindPanel);
             // The inner grid's mouse and keys are the grid control's own (hit tests use these coordinates).
             Grid.MouseMove += (s, e) => OnMouseMove(ToControl(e));
             Grid.MouseDown += (s, e) => OnMouseDown(ToControl(e));
@@ -103,6 +107,9 @@ namespace DevExpress.XtraGrid
         private class InnerGrid : DataGridView
         {
             public InnerGrid() { DoubleBuffered = true; }
+
+            // A key that a KeyDown handler took is not processed again.
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.Handled || base.ProcessDataGridViewKey(e);
         }
 
         private class InnerPanel : Panel

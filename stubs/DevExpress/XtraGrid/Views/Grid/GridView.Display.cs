@@ -150,7 +150,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ScrollBars = HorzScrollVisibility == ScrollVisibility.Never
                 ? (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical)
                 : (VertScrollVisibility == ScrollVisibility.Never ? ScrollBars.Horizontal : ScrollBars.Both);
-            gc.FindBox.Visible = OptionsFind.AlwaysVisible || findText.Length > 0 || gc.FindBox.Focused;
+            gc.FindPanel.Visible = OptionsFind.AlwaysVisible || findText.Length > 0 || gc.FindBox.Focused;
             gc.Footer.Visible = OptionsView.ShowFooter;
         }
 
@@ -327,11 +327,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Handled) return;
             if (e.KeyCode == Keys.F && e.Control && OptionsFind.AllowFindPanel)
             {
-                GridControl.FindBox.Visible = true;
+                GridControl.FindPanel.Visible = true;
                 GridControl.FindBox.Focus();
                 e.Handled = true;
             }
             else if (e.KeyCode == Keys.F2 && FocusedColumn != null) ShowEditor(focused, FocusedColumn, null, null, CurrentCellBounds());
+            else if (e.Control && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
+            {
+                // Ctrl+Up/Down moves the focus one row on from where it is, as Up/Down do (the
+                // DataGridView would jump to the first or last row).
+                int vi = VisibleIndexOf(FocusedRowHandle) + (e.KeyCode == Keys.Up ? -1 : 1);
+                if (vi >= 0 && vi < RowCount) FocusedRowHandle = visible[vi];
+                e.Handled = true;
+            }
         }
 
         private void OnGridKeyPress(object sender, KeyPressEventArgs e)
