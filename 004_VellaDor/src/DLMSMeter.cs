@@ -728,6 +728,7 @@ namespace VellaDor
                 tcpClient.GetStream().Close();
                 tcpClient.Close();
 
+                AMrResult.ReadResult = reply.Error == 0;
                 return AMrResult;
             }
             catch (Exception ex)

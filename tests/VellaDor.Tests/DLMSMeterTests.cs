@@ -110,12 +110,13 @@ namespace VellaDor.Tests
         static IEnumerable<DateTime> HourlyUntilNow(DateTime now) => Enumerable.Range(1, 120).Select(h => now.Date.AddHours(now.Hour - 121 + h));
 
         [Fact]
-        public async Task ReadLoadProfileViaTcpIP_RS232_RS485_ReadsFromTwoDaysBeforeTheLastRead()
+        public async Task ReadLoadProfileViaTcpIP_RS232_RS485_ReadsFromTwoDaysBeforeTheLastReadAndReportsSuccess()
         {
             DateTime now = DateTime.Now, lastRead = now.Date.AddHours(now.Hour - 24).AddMinutes(30);
             using (MeterStandInProcess standIn = new MeterStandInProcess(Table(1024, now, HourlyUntilNow(now))))
             {
                 AMRresult result = await Meter(new List<string>()).ReadLoadProfileViaTcpIP_RS232_RS485("127.0.0.1", standIn.Port, 1, Password, Serial, lastRead, "RS485 TCP/IP", CancellationToken.None);
+                Assert.True(result.ReadResult);
                 List<string> stamps = result.LoadProfileData.Rows.Cast<DataRow>().Select(r => (string)r["DateTimeStamp"]).ToList();
                 Assert.Equal(HourlyUntilNow(now).Count(t => t >= lastRead.AddDays(-2)), stamps.Count);
                 Assert.Equal(lastRead.AddDays(-2).AddMinutes(30).ToString("yyyy-MM-dd HH:mm:ss"), stamps.Min());
