@@ -1,6 +1,7 @@
 // Example for 001, 003 and 004 together: the AMR chain.
 // 004 reads the meter's load profile, 003 asks the back end for the last stored stamp and sends the new
-// rows as INSERT, 001 reads back what the meter's table now holds; the meter gets its row in
+// rows as INSERT (demand and energy in whole W and Wh, as the AMR reading process stores them), 001
+// reads back what the meter's table now holds; the meter gets its row in
 // ux_evaluation_pro.meter_value_info so that 002's TOU report lists it.
 // Usage: mono AmrChainExample.exe <meter host> <meter port> <client id> <password> <serial> <back end port> [from yyyy-MM-ddTHH:mm:ss]
 using System;
@@ -57,7 +58,7 @@ namespace AmrChainExample
             {
                 // MyTCPClient sends the SQL text itself: the values are written as literals without '?'.
                 string sql = "INSERT INTO `" + serial + "` (" + string.Join(",", columns.Select(c => "`" + c + "`")) + ") VALUES " +
-                    string.Join(",", rows.Select(r => "(" + string.Join(",", columns.Select(c => Literal(r[c]))) + ")"));
+                    string.Join(",", rows.Select(r => "(" + string.Join(",", columns.Select(c => Literal(c, r[c]))) + ")"));
                 BackendResult insert = backend.HandleClientAsyncInsert("127.0.0.1", backendPort, rows.Count, sql).Result;
                 Console.WriteLine(insert.OperationResult ? "INSERT OK" : "INSERT failed: " + insert.ErrorMessage);
             }
@@ -78,9 +79,12 @@ namespace AmrChainExample
             return 0;
         }
 
-        static string Literal(object value)
+        // 004 gives demand and energy in kW and kWh (its 0.001 scale); 001's columns and 002 take whole W and Wh.
+        static string Literal(string column, object value)
         {
             if (value == null || value == DBNull.Value) return "NULL";
+            if ((column.StartsWith("Demand") || column.StartsWith("Energy")) && value is string)
+                return Math.Round(decimal.Parse((string)value, CultureInfo.CurrentCulture) * 1000).ToString(CultureInfo.InvariantCulture);
             if (value is string) return "'" + ((string)value).Replace("'", "''").Replace("?", "") + "'";
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }

@@ -1,8 +1,14 @@
 using System;
+using System.Data;
 using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using AMR_Backend_DB;
 using AmrBackend;
+using MySqlConnector;
+using VellaDor.Tests;
 using Xunit;
 
 // 003's MyTCPClient against the back end stand-in, which stores through 001 (needs db/start.sh).
@@ -37,6 +43,37 @@ public class BackendChainTests
         finally
         {
             backend.Stop();
+        }
+    }
+
+    // The AMR chain example with the README's sample meter: 004's kW and kWh are stored as whole W and Wh.
+    [Fact]
+    public void AmrChainExampleStoresTheSampleMetersDemandAndEnergyInWh()
+    {
+        const string db = "Server=127.0.0.1; Port=53309; Uid=root; Pwd=CHANGE_ME";
+        var backend = new Backend(0);
+        backend.Start();
+        string serial = "9" + DateTime.Now.Ticks.ToString().Substring(9);
+        try
+        {
+            using (var meter = new MeterStandInProcess(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-meter.txt"))))
+            {
+                string[] args = { "127.0.0.1", meter.Port.ToString(), "1", "12345678", serial, backend.Port.ToString(), "2024-01-02T00:00:00" };
+                Assert.Equal(0, Assembly.Load("AmrChainExample").EntryPoint.Invoke(null, new object[] { args }));
+            }
+            var stored = new DataTable();
+            new MySqlDataAdapter("SELECT `DemandW(imp)`, `EnergyWh(imp)` FROM amr_fenvitia_meter.`" + serial + "` ORDER BY DateTimeStamp", db).Fill(stored);
+            Assert.Equal(new object[] { 1200L, 300L, 1300L, 325L, 1250L, 312L, 1400L, 350L }, stored.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+        }
+        finally
+        {
+            backend.Stop();
+            using (var c = new MySqlConnection(db))
+            {
+                c.Open();
+                new MySqlCommand("DROP TABLE IF EXISTS amr_fenvitia_meter.`" + serial + "`; DROP EVENT IF EXISTS amr_fenvitia_meter.`Event_" + serial + "`; " +
+                    "DELETE FROM ux_evaluation_pro.meter_value_info WHERE meter_serial = '" + serial + "'", c).ExecuteNonQuery();
+            }
         }
     }
 }
