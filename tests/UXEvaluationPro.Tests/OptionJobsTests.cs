@@ -281,6 +281,7 @@ object 70 0.0.96.3.10.255 2 b:1 3 e:1 4 e:4
         });
         Assert.Equal(new[] { "Connected 4 False True", "Disconnected 4 True False", "Connected 4 False True" }, result.Take(3));
         Assert.Equal(result[4], result[3]);
+        Assert.StartsWith("Disconnect the load?|Load disconnected.|Connect the load?|", result[3]);
     }
 
     [Fact]

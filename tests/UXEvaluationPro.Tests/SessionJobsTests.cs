@@ -67,6 +67,7 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         SC2000_Main.AuthorizeLevel = (byte)level;
         SC2000_Main.MeterPassword = UserInformation.MeterPassword;
         Call(main, "InitailCommunicationSupport");
+        Call(main, "SetLang"); // The start sets the captions from LanguageSetting.xlsx.
         main.SetSelectedMeterModel(model);
         // What the start (Shown) reads before it stops at the licence.
         MEATH.DLMSMeter.DLMSCommunication.operate_as_mfg = mfg;
