@@ -8,8 +8,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using MEATH;
 using UX_EvaluationPro;
+using UX_EvaluationPro.MeterSettingSC;
+using VellaDor.Tests;
 using Xunit;
+using static MEATH.SMTemplate;
 
 /// <summary>
 /// Screens that work from 005's shipped data files (HHUConfig.xml, Display Item List SX4.csv, Load
@@ -109,5 +113,72 @@ public class DataFilesTests
             }
         });
         Assert.Equal(new[] { "555", result[2] }, result.Take(2));
+    }
+
+    // An SX4 meter's display settings: scrolling time, configuration, indicators, and the normal mode's
+    // three item slots (active energy import shown as 1.8.0, two free) with their display IDs.
+    const string DisplayMeter = @"physical 7789
+object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.3.255 2 u8:0
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+object 1 0.0.96.50.0.255 2 u8:10
+object 1 0.0.96.50.1.255 2 os:060300050303050303000000
+object 1 0.0.96.50.2.255 2 os:0000
+object 1 0.0.21.0.0.255 2 [ os:0100010800FF0200 os:FFFFFFFFFFFFFFFF os:FFFFFFFFFFFFFFFF ]
+object 1 0.0.96.50.3.255 2 [ os:0000C1C880 os:FFFFFFFFFF os:FFFFFFFFFF ]
+";
+
+    static List<TemplateItem> DisplayItems() => new[] { "0.0.96.50.0.255", "0.0.96.50.1.255", "0.0.96.50.2.255", "0.0.21.0.0.255", "0.0.96.50.3.255" }.Select(obis => new TemplateItem
+    {
+        Name = obis, Screen = "Display Setting", InterfaceClass = 1, Obis = obis, Active = true, Enabled = true, MethodList = new List<TemplateMethod>(),
+        AttributeList = Enumerable.Range(1, 2).Select(i => new TemplateAttribute { Index = (byte)i, AccessLn1 = "R", AccessLn2 = "R", AccessLn3 = "R/W", AccessLn4 = "R/W", Value = new TemplateValue() }).ToList(),
+        SupportMeterList = new List<SupportMeter> { new SupportMeter { MeterPhaseWire = "1P2W", SupportStatus = "Y" } }
+    }).ToList();
+
+    /// <summary>The display tab filled from the meter's settings, as the setting screen's Read fills it.</summary>
+    static SC2144_DisplaySettingSX4 DisplayTab(List<TemplateItem> items)
+    {
+        items.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+        var tab = Hosted(new SC2144_DisplaySettingSX4());
+        tab.SetDisplaySettingList(items);
+        return tab;
+    }
+
+    static string DisplayRows(Control tab) => string.Join("|", ((DataTable)Find<GridControl>(tab, "dgcDisplayItem").DataSource).Rows.Cast<DataRow>().Select(r => r["item"] + " " + r["displayid"]));
+
+    [Fact]
+    public void SX4DisplayItemsAddedAndInsertedAreProgrammedWithTheirDisplayIDs()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            using (var standIn = new MeterStandInProcess(DisplayMeter))
+            {
+                SC2000_Main.MeterModels = SC2000_Main.MeterModel.SX4;
+                SC2000_Main.Meter = new DLMSMeter();
+                SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+                SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                SC2140_MeterSetting.SettingTemplate = new SMTemplate { TemplateType = "setting", MeterType = "SX4", MeterPhaseWire = "1P2W", ItemList = new List<TemplateItem>() };
+                SC2000_Main.Meter.Communication.Connect();
+                List<TemplateItem> items = DisplayItems();
+                var tab = DisplayTab(items);
+                string read = DisplayRows(tab);
+                var list = (GridView)Find<GridControl>(tab, "dgcDisplayItemList").MainView;
+                Func<string, int> handle = item => Enumerable.Range(0, 100).First(h => list.IsDataRow(h) && list.GetDataRow(h)["item"].ToString() == item);
+                list.FocusedRowHandle = handle("Voltage L1");
+                Click(tab, "btnAdd");
+                list.FocusedRowHandle = handle("Date");
+                ((GridView)Find<GridControl>(tab, "dgcDisplayItem").MainView).FocusedRowHandle = 0;
+                Click(tab, "btnInsert");
+                string edited = DisplayRows(tab);
+                tab.UpdateDisplaySettingList();
+                bool programmed = items.All(i => SC2000_Main.Meter.Service.SetData(i));
+                string back = DisplayRows(DisplayTab(DisplayItems()));
+                SC2000_Main.Meter.Communication.Disconnect();
+                return new[] { read, edited, programmed.ToString(), back, string.Join("|", Shown) };
+            }
+        });
+        Assert.Equal(new[] { "Active energy import 1.8.0", "Date 0.9.2|Active energy import 1.8.0|Voltage L1 32.7.0", "True", "Date 0.9.2|Active energy import 1.8.0|Voltage L1 32.7.0", "" }, result);
     }
 }
