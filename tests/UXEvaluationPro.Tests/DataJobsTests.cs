@@ -273,6 +273,15 @@ public class DataJobsTests
                 info[price] = "2";
             }
             db.UpdateCustomerInfo(new[] { info });
+            // The meter's readings, as the billing read and the screen's edit save them: 500 units, 300 on peak, 200 off peak, demand 5.
+            DataRow reading = db.GetMeterListTOUBillingScreen().Select("meter_name = '" + name + "'").Single();
+            foreach (var v in new Dictionary<string, object> { { "meter_billing_date_previous", new DateTime(2026, 10, 1) }, { "meter_billing_date", new DateTime(2026, 11, 1) }, { "previous_unit", "1000.00" }, { "current_unit", "1500.00" },
+                { "peak_energy_unit_previous", "400.00" }, { "peak_energy_unit", "700.00" }, { "offpeak_energy_unit_previous", "600.00" }, { "offpeak_energy_unit", "800.00" }, { "holiday_energy_unit_previous", "0" }, { "holiday_energy_unit", "0" },
+                { "peak_demand_unit_previous", "0" }, { "peak_demand_unit", "5" }, { "offpeak_demand_unit_previous", "0" }, { "offpeak_demand_unit", "0" }, { "holiday_demand_unit_previous", "0" }, { "holiday_demand_unit", "0" } })
+            {
+                reading[v.Key] = v.Value;
+            }
+            db.UpdateTOUBillingScreen(new[] { reading });
 
             var screen = Hosted(new SC3030_TOUBilling());
             foreach (DataRow row in Data(screen, "dgcMeterList").Rows)
@@ -293,6 +302,8 @@ public class DataJobsTests
         using (var book = new ClosedXML.Excel.XLWorkbook(result[2]))
         {
             Assert.Equal(result[3] + "S Customer", book.Worksheet(1).Cell(9, 2).GetString() + " " + book.Worksheet(1).Cell(6, 2).GetString());
+            // Each rate's charge, the demand and Ft charges, then the total after 2% discount and 2% VAT: (600 + 400 + 0 + 10 + 2 + 1000) x 0.98 x 1.02.
+            Assert.Equal(new[] { 600, 400, 0, 10, 1000, 2011.2 }, new[] { "B31", "B32", "B33", "B34", "B35", "B39" }.Select(c => Math.Round(book.Worksheet(1).Cell(c).Value.GetNumber(), 2)));
         }
     }
 
