@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -180,5 +181,75 @@ object 1 0.0.96.50.3.255 2 [ os:0000C1C880 os:FFFFFFFFFF os:FFFFFFFFFF ]
             }
         });
         Assert.Equal(new[] { "Active energy import 1.8.0", "Date 0.9.2|Active energy import 1.8.0|Voltage L1 32.7.0", "True", "Date 0.9.2|Active energy import 1.8.0|Voltage L1 32.7.0", "" }, result);
+    }
+
+    // A meter's load profile of one day: active demand each quarter hour, its peak 1400 W at 01:00.
+    const string ProfileMeter = @"physical 7789
+object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
+object 1 0.0.96.1.0.255 2 u32:123456789
+object 1 0.0.96.1.3.255 2 u8:2
+object 1 1.0.199.128.128.255 2 vs:PROJECT-A
+object 1 0.0.96.52.5.255 2 i8:0
+object 7 1.0.99.1.0.255
+  3 [ {u16:8 os:0000010000FF i8:2 u16:0} {u16:5 os:0100010400FF i8:2 u16:0} ]
+  2 [ {dt:2024-01-02T00:15:00 u32:1200} {dt:2024-01-02T00:30:00 u32:1300} {dt:2024-01-02T00:45:00 u32:1250} {dt:2024-01-02T01:00:00 u32:1400} ]
+  4 u32:900
+";
+
+    static TemplateItem ReadingItem(string screen, int ic, string obis, int attributes) => new TemplateItem
+    {
+        Name = obis, Screen = screen, Group = screen, InterfaceClass = ic, Obis = obis, Active = true, Enabled = true, MethodList = new List<TemplateMethod>(),
+        AttributeList = Enumerable.Range(1, attributes).Select(i => new TemplateAttribute { Index = (byte)i, AccessLn1 = "R", AccessLn2 = "R", AccessLn3 = "R", AccessLn4 = "R", Value = new TemplateValue() }).ToList(),
+        SupportMeterList = new List<SupportMeter>()
+    };
+
+    // The screen reads its settings from the program's folder (Application.StartupPath): it runs as the program.
+    [Fact]
+    public void TheComparePeakReportShowsTheDaysPeakDemand()
+    {
+        string[] result = ProgramDomain.RunAsProgram(() =>
+        {
+            AfterLogin();
+            string file = Path.Combine(Path.GetTempPath(), "uxep-data-files", "reading.prg");
+            using (var standIn = new MeterStandInProcess(ProfileMeter))
+            {
+                // The reading template a load-profile reading saves: the meter's serial, scaler and profile as read.
+                var meter = new DLMSMeter();
+                meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
+                meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                meter.Communication.Connect();
+                var items = new List<TemplateItem> { ReadingItem("Meter Data", 1, "0.0.96.1.0.255", 2), ReadingItem("Load Profile", 1, "0.0.96.52.5.255", 2),
+                    ReadingItem("Load Profile", 7, "1.0.99.1.0.255", 4), ReadingItem("Load Profile", 8, "0.0.1.0.0.255", 2), ReadingItem("Load Profile", 5, "1.0.1.4.0.255", 2) };
+                items.Take(3).ToList().ForEach(i => meter.Service.GetData(i));
+                meter.Communication.Disconnect();
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                DLMSMeter.DLMSUtil.CompressTemplate(file, DLMSMeter.DLMSUtil.SerializeObjectToFile(new SMTemplate { TemplateType = "reading", MeterType = "SMW110", MeterPhaseWire = "3P4W", TemplateForSMVersion = "3.2.1", ItemList = items }));
+            }
+            var screen = Hosted(new SC2740_LoadProfileMonitoringAndCompare());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == "Browse Reading Template");
+                if (dialog == null) return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+            timer.Start();
+            Click(screen, "btnBrowseTemplate1");
+            Find<Button>(screen, "btnGenerateLoadProfile").PerformClick();
+            GridControl channels = Find<GridControl>(screen, "dgcLoadProfileChannel");
+            WaitFor(() => channels.DataSource != null);
+            ((DataTable)channels.DataSource).Select("loadprofile_channel = 'Active demand import'").Single()["select"] = 1;
+            Find<RadioButton>(screen, "radioButtonPeriod").Checked = true;
+            Find<DateEdit>(screen, "dateEditFromShowGraph").DateTime = Find<DateEdit>(screen, "dateEditToShowGraph").DateTime = new DateTime(2024, 1, 2);
+            Find<Button>(screen, "buttonOK").PerformClick();
+            GridControl peak = Find<GridControl>(screen, "dgcPeakReportMeter1");
+            WaitFor(() => peak.DataSource != null);
+            timer.Dispose();
+            DataTable report = (DataTable)peak.DataSource;
+            return new[] { string.Join("|", report?.Rows.Cast<DataRow>().Select(r => r["datestamp"] + " " + r["Active demand import"]) ?? new string[0]), string.Join("|", Shown) };
+        });
+        Assert.Equal(new[] { "02/01/2024 1.400", "" }, result);
     }
 }
