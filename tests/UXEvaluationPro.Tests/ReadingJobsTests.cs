@@ -169,7 +169,7 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         Assert.Contains("True,4,Active energy import,1.0.1.8.0.255,1234.567,Wh,,", File.ReadAllLines(Csv));
         using (var book = new ClosedXML.Excel.XLWorkbook(Xlsx))
         {
-            Assert.Equal(new[] { "Active energy import", "1234.567", "Wh" }, new[] { "C7", "E7", "F7" }.Select(c => book.Worksheet("Data").Cell(c).GetString()));
+            Assert.Equal(new[] { "Active energy import", "1234.567", "Wh" }, new[] { "C7", "E7", "F7" }.Select(c => book.Worksheet("Meter Data").Cell(c).GetString()));
         }
         // The saved template keeps the ticked tab and the values read.
         Assert.Equal(new[] { "True", "True,3,Active energy import,1.0.1.8.0.255,1234.567,Wh,,Energy" }, new[] { result[6], result[9] });
