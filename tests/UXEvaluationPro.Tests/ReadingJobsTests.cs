@@ -213,7 +213,7 @@ object 7 1.0.99.1.0.255
         // The clock column splits into date and time stamps; energy is scaled (-3) to kWh, newest first; the
         // chart draws the day in 96 quarter hours.
         Assert.Equal(new[] { "Reading completed.", "15", "EntryNo.|datestamp|timestamp|Active energy import",
-            "3,02/01/2024,00:45:00,31|2,02/01/2024,00:30:00,25|1,02/01/2024,00:15:00,12", "Active energy import (Y):96" }, result);
+            "3,02/01/2024,00:45:00,31|2,02/01/2024,00:30:00,25|1,02/01/2024,00:15:00,12", "Active energy import (Sum):96" }, result);
     }
 
     [Fact]
