@@ -71,6 +71,12 @@ namespace MeterStandIn
         }
     }
 
+    /// <summary>Extended register: method 1 (reset) as the register's.</summary>
+    class ExtendedRegisterClass : RegisterClass
+    {
+        public override int ClassId => 4;
+    }
+
     /// <summary>Clock: attribute 2 runs on from the time the table gives it; SET moves it.</summary>
     class ClockClass : CosemClass
     {

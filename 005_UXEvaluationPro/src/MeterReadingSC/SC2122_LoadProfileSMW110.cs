@@ -25,7 +25,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         Int32 LoadStatus = -1;
         Int32 Column_Index_Of_Date = -1;
         Int32 Column_Index_Of_Time = -1;
-        Int32 Column_Index_Of_First_DemandEnergy_PQM = -1;
+        Int32 Column_Index_Of_First_DemandEnergy_PQM = 0;
 
         DataTable Fillter_Data_Table_DemandEnergy_PQM = new DataTable();
 
