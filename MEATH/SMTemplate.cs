@@ -126,7 +126,7 @@ namespace MEATH
         #region Codes for DataType, DataLength, OctetStringType and InterfaceClass
 
         // DataType is the DLMS tag; OctetStringType 0 is plain (hex), 9 an OBIS code, 25/26/27
-        // a date-time, date or time.
+        // a date-time, date or time, 16 a signed number held big-endian.
         public static class SMItem
         {
             public enum eDataType { NULL = 0, Array = 1, Structure = 2, Boolean = 3, BitString = 4, DoubleLongUnsigned = 6, OctetString = 9, Integer = 15, LongInteger = 16, Unsigned = 17, LongUnsigned = 18, Enum = 22 }
@@ -189,7 +189,8 @@ namespace MEATH
 
         public static class DLMSValueOctetStringType
         {
-            public const int Normal = 0;
+            // The octet string holds a signed number (the SMW110 energy compensation).
+            public const int Normal = 16;
         }
 
         public static class Enumerator

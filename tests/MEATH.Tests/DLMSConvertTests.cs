@@ -40,7 +40,7 @@ namespace MEATH.Tests
             Assert.Equal("4000000000", DLMSConvert.ToStringValue(BitConverter.GetBytes(4000000000u), 6, 4, 0));
             Assert.Equal("-420", DLMSConvert.ToStringValue(DLMSConvert.ToByteValue("-420", 0x10, 2, 0), 0x10, 2));
             Assert.Equal("5", DLMSConvert.ToStringValue(BitConverter.GetBytes((short)5), 17, 1, 0));
-            // A plain octet string is hex text: the calibration screen writes "150" and reads it back.
+            // A plain octet string is hex text.
             Assert.Equal(new byte[] { 0x01, 0x50 }, DLMSConvert.ToByteValue("150", 9, 2, 0));
             Assert.Equal("0150", DLMSConvert.ToStringValue(new byte[] { 0x01, 0x50 }, 9, 2, 0));
             Assert.Equal("METER-01", DLMSConvert.HexToASCIIString(DLMSConvert.ToStringValue(DLMSConvert.ToByteValue("METER-01", 10, 8, 0), 9, 8, 0)));
