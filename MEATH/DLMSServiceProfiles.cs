@@ -94,10 +94,10 @@ namespace MEATH
             public bool GetPreviousEntryInuseSX4(TemplateItem item) => ReadAttribute(item, 7);
             public bool GetPreviousDataSX4ByEntry(TemplateItem item, uint entry) => ReadByEntry(item, entry, 1, 1, 0);
 
-            /// <summary>The billing period 'previous' periods back: entries count from the oldest, so it is entry (in use - previous).</summary>
+            /// <summary>The billing period 'previous' periods back: entries count from the oldest, so it is entry (in use - previous); with the capture objects naming its columns.</summary>
             public bool GetPreviousBilling(TemplateItem item, int previous)
             {
-                if (!ReadAttribute(item, 7))
+                if (!ReadAttribute(item, 3) || !ReadAttribute(item, 7))
                 {
                     return false;
                 }
