@@ -171,7 +171,7 @@ public class SMW110JobsTests
         // Values as the meter's table holds them: energy in Wh (the load profile's shown in kWh), voltages scaled
         // (-1), events named from EventReadingConfig.csv, Previous 1 the newest closed billing period.
         Assert.Equal(new[] { "Reading completed.", "True,7,Active Energy Import,1.0.1.8.0.255,1234567,Wh,,Present Energy Register",
-            "4,02/01/2024,01:00:00,1234,2,2", "Active energy import (Y):96|Active energy export (Y):96|Active demand import (Y):96",
+            "4,02/01/2024,01:00:00,1234,2,2", "Active energy import (Sum):96|Active energy export (Sum):96|Active demand import (Max):96",
             "Voltage Related,2,01/01/2024 12:00:00,1,Voltage swell,265.000,231.000,230.000,|Voltage Related,1,01/01/2024 10:00:00,1,Voltage sag,180.000,230.000,231.000,|"
             + "Power Failure Related,1,01/01/2024 11:30:00,1,Power failure,0.000,0.000,0.000,420",
             "01/01/2024 11:30:00,Power Failure Related,Power failure,2|01/01/2024 10:00:00,Voltage Related,Voltage sag,1",
