@@ -46,6 +46,7 @@ namespace MEATH
                             case 9:
                                 return Convert_ByteValue_To_Obis_Code_String(byteValue);
                             case 16:
+                                // A signed number, big-endian (DLMSValueOctetStringType.Normal).
                                 return byteValue.Aggregate(byteValue.Length > 0 && byteValue[0] >= 0x80 ? -1L : 0L, (n, b) => n << 8 | b).ToString();
                             case 25:
                             case 26:
@@ -95,6 +96,7 @@ namespace MEATH
                             case 9:
                                 return value.Split('.').Select(byte.Parse).ToArray();
                             case 16:
+                                // A signed number, big-endian in dataLength bytes.
                                 long signed = (long)Math.Round(decimal.Parse(value, NumberStyles.Float));
                                 return Enumerable.Range(0, dataLength).Select(i => (byte)(signed >> 8 * (dataLength - 1 - i))).ToArray();
                             case 25:
