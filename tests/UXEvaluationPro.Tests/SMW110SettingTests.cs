@@ -24,17 +24,7 @@ public class SMW110SettingTests
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-smw110-setting");
     static readonly List<string> Shown = new List<string>();
 
-    // The meter's identity and energy import as the reading part of the sample table holds them, then the table.
-    const string Basics = @"physical 7789
-object 15 0.0.40.0.1.255 3 {i8:1 u16:1} 7 os:3132333435363738
-object 8 0.0.1.0.0.255 2 dt:2024-01-02T01:00:00
-object 1 0.0.96.1.0.255 2 u32:123456789
-object 1 0.0.96.1.3.255 2 u8:2
-object 1 1.0.199.128.128.255 2 vs:PROJECT-A
-object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:0 e:30}
-";
-
-    static string Table() => Basics + File.ReadAllText(Path.Combine(ProgramDomain.Directory, "smw110-meter.txt"));
+    static string Table() => File.ReadAllText(Path.Combine(ProgramDomain.Directory, "smw110-meter.txt"));
 
     static void AfterLogin()
     {
