@@ -13,6 +13,7 @@ using VellaDor.Tests;
 using Xunit;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
+using static SettingJobsTests;
 
 /// <summary>
 /// SMW110 meter setting jobs through SC2140_MeterSetting and its SMW110 tabs, in the program's domain as after a
@@ -22,46 +23,8 @@ using static MEATH.SMTemplate;
 public class SMW110SettingTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-smw110-setting");
-    static readonly List<string> Shown = new List<string>();
 
     static string Table() => File.ReadAllText(Path.Combine(ProgramDomain.Directory, "smw110-meter.txt"));
-
-    static void AfterLogin()
-    {
-        SC2000_Main.AuthorizeLevel = 3;
-        SC2000_Main.MeterModels = SC2000_Main.MeterModel.SMW110;
-        SC2000_Main.Meter = new DLMSMeter();
-        SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
-        Dialogs.AnswerMessages(Shown);
-        typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
-    }
-
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
-
-    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
-
-    static void WaitIdle(Control screen)
-    {
-        Application.DoEvents();
-        for (DateTime end = DateTime.Now.AddSeconds(30); (!Find<SimpleButton>(screen, "btnBrowse").Enabled || Find<ProgressControl>(screen, "pgbSettingControl").Visible) && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
-    }
-
-    static TemplateItem Item(string screen, int ic, string obis, int attributes)
-    {
-        return new TemplateItem
-        {
-            Name = obis, Screen = screen, Group = screen, InterfaceClass = ic, Obis = obis, Active = true, Enabled = true,
-            AttributeList = Enumerable.Range(1, attributes).Select(i => new TemplateAttribute
-            {
-                Index = (byte)i, AccessLn1 = "R", AccessLn2 = "R", AccessLn3 = i == 1 ? "R" : "R/W", AccessLn4 = "R/W", Value = new TemplateValue()
-            }).ToList(),
-            MethodList = new List<TemplateMethod>(),
-            SupportMeterList = new[] { "1P2W", "3P3W", "3P4W" }.Select(w => new SupportMeter { MeterPhaseWire = w, SupportStatus = "Y" }).ToList()
-        };
-    }
 
     // A setting template: the General tab's clock with its sync tolerance (not programmed here), and the items.
     static SMTemplate Template(params TemplateItem[] items)
@@ -144,7 +107,7 @@ public class SMW110SettingTests
     {
         string[] result = ProgramDomain.Run(() =>
         {
-            AfterLogin();
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
             SC2000_Main.vEventSetting = true;
             SMTemplate template = Template(Item("Event", 1, "0.0.96.56.0.255", 2), Item("Event", 1, "0.0.96.56.1.255", 2));
             template.MultiProcessItemList[0].MeterSettingEvent = true;
@@ -177,7 +140,7 @@ public class SMW110SettingTests
     {
         string[] result = ProgramDomain.Run(() =>
         {
-            AfterLogin();
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
             SC2000_Main.vLoadProfileSetting = true;
             SMTemplate template = Template(Item("Load Profile", 3, "1.0.0.8.4.255", 3), Only(Item("Load Profile", 7, "1.0.99.1.0.255", 8), 3));
             template.MultiProcessItemList[0].MeterSettingLoadProfile = true;
@@ -209,7 +172,7 @@ public class SMW110SettingTests
     {
         string[] result = ProgramDomain.Run(() =>
         {
-            AfterLogin();
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
             SC2000_Main.vDisplaySetting = true;
             SMTemplate template = Template(DisplayItems());
             template.MultiProcessItemList[0].MeterSettingDisplaySetting = true;
@@ -251,7 +214,7 @@ public class SMW110SettingTests
 
     static string[] Calendar(bool sx4)
     {
-        AfterLogin();
+        AfterLogin(SC2000_Main.MeterModel.SMW110);
         SC2000_Main.MeterModels = sx4 ? SC2000_Main.MeterModel.SX4 : SC2000_Main.MeterModel.SMW110;
         SC2000_Main.vCalendarSetting = true;
         string screenName = sx4 ? "Calendar SX4" : "Calendar";
@@ -288,7 +251,7 @@ public class SMW110SettingTests
             File.WriteAllText(config, shipped.Replace("<show_read_and_export_group>False<", "<show_read_and_export_group>True<"));
             string[] result = ProgramDomain.Run(() =>
             {
-                AfterLogin();
+                AfterLogin(SC2000_Main.MeterModel.SMW110);
                 // The reading screen, as the main menu builds it: its event names name the log's events.
                 new SC2120_MeterReading();
                 using (var standIn = new MeterStandInProcess(Table()))

@@ -24,9 +24,9 @@ using static MEATH.SMTemplate;
 public class SettingJobsTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-setting");
-    static readonly List<string> Shown = new List<string>();
+    internal static readonly List<string> Shown = new List<string>();
 
-    static void AfterLogin(SC2000_Main.MeterModel model)
+    internal static void AfterLogin(SC2000_Main.MeterModel model)
     {
         SC2000_Main.AuthorizeLevel = 3;
         SC2000_Main.MeterModels = model;
@@ -37,11 +37,11 @@ public class SettingJobsTests
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
     }
 
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
+    internal static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
 
-    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
+    internal static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
 
-    static void WaitIdle(Control screen)
+    internal static void WaitIdle(Control screen)
     {
         Application.DoEvents();
         for (DateTime end = DateTime.Now.AddSeconds(30); (!Find<SimpleButton>(screen, "btnBrowse").Enabled || Find<ProgressControl>(screen, "pgbSettingControl").Visible) && DateTime.Now < end;)
@@ -55,7 +55,7 @@ public class SettingJobsTests
         Index = (byte)i, AccessLn1 = "R", AccessLn2 = "R", AccessLn3 = i == 1 ? "R" : write, AccessLn4 = write, Value = new TemplateValue()
     }).ToList();
 
-    static TemplateItem Item(string screen, int ic, string obis, int attributes, string write)
+    internal static TemplateItem Item(string screen, int ic, string obis, int attributes, string write = "R/W")
     {
         return new TemplateItem
         {
