@@ -107,12 +107,11 @@ object 1 0.0.96.50.0.255 2 u16:7
     }
 
     /// <summary>
-    /// Opens the template in the setting screen and reads the meter; edit changes a tab, then the screen programs the meter
-    /// and the item is read back. Gives what edit saw, the item's value on the meter, the messages shown and those expected.
+    /// Opens the template in the setting screen and reads the meter; edit changes a tab, then the screen programs the
+    /// meter. Gives what edit saw.
     /// </summary>
-    static string[] ReadEditProgram(MeterStandInProcess standIn, SMTemplate template, Func<SC2140_MeterSetting, string> edit, TemplateItem readBack, int attribute, params string[] messages)
+    internal static string ReadEditProgram(SMTemplate template, Func<SC2140_MeterSetting, string> edit)
     {
-        SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
         string file = WriteTemplate(template, "setting.prg");
         var host = new Form();
         var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
@@ -126,6 +125,17 @@ object 1 0.0.96.50.0.255 2 u16:7
         string read = edit(screen);
         screen.ClickProgramButton();
         WaitIdle(screen);
+        return read;
+    }
+
+    /// <summary>
+    /// As ReadEditProgram, on the stand-in, and the item is read back. Gives what edit saw, the item's value on the meter,
+    /// the messages shown and those expected.
+    /// </summary>
+    static string[] ReadEditProgram(MeterStandInProcess standIn, SMTemplate template, Func<SC2140_MeterSetting, string> edit, TemplateItem readBack, int attribute, params string[] messages)
+    {
+        SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+        string read = ReadEditProgram(template, edit);
         SC2000_Main.Meter.Communication.Connect();
         SC2000_Main.Meter.Service.GetData(readBack);
         SC2000_Main.Meter.Communication.Disconnect();
