@@ -60,8 +60,6 @@ public class SMW110SettingTests
         }
     }
 
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
-
     // The tab, with its page shown as a click on its header shows it.
     static T Tab<T>(Control screen) where T : Control
     {
@@ -83,9 +81,6 @@ public class SMW110SettingTests
         typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
     }
-
-    static string Checked(Control tab, string grid) =>
-        string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, grid).DataSource).Rows.Cast<DataRow>().Where(r => (bool)r["check"]).Select(r => r["item"]));
 
     [Fact]
     public void EventsTickedOnTheTabAreProgrammedIntoTheMeterFlags()

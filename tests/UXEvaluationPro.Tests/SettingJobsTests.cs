@@ -144,7 +144,7 @@ object 1 0.0.96.50.0.255 2 u16:7
         return new[] { read, value, string.Join("|", Shown), string.Join("|", messages.Select(Message)) };
     }
 
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+    internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
     static T Tab<T>(Control screen) => Descendants(screen).OfType<T>().Single();
 
@@ -251,7 +251,7 @@ object 1 0.0.96.50.0.255 2 u16:7
         return item;
     }
 
-    static string Checked(Control tab, string grid) =>
+    internal static string Checked(Control tab, string grid) =>
         string.Join(",", ((DataTable)In<DevExpress.XtraGrid.GridControl>(tab, grid).DataSource).Rows.Cast<DataRow>().Where(r => (bool)r["check"]).Select(r => r["item"]));
 
     [Fact]
