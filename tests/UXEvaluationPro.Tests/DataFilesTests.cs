@@ -30,16 +30,7 @@ public class DataFilesTests
     {
         SC2000_Main.AuthorizeLevel = 3;
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-            }
-        };
-        timer.Start();
+        Dialogs.AnswerMessages(Shown);
     }
 
     static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
@@ -226,16 +217,7 @@ object 7 1.0.99.1.0.255
                 DLMSMeter.DLMSUtil.CompressTemplate(file, DLMSMeter.DLMSUtil.SerializeObjectToFile(new SMTemplate { TemplateType = "reading", MeterType = "SMW110", MeterPhaseWire = "3P4W", TemplateForSMVersion = "3.2.1", ItemList = items }));
             }
             var screen = Hosted(new SC2740_LoadProfileMonitoringAndCompare());
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == "Browse Reading Template");
-                if (dialog == null) return;
-                timer.Stop();
-                dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = file;
-                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-            };
-            timer.Start();
+            Dialogs.File("Browse Reading Template", file, "Open");
             Click(screen, "btnBrowseTemplate1");
             Find<Button>(screen, "btnGenerateLoadProfile").PerformClick();
             GridControl channels = Find<GridControl>(screen, "dgcLoadProfileChannel");
@@ -246,7 +228,6 @@ object 7 1.0.99.1.0.255
             Find<Button>(screen, "buttonOK").PerformClick();
             GridControl peak = Find<GridControl>(screen, "dgcPeakReportMeter1");
             WaitFor(() => peak.DataSource != null);
-            timer.Dispose();
             DataTable report = (DataTable)peak.DataSource;
             return new[] { string.Join("|", report?.Rows.Cast<DataRow>().Select(r => r["datestamp"] + " " + r["Active demand import"]) ?? new string[0]), string.Join("|", Shown) };
         });

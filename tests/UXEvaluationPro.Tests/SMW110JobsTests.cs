@@ -17,7 +17,7 @@ using static MEATH.SMTemplate;
 /// <summary>
 /// The SMW110 jobs (reading, demand reset, calibration, billing) through their screens, in the program's
 /// domain as after an SMW110 login at level 3, against the meter stand-in with its shipped SMW110 table
-/// (smw110-meter.txt). Message boxes are kept and answered Yes by a timer that stops after a minute.
+/// (smw110-meter.txt). Message boxes are kept and answered Yes (Dialogs).
 /// </summary>
 public class SMW110JobsTests
 {
@@ -36,22 +36,7 @@ public class SMW110JobsTests
         SC2000_Main.Meter = new DLMSMeter();
         SC2000_Main.Meter.Communication.ProjectNameFromLicense = new List<string> { "PROJECT-A" };
         SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", port, 1, 3, "12345678");
-        var timer = new Timer { Interval = 50 };
-        DateTime end = DateTime.Now.AddMinutes(1);
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-            {
-                Shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                box.DialogResult = DialogResult.Yes;
-                box.Close();
-            }
-            if (DateTime.Now > end)
-            {
-                timer.Stop();
-            }
-        };
-        timer.Start();
+        Dialogs.AnswerMessages(Shown);
     }
 
     /// <summary>A template item as the template tool makes it, ticked for the 3P4W meter.</summary>
@@ -270,25 +255,6 @@ public class SMW110JobsTests
         Assert.Equal(result[6], result[5]);
     }
 
-    // The next Mono file dialog with this title, within a minute: the file name box, then the button.
-    static void FileDialog(string title, string path, string button)
-    {
-        var timer = new Timer { Interval = 50 };
-        DateTime end = DateTime.Now.AddMinutes(1);
-        timer.Tick += (s, e) =>
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text == title);
-            if (dialog == null && DateTime.Now < end) return;
-            timer.Stop();
-            if (dialog != null)
-            {
-                dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = path;
-                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-            }
-        };
-        timer.Start();
-    }
-
     [Fact]
     public void SMW110BillingIsReadSavedExportedAndImported()
     {
@@ -322,11 +288,11 @@ public class SMW110JobsTests
                 report["select"] = true;
                 Directory.CreateDirectory(Dir);
                 File.Delete(Export);
-                FileDialog("Export Billing Report", Export, "Save");
+                Dialogs.File("Export Billing Report", Export, "Save");
                 Click(screen, "btnExport");
                 WaitFor(() => File.Exists(Export) && idle());
                 report["select"] = false;
-                FileDialog("Import Billing Report", Export, "Open");
+                Dialogs.File("Import Billing Report", Export, "Open");
                 Click(screen, "btnImport");
                 WaitFor(() => reports("PEA export").Length > 0 && idle());
                 shown.Add(string.Join("|", reports("PEA export").Select(r => r["billingdate"] + "|" + r["value"])));
