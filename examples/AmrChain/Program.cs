@@ -2,7 +2,7 @@
 // 004 reads the meter's load profile, 003 asks the back end for the last stored stamp and sends the new
 // rows as INSERT (demand and energy in whole W and Wh, as the AMR reading process stores them), 001
 // reads back what the meter's table now holds; the meter gets its row in
-// ux_evaluation_pro.meter_value_info so that 002's TOU report lists it.
+// ux_evaluation_pro.meter_value_info with CT 1, so that 002's TOU report lists it and 005's TOU billing reads it.
 // Usage: mono AmrChainExample.exe <meter host> <meter port> <client id> <password> <serial> <back end port> [from yyyy-MM-ddTHH:mm:ss]
 using System;
 using System.Data;
@@ -69,8 +69,8 @@ namespace AmrChainExample
             using (var ux = new MySqlConnection("Server=127.0.0.1; Port=53309; Database=ux_evaluation_pro; Uid=root; Pwd=<password>"))
             {
                 ux.Open();
-                var add = new MySqlCommand("INSERT INTO meter_value_info (meter_name, meter_serial, location_info, meter_model, ip_address, ip_port, commu_port) " +
-                    "SELECT @serial, @serial, '', 'SM', @host, @port, 'TCP/IP' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM meter_value_info WHERE meter_serial = @serial)", ux);
+                var add = new MySqlCommand("INSERT INTO meter_value_info (meter_name, meter_serial, location_info, meter_model, ip_address, ip_port, commu_port, meter_ct) " +
+                    "SELECT @serial, @serial, '', 'SM', @host, @port, 'TCP/IP', '1' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM meter_value_info WHERE meter_serial = @serial)", ux);
                 add.Parameters.AddWithValue("@serial", serial);
                 add.Parameters.AddWithValue("@host", args[0]);
                 add.Parameters.AddWithValue("@port", args[1]);

@@ -46,7 +46,8 @@ public class BackendChainTests
         }
     }
 
-    // The AMR chain example with the README's sample meter: 004's kW and kWh are stored as whole W and Wh.
+    // The AMR chain example with the README's sample meter: 004's kW and kWh are stored as whole W and Wh,
+    // and the meter's row has a CT that 005's TOU billing reads as it does (Convert.ToDouble of the text).
     [Fact]
     public void AmrChainExampleStoresTheSampleMetersDemandAndEnergyInWh()
     {
@@ -64,6 +65,11 @@ public class BackendChainTests
             var stored = new DataTable();
             new MySqlDataAdapter("SELECT `DemandW(imp)`, `EnergyWh(imp)` FROM amr_fenvitia_meter.`" + serial + "` ORDER BY DateTimeStamp", db).Fill(stored);
             Assert.Equal(new object[] { 1200L, 300L, 1300L, 325L, 1250L, 312L, 1400L, 350L }, stored.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            var row = new MySqlDataAdapter("SELECT meter_ct FROM ux_evaluation_pro.meter_value_info WHERE meter_serial = @serial", db);
+            row.SelectCommand.Parameters.AddWithValue("@serial", serial);
+            var rows = new DataTable();
+            row.Fill(rows);
+            Assert.Equal(1.0, Convert.ToDouble(rows.Rows.Cast<DataRow>().Single()["meter_ct"].ToString()));
         }
         finally
         {
