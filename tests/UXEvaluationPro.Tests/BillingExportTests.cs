@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using UX_EvaluationPro;
 using Xunit;
+using static Screens;
 
 /// <summary>
 /// The billing exports that the first commit left empty, through their screens' buttons in the
@@ -21,26 +22,13 @@ public class BillingExportTests
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "uxep-billing-export");
     static readonly List<string> Shown = new List<string>();
 
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
-
-    static Control Hosted(Control screen)
-    {
-        var host = new Form();
-        host.Controls.Add(screen);
-        host.Show();
-        return screen;
-    }
-
     static void IssueBilling(Control screen, string folder)
     {
         Directory.CreateDirectory(folder);
         Dialogs.Folder(folder);
         Dialogs.AnswerMessages(Shown, DialogResult.OK);
         Find<SimpleButton>(Hosted(screen), "btnIssueBilling").PerformClick();
-        for (DateTime end = DateTime.Now.AddSeconds(60); !Shown.Contains("Issue Billing Success") && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
+        WaitFor(() => Shown.Contains("Issue Billing Success"), 60);
         Shown.Clear();
     }
 
@@ -95,10 +83,7 @@ public class BillingExportTests
             // The report list loads as after the billing template: in the background, then bound.
             typeof(SC2110_BillingDataSX4).GetMethod("LoadBillingReportList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
             GridControl grid = Find<GridControl>(screen, "dgcBillingReport");
-            for (DateTime end = DateTime.Now.AddSeconds(20); grid.DataSource == null && DateTime.Now < end;)
-            {
-                Application.DoEvents();
-            }
+            WaitFor(() => grid.DataSource != null);
             DataTable list = (DataTable)grid.DataSource;
             SimpleButton export = Find<SimpleButton>(screen, "btnExportCustomer");
 

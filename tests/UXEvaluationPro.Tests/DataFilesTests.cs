@@ -15,6 +15,7 @@ using UX_EvaluationPro.MeterSettingSC;
 using VellaDor.Tests;
 using Xunit;
 using static MEATH.SMTemplate;
+using static Screens;
 
 /// <summary>
 /// Screens that work from 005's shipped data files (HHUConfig.xml, Display Item List SX4.csv, Load
@@ -31,27 +32,6 @@ public class DataFilesTests
         SC2000_Main.AuthorizeLevel = 3;
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
         Dialogs.AnswerMessages(Shown);
-    }
-
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
-
-    static void Click(Control screen, string button) => Find<SimpleButton>(screen, button).PerformClick();
-
-    static void WaitFor(Func<bool> done, int seconds = 20)
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
-    }
-
-    static T Hosted<T>(T screen) where T : Control
-    {
-        var host = new Form();
-        host.Controls.Add(screen);
-        host.Show();
-        Application.DoEvents();
-        return screen;
     }
 
     /// <summary>

@@ -13,6 +13,7 @@ using UX_EvaluationPro;
 using UX_EvaluationPro.MultiProcessSC;
 using VellaDor.Tests;
 using Xunit;
+using static Screens;
 
 /// <summary>
 /// 005's HHU management, data collection, multiple-meter billing and unreached screens, each through
@@ -42,16 +43,6 @@ public class DataJobsTests
         Dialogs.AnswerMessages(Shown);
     }
 
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
-
-    static void WaitFor(Func<bool> done, int seconds = 20)
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
-    }
-
     /// <summary>Inside ProgramDomain.Run, last: closes the forms before the domain goes.</summary>
     static T Done<T>(T result)
     {
@@ -62,22 +53,7 @@ public class DataJobsTests
         return result;
     }
 
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
-
-    static void Click(Control screen, string button) => Find<SimpleButton>(screen, button).PerformClick();
-
-    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
-
     static string NewName() => "t" + Guid.NewGuid().ToString("N").Substring(0, 10);
-
-    static T Hosted<T>(T screen) where T : Control
-    {
-        var host = new Form();
-        host.Controls.Add(screen);
-        host.Show();
-        Application.DoEvents();
-        return screen;
-    }
 
     static DataTable Data(Control screen, string grid) => (DataTable)Find<GridControl>(screen, grid).DataSource;
 
@@ -367,7 +343,7 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
             AfterLogin();
             Environment.CurrentDirectory = ProgramDomain.Directory;
             File.Copy(Path.Combine("Model", "SMDB.sdf"), "SMDB.sdf", true);
-            SC2610_Meter meters = Descendants(Hosted(new SC2600_MultiProcess())).OfType<SC2610_Meter>().Single();
+            SC2610_Meter meters = Dialogs.Descendants(Hosted(new SC2600_MultiProcess())).OfType<SC2610_Meter>().Single();
             foreach (string name in new[] { "M1", "M1" })
             {
                 Dialogs.On("SC2611_PopUpAddMeter", popup =>

@@ -68,7 +68,7 @@ static class Dialogs
 
     public static void Press(Form f, string button) => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
 
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
+    internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
     /// <summary>What went wrong since it was last asked (a dialog still awaited included), or null; then forgets it.</summary>
     public static string Noted()

@@ -13,6 +13,7 @@ using UX_EvaluationPro.MeterSettingSC;
 using VellaDor.Tests;
 using Xunit;
 using static MEATH.SMTemplate;
+using static Screens;
 
 /// <summary>
 /// The screens that 005's code opens and the first commit lacked, each through the job its callers
@@ -29,12 +30,6 @@ public class MissingScreensTests
         SC2000_Main.AuthorizeLevel = 3;
         Dialogs.AnswerMessages(Shown);
     }
-
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
-
-    static void Click(Control screen, string button) => Find<SimpleButton>(screen, button).PerformClick();
-
-    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
 
     [Fact]
     public void AboutShowsTheProductAndItsVersion()
@@ -111,10 +106,7 @@ public class MissingScreensTests
             var data = new SC2720_MultipleDataAndGraph();
             host.Controls.Add(data);
             GridControl dataGrid = Find<GridControl>(data, "dgcMeterList");
-            for (DateTime end = DateTime.Now.AddSeconds(20); dataGrid.DataSource == null && DateTime.Now < end;)
-            {
-                Application.DoEvents();
-            }
+            WaitFor(() => dataGrid.DataSource != null);
             bool shown = ((DataTable)dataGrid.DataSource).Select("meter_name = '" + name + "'").Length == 1;
 
             list = (DataTable)Find<GridControl>(setting, "dgcMeterList").DataSource;

@@ -10,6 +10,7 @@ using UX_EvaluationPro.MeterOptionSC;
 using VellaDor.Tests;
 using Xunit;
 using static MEATH.DLMSMeter;
+using static Screens;
 
 /// <summary>
 /// The Meter Option tabs (SC2130_MeterOption) on the meter stand-in, in the program's domain as after a
@@ -42,41 +43,8 @@ object 7 0.0.99.98.5.255 3 [ {u16:8 os:0000010000FF i8:2 u16:0} ] 2 [ ]
         SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", port, 1, 3, "12345678");
         Dialogs.AnswerMessages(Shown);
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
-        // The parent stops before its tabs: it reads its template from Application.StartupPath, which is
-        // the test host's folder here, so the test loads the program's own file as it would, then builds
-        // the tab as the parent does. Its progress bar and bridge are set by then.
-        try
-        {
-            new SC2130_MeterOption();
-        }
-        catch (NullReferenceException)
-        {
-        }
-        typeof(SC2130_MeterOption).GetField("_ExecuteTemp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
-            DLMSUtil.DeserializeObjectFromFile(DLMSUtil.ExtractTemplate(ProgramDomain.Directory + "Meter Template/Executing Data/Executing Template.prg")));
-        var host = new Form();
-        host.Controls.Add(SC2130_MeterOption.MeterOptionBridge);
-        host.Show();
-        T tab = new T { Dock = DockStyle.Fill };
-        host.Controls.Add(tab);
-        return tab;
+        return OptionTab<T>();
     }
-
-    static void WaitFor(string message)
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(60); !Shown.Contains(message) && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
-    }
-
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
-
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
-
-    static void Click(Control screen, string button) => Find<SimpleButton>(screen, button).PerformClick();
-
-    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
 
     static string Messages(params string[] numbers) => string.Join("|", numbers.Select(Message));
 
@@ -209,7 +177,7 @@ object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
             {
                 var tab = FirmwareTab(standIn.Port, 5, out string before);
                 Click(tab, "btnUpgradeFirmware");
-                WaitFor(Message("3005"));
+                WaitFor(() => Shown.Contains(Message("3005")), 60);
                 return new[] { before, Version(tab), string.Join("|", Shown), Messages("4008", "3005") };
             }
         });

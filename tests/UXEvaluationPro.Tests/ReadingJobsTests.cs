@@ -12,6 +12,7 @@ using UX_EvaluationPro;
 using VellaDor.Tests;
 using Xunit;
 using static MEATH.SMTemplate;
+using static Screens;
 
 /// <summary>
 /// The meter reading and billing jobs through their screens, in the program's domain as after a
@@ -70,26 +71,8 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         return file;
     }
 
-    /// <summary>
-    /// The reading screen with the SX4 tabs that VisibleSubScreen keeps (its config is read from
-    /// Application.StartupPath, the test host's folder here), the template loaded as the login loads the last one.
-    /// </summary>
-    static SC2120_MeterReading Reading(string file)
-    {
-        // As InitMainMenu builds it: the sub-screens reach the screen through the main form.
-        var screen = SC2000_Main.MainSC.MeterReadingSC = new SC2120_MeterReading();
-        var tabs = Find<DevExpress.XtraTab.XtraTabControl>(screen, "tbcReading");
-        foreach (var page in tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Where(p => !p.Name.EndsWith("SX4") && p.Name != "tbpInstantaneousData").ToArray())
-        {
-            tabs.TabPages.Remove(page);
-        }
-        var host = new Form();
-        host.Controls.Add(screen);
-        host.Show();
-        typeof(SC2120_MeterReading).GetField("TemplateFullFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, file);
-        screen.LoadLastReadingTemplate();
-        return screen;
-    }
+    // The reading screen with the SX4 tabs.
+    static SC2120_MeterReading Reading(string file) => Screens.Reading(file, true);
 
     /// <summary>A billing template in the program's billing template folder, as the config names it; deleted with the result.</summary>
     static string BillingTemplate(string wire, params TemplateItem[] items)
@@ -108,23 +91,8 @@ object 3 1.0.1.8.0.255 2 u32:1234567 3 {i8:-3 e:30}
         WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
         Shown.Clear();
         screen.ClickReadButton();
-        for (DateTime end = DateTime.Now.AddSeconds(30); Shown.Count == 0 && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
+        WaitFor(() => Shown.Count > 0, 30);
     }
-
-    static void WaitFor(Func<bool> done)
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
-    }
-
-    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
-
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
 
     static string Rows(GridControl grid) => string.Join("|", ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
 
@@ -204,7 +172,7 @@ object 7 1.0.99.1.0.255
                 Read(screen);
                 WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
                 DataTable grid = tab.GetDataFromDatagridAll.GetAllDatafromGrid();
-                var chart = Descendants(tab).OfType<UX_EvaluationPro.MeterReadingSC.MEATHCHART>().Single();
+                var chart = Dialogs.Descendants(tab).OfType<UX_EvaluationPro.MeterReadingSC.MEATHCHART>().Single();
                 return new[] { string.Join("|", Shown), tab.interval_textbox, string.Join("|", grid.Columns.Cast<DataColumn>().Select(c => c.ColumnName)),
                     string.Join("|", grid.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))),
                     string.Join("|", chart.GetAllSeries().Cast<DevExpress.XtraCharts.Series>().Select(x => x.Name + ":" + x.Points.Count)) };
@@ -296,7 +264,7 @@ object 1 0.0.96.56.2.255 2 u16:16
                 tab.checkBoxTamperEnabled = true;
                 Read(screen);
                 // The shown category of the All page is chosen by its radio buttons.
-                Func<string> all = () => Rows(Descendants(Find<Control>(tab, "xtraTabPage_All")).OfType<GridControl>().Single());
+                Func<string> all = () => Rows(Dialogs.Descendants(Find<Control>(tab, "xtraTabPage_All")).OfType<GridControl>().Single());
                 var shown = new List<string> { string.Join("|", Shown), all() };
                 foreach (string radio in new[] { "rdoAlarm", "rdoTamper" })
                 {
@@ -310,8 +278,6 @@ object 1 0.0.96.56.2.255 2 u16:16
         Assert.Equal(new[] { "Reading completed.", "Standard Event Log,2,01/01/2024 11:30:00,3,Power failure,|Standard Event Log,1,01/01/2024 10:00:00,1,Voltage sag,",
             "Alarm 1,8,Clock invalid,1,0,Fraud", "16,Terminal cover open,1" }, result);
     }
-
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
     const string BillingProfile = @"
 object 7 0.0.98.1.0.255
@@ -331,10 +297,7 @@ object 7 0.0.98.1.0.255
                     Item("Billing Data", "Billing Profile", "Billing Profile", 7, "0.0.98.1.0.255", 8),
                     Item("Billing Data", "Capture Object", "Clock", 8, "0.0.1.0.0.255", 9),
                     Item("Billing Data", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3));
-                var screen = new SC2110_BillingDataSX4();
-                var host = new Form();
-                host.Controls.Add(screen);
-                host.Show();
+                var screen = Hosted(new SC2110_BillingDataSX4());
                 foreach (var setting in new[] { new[] { "CustomerName", "PEA" }, new[] { "BillingTemplateType", "PEA Test" } })
                 {
                     typeof(SC2110_BillingDataSX4).GetField(setting[0], BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, setting[1]);
@@ -361,7 +324,7 @@ object 7 0.0.98.1.0.255
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)list.MainView;
                 int row = ((DataTable)list.DataSource).Rows.IndexOf(report);
                 view.FocusedRowHandle = row;
-                DataGridView cells = Descendants(list).OfType<DataGridView>().First();
+                DataGridView cells = Dialogs.Descendants(list).OfType<DataGridView>().First();
                 typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
                 shown.Add(Rows(Find<GridControl>(screen, "dgcBillingData")));
@@ -408,10 +371,7 @@ object 7 0.0.98.1.0.255
         string[] result = ProgramDomain.Run(() =>
         {
             AfterLogin(0);
-            var screen = new SC2110_BillingDataSM();
-            var host = new Form();
-            host.Controls.Add(screen);
-            host.Show();
+            var screen = Hosted(new SC2110_BillingDataSM());
             foreach (var setting in new[] { new[] { "CustomerName", "PEA" }, new[] { "BillingTemplateType", "PEA Test" } })
             {
                 typeof(SC2110_BillingDataSM).GetField(setting[0], BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, setting[1]);

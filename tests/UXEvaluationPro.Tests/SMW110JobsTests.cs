@@ -13,6 +13,7 @@ using UX_EvaluationPro.MeterOptionSC;
 using VellaDor.Tests;
 using Xunit;
 using static MEATH.SMTemplate;
+using static Screens;
 
 /// <summary>
 /// The SMW110 jobs (reading, demand reset, calibration, billing) through their screens, in the program's
@@ -58,15 +59,7 @@ public class SMW110JobsTests
         return file;
     }
 
-    static void WaitFor(Func<bool> done)
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(60); !done() && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
-    }
-
-    static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
+    static void WaitFor(Func<bool> done) => Screens.WaitFor(done, 60);
 
     static T Tab<T>(Control screen, string panel) where T : Control => (T)Find<Control>(screen, panel).Controls[0];
 
@@ -75,8 +68,6 @@ public class SMW110JobsTests
     static string Rows(GridControl grid) => Rows((DataTable)grid.DataSource);
 
     static string Row(DataTable table, string cell) => string.Join(",", table.Rows.Cast<DataRow>().First(r => r.ItemArray.Contains(cell)).ItemArray);
-
-    static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
     /// <summary>An SMW110 reading template as made in the template tool: the items each reading tab reads.</summary>
     static IEnumerable<TemplateItem> ReadingItems()
@@ -116,17 +107,7 @@ public class SMW110JobsTests
             {
                 AfterLogin(standIn.Port);
                 string file = Template(ReadingItems());
-                var screen = SC2000_Main.MainSC.MeterReadingSC = new SC2120_MeterReading();
-                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(screen, "tbcReading");
-                foreach (var page in tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Where(p => p.Name.EndsWith("SX4") || p.Name == "tbpInstantaneousData").ToArray())
-                {
-                    tabs.TabPages.Remove(page);
-                }
-                var host = new Form();
-                host.Controls.Add(screen);
-                host.Show();
-                typeof(SC2120_MeterReading).GetField("TemplateFullFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, file);
-                screen.LoadLastReadingTemplate();
+                var screen = Reading(file, false);
                 var meterData = Tab<UX_EvaluationPro.MeterReadingSC.SC2121_MeterDataSMW110>(screen, "pnlMeterData");
                 var loadProfile = Tab<UX_EvaluationPro.MeterReadingSC.SC2122_LoadProfileSMW110>(screen, "pnlLoadProfile");
                 var events = Tab<UX_EvaluationPro.MeterReadingSC.SC2123_EventDataSMW110>(screen, "pnlEventData");
@@ -145,7 +126,7 @@ public class SMW110JobsTests
                 Shown.Clear();
                 screen.ClickReadButton();
                 WaitFor(() => Shown.Count > 0 && idle());
-                var chart = Descendants(loadProfile).OfType<UX_EvaluationPro.MeterReadingSC.MEATHCHART>().Single();
+                var chart = Dialogs.Descendants(loadProfile).OfType<UX_EvaluationPro.MeterReadingSC.MEATHCHART>().Single();
                 DataTable voltages = (DataTable)Find<GridControl>(pqm, "dgcPqmData").DataSource;
                 return new[] { string.Join("|", Shown), Row((DataTable)Find<GridControl>(meterData, "dgcMeterData").DataSource, "1.0.1.8.0.255"),
                     Rows(loadProfile.EnegyDemandAllData).Split('|')[0], string.Join("|", chart.GetAllSeries().Cast<DevExpress.XtraCharts.Series>().Select(x => x.Name + ":" + x.Points.Count)),
@@ -164,28 +145,6 @@ public class SMW110JobsTests
             "2,Active energy import,1.0.1.8.0.255,1100000,,Y,Y,Y,6", "23/12/01 09:30:00,installer|24/01/01 00:05:00,tester" }, result);
     }
 
-    /// <summary>Inside ProgramDomain.Run: a Meter Option tab built as SC2130_MeterOption builds it, on its executing template.</summary>
-    static T OptionTab<T>() where T : Control, new()
-    {
-        // The parent stops before its tabs (it reads the template from Application.StartupPath, the
-        // test host's folder here); its progress bar and bridge are set by then.
-        try
-        {
-            new SC2130_MeterOption();
-        }
-        catch (NullReferenceException)
-        {
-        }
-        typeof(SC2130_MeterOption).GetField("_ExecuteTemp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null,
-            DLMSMeter.DLMSUtil.DeserializeObjectFromFile(DLMSMeter.DLMSUtil.ExtractTemplate(ProgramDomain.Directory + "Meter Template/Executing Data/Executing Template.prg")));
-        var host = new Form();
-        host.Controls.Add(SC2130_MeterOption.MeterOptionBridge);
-        host.Show();
-        T tab = new T { Dock = DockStyle.Fill };
-        host.Controls.Add(tab);
-        return tab;
-    }
-
     /// <summary>An attribute of a meter object as the program's link reads it.</summary>
     static string MeterValue(int ic, string obis, int attribute)
     {
@@ -200,9 +159,7 @@ public class SMW110JobsTests
         return !read ? "not read" : value.DataType == 1 || value.DataType == 2 ? value.CompositeValue.Count.ToString() : value.DisplayValue;
     }
 
-    static void Click(Control tab, string button) => Find<SimpleButton>(tab, button).PerformClick();
-
-    static string Messages(params string[] numbers) => string.Join("|", numbers.Select(n => SC2000_Main.MainSC.Langauge.GetLang("message_" + n, SC2000_Main.MainSC.CountryCode)));
+    static string Messages(params string[] numbers) => string.Join("|", numbers.Select(Message));
 
     [Fact]
     public void AnSMW110DemandResetClearsTheMaximumDemandAndClosesTheBillingPeriod()
@@ -264,10 +221,7 @@ public class SMW110JobsTests
             {
                 AfterLogin(standIn.Port);
                 // As the login loads it: the customer and template named in BillingData.xml (PEA, PEA Billing.prg).
-                var screen = new SC2110_BillingDataSM();
-                var host = new Form();
-                host.Controls.Add(screen);
-                host.Show();
+                var screen = Hosted(new SC2110_BillingDataSM());
                 screen.LoadBillingTemplate();
                 Func<bool> idle = () => Find<SimpleButton>(screen, "btnRead").Enabled;
                 Shown.Clear();

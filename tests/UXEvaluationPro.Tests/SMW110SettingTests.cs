@@ -13,6 +13,7 @@ using VellaDor.Tests;
 using Xunit;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
+using static Screens;
 using static SettingJobsTests;
 
 /// <summary>
@@ -49,13 +50,9 @@ public class SMW110SettingTests
         {
             SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
             // The template holds the values of an earlier read, as one saved from the screen does.
-            SC2000_Main.Meter.Communication.Connect();
-            template.ItemList.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
-            SC2000_Main.Meter.Communication.Disconnect();
+            ReadBack(template.ItemList.ToArray());
             string read = SettingJobsTests.ReadEditProgram(template, edit);
-            SC2000_Main.Meter.Communication.Connect();
-            readBack.ToList().ForEach(i => SC2000_Main.Meter.Service.GetData(i));
-            SC2000_Main.Meter.Communication.Disconnect();
+            ReadBack(readBack);
             return new[] { read, string.Join("|", Shown), string.Join("|", messages.Select(Message)) };
         }
     }
@@ -63,7 +60,7 @@ public class SMW110SettingTests
     // The tab, with its page shown as a click on its header shows it.
     static T Tab<T>(Control screen) where T : Control
     {
-        T tab = Descendants(screen).OfType<T>().Single();
+        T tab = Dialogs.Descendants(screen).OfType<T>().Single();
         Control page = tab;
         while (!(page is DevExpress.XtraTab.XtraTabPage)) page = page.Parent;
         ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page;
@@ -75,7 +72,7 @@ public class SMW110SettingTests
     static void Tick(Control grid, string item)
     {
         var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)grid).MainView;
-        DataGridView cells = Descendants(grid).OfType<DataGridView>().First();
+        DataGridView cells = Dialogs.Descendants(grid).OfType<DataGridView>().First();
         int row = Enumerable.Range(0, view.RowCount).First(i => view.GetVisibleRowHandle(i) >= 0 && Equals(view.GetRowCellValue(view.GetVisibleRowHandle(i), "item"), item));
         int column = cells.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "check").Index;
         typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -242,15 +239,9 @@ public class SMW110SettingTests
                     string template = Path.Combine(Dir, "setting.prg"), csv = Path.Combine(Dir, "report.csv"), xlsx = Path.Combine(Dir, "report.xlsx");
                     // The setting template in use, saved after a read, names the display items the report looks up.
                     SMTemplate setting = Template(DisplayItems());
-                    SC2000_Main.Meter.Communication.Connect();
-                    setting.ItemList.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
-                    SC2000_Main.Meter.Communication.Disconnect();
+                    ReadBack(setting.ItemList.ToArray());
                     DLMSUtil.CompressTemplate(template, DLMSUtil.SerializeObjectToFile(setting));
-                    var host = new Form();
-                    var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
-                    host.Controls.Add(screen);
-                    host.Show();
-                    screen.VisibleSubScreen();
+                    var screen = SettingScreen();
                     // F6 with no setting template browses one first, then reads and exports.
                     Dialogs.File("Browse Setting Template", template, "Open");
                     screen.ClickExportCSVReportProgramButton();

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using UX_EvaluationPro;
 using VellaDor.Tests;
 using Xunit;
+using static Screens;
 
 /// <summary>
 /// The session and connection jobs of the main screen, in the program's domain after what a login
@@ -86,16 +87,6 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         // The screen the login opens reads its list in a worker, with the port selection locked.
         WaitFor(() => Field<Panel>(main, "panelTCP").Enabled);
         return main;
-    }
-
-    static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
-
-    static void WaitFor(Func<bool> done)
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
     }
 
     /// <summary>The TCP/IP fields' Edit then Save, with the stand-in's port.</summary>

@@ -14,6 +14,7 @@ using VellaDor.Tests;
 using Xunit;
 using static MEATH.DLMSMeter;
 using static MEATH.SMTemplate;
+using static Screens;
 
 /// <summary>
 /// The meter setting jobs (Meter Management, Meter Setting) through SC2140_MeterSetting and its tabs, in the
@@ -37,17 +38,10 @@ public class SettingJobsTests
         typeof(SC2000_Main).GetMethod("InitialConsoleLog", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SC2000_Main.MainSC, null);
     }
 
-    internal static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
-
-    internal static string Message(string number) => SC2000_Main.MainSC.Langauge.GetLang("message_" + number, SC2000_Main.MainSC.CountryCode);
-
     internal static void WaitIdle(Control screen)
     {
         Application.DoEvents();
-        for (DateTime end = DateTime.Now.AddSeconds(30); (!Find<SimpleButton>(screen, "btnBrowse").Enabled || Find<ProgressControl>(screen, "pgbSettingControl").Visible) && DateTime.Now < end;)
-        {
-            Application.DoEvents();
-        }
+        WaitFor(() => Find<SimpleButton>(screen, "btnBrowse").Enabled && !Find<ProgressControl>(screen, "pgbSettingControl").Visible, 30);
     }
 
     static List<TemplateAttribute> Attributes(int count, string write) => Enumerable.Range(1, count).Select(i => new TemplateAttribute
@@ -113,11 +107,7 @@ object 1 0.0.96.50.0.255 2 u16:7
     internal static string ReadEditProgram(SMTemplate template, Func<SC2140_MeterSetting, string> edit)
     {
         string file = WriteTemplate(template, "setting.prg");
-        var host = new Form();
-        var screen = new SC2140_MeterSetting { Dock = DockStyle.Fill };
-        host.Controls.Add(screen);
-        host.Show();
-        screen.VisibleSubScreen();
+        SC2140_MeterSetting screen = SettingScreen();
         Dialogs.File("Browse Setting Template", file, "Open");
         screen.ClickBrowseButton();
         screen.ClickReadButton();
@@ -128,6 +118,14 @@ object 1 0.0.96.50.0.255 2 u16:7
         return read;
     }
 
+    // The setting screen as the main form shows it.
+    internal static SC2140_MeterSetting SettingScreen()
+    {
+        var screen = Hosted(new SC2140_MeterSetting { Dock = DockStyle.Fill });
+        screen.VisibleSubScreen();
+        return screen;
+    }
+
     /// <summary>
     /// As ReadEditProgram, on the stand-in, and the item is read back. Gives what edit saw, the item's value on the meter,
     /// the messages shown and those expected.
@@ -136,19 +134,13 @@ object 1 0.0.96.50.0.255 2 u16:7
     {
         SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
         string read = ReadEditProgram(template, edit);
-        SC2000_Main.Meter.Communication.Connect();
-        SC2000_Main.Meter.Service.GetData(readBack);
-        SC2000_Main.Meter.Communication.Disconnect();
+        ReadBack(readBack);
         TemplateValue back = readBack.AttributeList[attribute - 1].Value;
         string value = (back.CompositeValue?.Count ?? 0) == 0 ? back.DisplayValue : string.Join(" ", back.CompositeValue.Select(v => string.Join("/", v.CompositeValue.Select(c => c.DisplayValue))));
         return new[] { read, value, string.Join("|", Shown), string.Join("|", messages.Select(Message)) };
     }
 
-    internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
-
-    static T Tab<T>(Control screen) => Descendants(screen).OfType<T>().Single();
-
-    static T In<T>(Control tab, string name) where T : Control => (T)tab.Controls.Find(name, true).Single();
+    static T Tab<T>(Control screen) => Dialogs.Descendants(screen).OfType<T>().Single();
 
     [Fact]
     public void ASettingTemplateIsBrowsedReadProgrammedSavedAndExported()
@@ -205,9 +197,9 @@ object 1 0.0.96.50.0.255 2 u16:7
                 {
                     var tab = Tab<SC2148_BillingSettingSX4>(screen);
                     string read = string.Join(",", tab.DtbBillingProfileCaptureObject.Rows.Cast<DataRow>().Select(r => r["item"]));
-                    var list = (DevExpress.XtraGrid.Views.Grid.GridView)In<DevExpress.XtraGrid.GridControl>(tab, "dgcBillingProfileChannelList").MainView;
+                    var list = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcBillingProfileChannelList").MainView;
                     list.FocusedRowHandle = 3;
-                    In<SimpleButton>(tab, "btnAdd").PerformClick();
+                    Find<SimpleButton>(tab, "btnAdd").PerformClick();
                     return read;
                 }, Profile("Billing SX4", "1.0.98.1.0.255"), 3, "3019", "4034", "3020");
             }
@@ -229,14 +221,14 @@ object 1 0.0.96.50.0.255 2 u16:7
                 return ReadEditProgram(standIn, template, screen =>
                 {
                     var tab = Tab<SC2147_LoadProfileSettingSX4>(screen);
-                    DataTable channels = (DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").DataSource;
+                    DataTable channels = (DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").DataSource;
                     string read = string.Join(",", channels.Rows.Cast<DataRow>().Select(r => r["item"]));
-                    In<SimpleButton>(tab, "btnRemoveAll").PerformClick();
-                    ((DevExpress.XtraGrid.Views.Grid.GridView)In<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelList").MainView).FocusedRowHandle = 2;
-                    In<SimpleButton>(tab, "btnAdd").PerformClick();
+                    Find<SimpleButton>(tab, "btnRemoveAll").PerformClick();
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelList").MainView).FocusedRowHandle = 2;
+                    Find<SimpleButton>(tab, "btnAdd").PerformClick();
                     // The clock stays.
-                    ((DevExpress.XtraGrid.Views.Grid.GridView)In<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").MainView).FocusedRowHandle = 0;
-                    In<SimpleButton>(tab, "btnRemove").PerformClick();
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").MainView).FocusedRowHandle = 0;
+                    Find<SimpleButton>(tab, "btnRemove").PerformClick();
                     return read;
                 }, Profile("Load Profile SX4", "1.0.99.1.0.255"), 3, "3019", "4004", "4033", "3020");
             }
@@ -252,7 +244,7 @@ object 1 0.0.96.50.0.255 2 u16:7
     }
 
     internal static string Checked(Control tab, string grid) =>
-        string.Join(",", ((DataTable)In<DevExpress.XtraGrid.GridControl>(tab, grid).DataSource).Rows.Cast<DataRow>().Where(r => (bool)r["check"]).Select(r => r["item"]));
+        string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, grid).DataSource).Rows.Cast<DataRow>().Where(r => (bool)r["check"]).Select(r => r["item"]));
 
     [Fact]
     public void EventsTickedOnTheTabAreProgrammedAndReadBackTicked()
@@ -276,7 +268,7 @@ object 1 0.0.96.50.0.255 2 u16:7
                     string read = Checked(tab, "dgcEventEnabled") + "|" + Checked(tab, "dgcEventTamper");
                     foreach (var tick in new[] { new[] { "dgcEventEnabled", "Voltage swell" }, new[] { "dgcEventAlarm", "Clock invalid" }, new[] { "dgcEventTamper", "Magnetic field" } })
                     {
-                        ((DataTable)In<DevExpress.XtraGrid.GridControl>(tab, tick[0]).DataSource).Select("item = '" + tick[1] + "'").Single()["check"] = true;
+                        ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, tick[0]).DataSource).Select("item = '" + tick[1] + "'").Single()["check"] = true;
                     }
                     return read;
                 }, Flags("0.0.96.56.4.255"), 2, "3019", "3020");
@@ -305,7 +297,7 @@ object 1 0.0.96.50.0.255 2 u16:7
                 template.MultiProcessItemList[0].MeterSettingSecurity = true;
                 string[] run = ReadEditProgram(standIn, template, screen =>
                 {
-                    DataTable rows = (DataTable)In<DevExpress.XtraGrid.GridControl>(Tab<SC2146_SecuritySetting>(screen), "dgcSecuritySetting").DataSource;
+                    DataTable rows = (DataTable)Find<DevExpress.XtraGrid.GridControl>(Tab<SC2146_SecuritySetting>(screen), "dgcSecuritySetting").DataSource;
                     string read = string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["value"]));
                     rows.Rows[0]["value"] = "87654321";
                     return read;
@@ -344,18 +336,16 @@ object 1 0.0.96.50.0.255 2 u16:7
                     calendar.AttributeList[5].Value = new TemplateValue { DataType = 9, DataLength = 3, ByteValue = System.Text.Encoding.ASCII.GetBytes("NEW") };
                     var popup = new PopupCalendarBatchSettingSMW110(new List<TemplateItem> { calendar });
                     popup.Show();
-                    for (DateTime end = DateTime.Now.AddSeconds(20); In<DevExpress.XtraGrid.GridControl>(popup, "dgcMeterList").DataSource == null && DateTime.Now < end;) Application.DoEvents();
-                    DataTable list = (DataTable)In<DevExpress.XtraGrid.GridControl>(popup, "dgcMeterList").DataSource;
+                    WaitFor(() => Find<DevExpress.XtraGrid.GridControl>(popup, "dgcMeterList").DataSource != null);
+                    DataTable list = (DataTable)Find<DevExpress.XtraGrid.GridControl>(popup, "dgcMeterList").DataSource;
                     list.Select("meter_name = '" + name + "'").Single()["select"] = 1;
-                    In<SimpleButton>(popup, "btnProgramAllSelect").PerformClick();
-                    for (DateTime end = DateTime.Now.AddSeconds(30); !In<SimpleButton>(popup, "btnProgramAllSelect").Enabled && DateTime.Now < end;) Application.DoEvents();
+                    Find<SimpleButton>(popup, "btnProgramAllSelect").PerformClick();
+                    WaitFor(() => Find<SimpleButton>(popup, "btnProgramAllSelect").Enabled, 30);
 
                     TemplateItem back = Item("Calendar", 20, "0.0.13.0.0.255", 10, "N");
                     back.AttributeList[5].AccessLn3 = "R";
                     SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
-                    SC2000_Main.Meter.Communication.Connect();
-                    SC2000_Main.Meter.Service.GetData(back);
-                    SC2000_Main.Meter.Communication.Disconnect();
+                    ReadBack(back);
                     DataRow stored = db.GetMeterListBatchSettingTOUCalendar().Select("meter_name = '" + name + "'").Single();
                     return new[] { System.Text.Encoding.ASCII.GetString(back.AttributeList[5].Value.ByteValue ?? new byte[0]), stored["program_status"].ToString() };
                 }
@@ -401,11 +391,11 @@ object 1 0.0.96.50.0.255 2 u16:7
                 return tab;
             }, tab =>
             {
-                DataTable causes = (DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcRelayControl").DataSource;
+                DataTable causes = (DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcRelayControl").DataSource;
                 causes.Rows[2]["enabled"] = true;
                 causes.Rows[9]["enabled"] = true;
                 ((SC24A0_RelayControlSettingSMW110)tab).UpdateRelayControlSettingList();
-            }, tab => string.Join(",", ((DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcRelayControl").DataSource).Select("enabled").Select(r => r["relay_control"])));
+            }, tab => string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcRelayControl").DataSource).Select("enabled").Select(r => r["relay_control"])));
         });
         Assert.Equal("True Over Current Disconnection(g),Reactive Demand Overload Disconnection(g)", shown);
     }
@@ -418,7 +408,7 @@ object 1 0.0.96.50.0.255 2 u16:7
             AfterLogin(SC2000_Main.MeterModel.SMW110);
             TemplateItem ratios = Item("Other", 1, "1.0.199.128.130.255", 2, "R/W");
             ratios.AttributeList[1].Value = new TemplateValue { CompositeValue = new List<TemplateValue>() };
-            string Text(Control tab, string box) => Convert.ToString(In<TextEdit>(tab, box).EditValue);
+            string Text(Control tab, string box) => Convert.ToString(Find<TextEdit>(tab, box).EditValue);
             return ThroughTab(SX4Table + "object 1 1.0.199.128.130.255 2 {vs:200 vs:1 vs:1}\n", ratios, item =>
             {
                 var tab = new SC24B0_OtherSettingSMW110();
@@ -426,8 +416,8 @@ object 1 0.0.96.50.0.255 2 u16:7
                 return tab;
             }, tab =>
             {
-                In<TextEdit>(tab, "txtCTRatio").EditValue = "400";
-                In<TextEdit>(tab, "txtMultipier").EditValue = "2.5";
+                Find<TextEdit>(tab, "txtCTRatio").EditValue = "400";
+                Find<TextEdit>(tab, "txtMultipier").EditValue = "2.5";
                 ((SC24B0_OtherSettingSMW110)tab).UpdateOtherSettingList();
             }, tab => Text(tab, "txtCTRatio") + "/" + Text(tab, "txtVTRatio") + "/" + Text(tab, "txtMultipier"));
         });
@@ -456,10 +446,10 @@ object 1 0.0.96.50.0.255 2 u16:7
                 items.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
                 var tab = new SC2460_PrePaymentSettingSMW110();
                 tab.SetPrepaymentSettingList(items);
-                DataTable rows = (DataTable)In<DevExpress.XtraGrid.GridControl>(tab, "dgcPrepaymentSetting").DataSource;
+                DataTable rows = (DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcPrepaymentSetting").DataSource;
                 string read = string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["value"]));
                 rows.Rows[0]["value"] = "12.5";
-                In<DevExpress.XtraEditors.ComboBoxEdit>(tab, "cboMonday").SelectedIndex = 1;
+                Find<DevExpress.XtraEditors.ComboBoxEdit>(tab, "cboMonday").SelectedIndex = 1;
                 tab.UpdatePrepaymentSettingList();
                 bool set = items.All(i => SC2000_Main.Meter.Service.SetData(i));
                 items.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
