@@ -61,8 +61,8 @@ namespace TOU_Report
                 }
 
                 // Meters whose model is "advance" (case-insensitive) are dropped. A null
-                // meter_model would throw here and land in the catch.
-                var meterRows = dt.AsEnumerable().Where(r => r.Field<string>("meter_model").ToLower() != "advance");
+                // meter_model is kept.
+                var meterRows = dt.AsEnumerable().Where(r => !string.Equals(r.Field<string>("meter_model"), "advance", StringComparison.OrdinalIgnoreCase));
                 // CopyToDataTable throws on an empty sequence, so an empty result keeps the
                 // original columns through Clone instead.
                 dt = meterRows.Any() ? meterRows.CopyToDataTable() : dt.Clone();
@@ -76,11 +76,19 @@ namespace TOU_Report
                 foreach (DataRow row in dt.Rows)
                 {
                     // One query per meter; the newest DateTimeStamp is the latest reading. A meter
-                    // with no table throws and ends the whole loop.
+                    // with no table is treated like an empty table.
                     mySqlCommand = $"SELECT DateTimeStamp AS last_lp_record FROM {DB_Amr}.{QuoteIdentifier(Convert.ToString(row["meter_serial"]))} ORDER BY DateTimeStamp DESC LIMIT 1;";
                     MySqlComm = new MySqlCommand(mySqlCommand, MySqlConn_Amr);
 
-                    object ret = MySqlComm.ExecuteScalar();
+                    object ret;
+                    try
+                    {
+                        ret = MySqlComm.ExecuteScalar();
+                    }
+                    catch (MySqlException ex) when (ex.ErrorCode == MySqlErrorCode.NoSuchTable)
+                    {
+                        ret = null;
+                    }
                     // An empty table yields null, and the row then shows no last reading.
                     if (ret == null)
                     {
@@ -139,10 +147,15 @@ namespace TOU_Report
                     MySqlAdapt.Fill(dt);
                 }
             }
+            catch (MySqlException e) when (e.ErrorCode == MySqlErrorCode.NoSuchTable)
+            {
+                // A meter with no table yet has no readings.
+            }
             catch (Exception e)
             {
                 Console.WriteLine(e.StackTrace);
                 MySqlConn_Amr.Close();
+                throw;
             }
 
             return dt;

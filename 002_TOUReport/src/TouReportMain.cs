@@ -274,7 +274,22 @@ namespace TOU_Report
             string nam = meterInfo["meter_name"].ToString();
             lblSelectMeter.Text = string.Format("[{0}] {1}", ser, nam);
 
-            DataTable dtbLoadProfile = CreateLoadProfile(ser);
+            DataTable dtbLoadProfile;
+            try
+            {
+                dtbLoadProfile = CreateLoadProfile(ser);
+            }
+            catch (Exception ex)
+            {
+                this.dgcLoadProfile.DataSource = null;
+                this.dgcTouReport.DataSource = null;
+
+                this.dgvLoadProfile.OptionsView.ShowFooter = false;
+                this.dgvTouReport.OptionsView.ShowFooter = false;
+
+                UxMessageBox.Show(ex.Message, icon: MessageBoxIcon.Error);
+                return;
+            }
             this.dgcLoadProfile.DataSource = dtbLoadProfile;
 
             // The per-cell hint is turned off here, because the flag tooltip is served by
