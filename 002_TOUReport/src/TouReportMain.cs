@@ -39,6 +39,7 @@ namespace TOU_Report
         private ProgressDialog dProgress;
         private int pCal; // current progress value
         private int pAll; // total progress value
+        private List<string> saveFailures; // workbooks that could not be saved
 
 
         public TouReportMain()
@@ -668,6 +669,7 @@ namespace TOU_Report
             // A progress value of -1 tells ProgressChanged to show only the message text.
             bgwExportXlsx.ReportProgress(-1, "Gethering Data..");
             pCal = 0;
+            saveFailures = new List<string>();
 
             List<DataSet> dataSetList = new List<DataSet>();
             foreach (DataRow selectedRow in this.checkedRows)
@@ -906,6 +908,7 @@ namespace TOU_Report
                 catch (Exception e)
                 {
                     Console.WriteLine(string.Format("Save unsuccessful. {0}", e.Message));
+                    saveFailures.Add(string.Format("Save unsuccessful. [{0}] {1}: {2}", mSerial, mName, e.Message));
                 }
 
                 pCal += 1;
@@ -926,7 +929,18 @@ namespace TOU_Report
             {
                 this.dProgress.Close();
             }
-            UxMessageBox.Show(MSG.U3003, icon: MessageBoxIcon.Asterisk);
+            if (e.Error != null)
+            {
+                UxMessageBox.Show(e.Error.Message, icon: MessageBoxIcon.Error);
+            }
+            else if (saveFailures != null && saveFailures.Count > 0)
+            {
+                UxMessageBox.Show(string.Join(Environment.NewLine, saveFailures), icon: MessageBoxIcon.Error);
+            }
+            else
+            {
+                UxMessageBox.Show(MSG.U3003, icon: MessageBoxIcon.Asterisk);
+            }
             this.bgwExportXlsx.Dispose();
         }
 
