@@ -348,6 +348,7 @@ namespace VellaDor
         //Read Time 
         public async Task<bool> ReadClockViaTcpIP_RS232(string hostname, int port, byte ClientID, string MeterPassword, string MeterSerial, DateTime StartDate, DateTime ToDate)
         {
+            TcpClient tcpClient = null;
             try
             {
                 GXDLMSSecureClient SecureClient = new GXDLMSSecureClient();
@@ -373,7 +374,7 @@ namespace VellaDor
                 SecureClient.ProposedConformance = Conformance.Action | Conformance.SelectiveAccess | Conformance.Set | Conformance.Get | Conformance.BlockTransferWithAction | Conformance.BlockTransferWithSetOrWrite | Conformance.BlockTransferWithGetOrRead;
                 SecureClient.Authentication = Authentication.Low;
 
-                TcpClient tcpClient = new TcpClient();
+                tcpClient = new TcpClient();
 
                 await tcpClient.ConnectAsync(hostname, port);
 
@@ -415,6 +416,10 @@ namespace VellaDor
             {
                 OnShowMessage(ex.Message);
                 return false;
+            }
+            finally
+            {
+                tcpClient?.Close();
             }
         }
 
@@ -607,6 +612,7 @@ namespace VellaDor
         //LoadProfile Normal
         public async Task<AMRresult> ReadLoadProfileViaTcpIP_RS232_RS485(string hostname, int port, byte ClientID, string MeterPassword, string MeterSerial, DateTime DateTimeLastRead, string Commutype, CancellationToken cancelToken)
         {
+            TcpClient tcpClient = null;
             try
             {
                 AMRresult AMrResult = new AMRresult();
@@ -632,7 +638,7 @@ namespace VellaDor
                 SecureClient.ProposedConformance = Conformance.Action | Conformance.SelectiveAccess | Conformance.Set | Conformance.Get | Conformance.BlockTransferWithAction | Conformance.BlockTransferWithSetOrWrite | Conformance.BlockTransferWithGetOrRead;
                 SecureClient.Authentication = Authentication.Low;
 
-                TcpClient tcpClient = new TcpClient();
+                tcpClient = new TcpClient();
 
                 await tcpClient.ConnectAsync(hostname, port);
 
@@ -738,6 +744,10 @@ namespace VellaDor
                 AMrResult.MeterSerial = MeterSerial;
                 AMrResult.ErrorMessage = ex.Message;
                 return AMrResult;
+            }
+            finally
+            {
+                tcpClient?.Close();
             }
         }
 
