@@ -123,10 +123,16 @@ namespace UX_EvaluationPro
             // boxes during the run has no effect, since the groups are disabled next.
             this.ComportName = this.cboRS485ComPort.Text;
             this.IpAddress = this.txtRS485TCPIPAddress.Text;
-            // int.Parse throws on empty or non-numeric text before the controls are disabled or
-            // the worker starts. The editor mask limits input to 1–65535, but it can still be left
-            // empty.
-            this.TcpPort = int.Parse(this.txtRS485TCPPort.Text);
+            // For a TCP change, empty or non-numeric text is rejected before the controls are
+            // disabled or the worker starts. The editor mask limits input to 1–65535, but it can
+            // still be left empty. A COM port change does not use the port.
+            int port;
+            if (!int.TryParse(this.txtRS485TCPPort.Text, out port) && this.radioRS485TCP.Checked)
+            {
+                SMEvaProMessageBox.ShowMessage("1001");
+                return;
+            }
+            this.TcpPort = port;
             this.grpSelectCommunication.Enabled = false;
             this.grpSelectRS485ProtocolToChange.Enabled = false;
             this.btnChangeRS485.Enabled = false;
@@ -150,7 +156,7 @@ namespace UX_EvaluationPro
             this.btnChangeRS485.Enabled = true;
             this.prgChangeOpeartion.Visible = false;
 
-            if (this.ReturnResult)
+            if (e.Error == null && this.ReturnResult)
             {
                 SMEvaProMessageBox.ShowMessage("3032");
             }
