@@ -1892,7 +1892,7 @@ namespace UX_EvaluationPro
                 }
 
                 MySqlCommand Cmd = new MySqlCommand
-                    ("SELECT * FROM ux_evaluation_pro.meter WHERE ux_evaluation_pro.meter.meter_area = @areaName ORDER BY meter_id ASC"
+                    ("SELECT * FROM ux_evaluation_pro.meter WHERE ux_evaluation_pro.meter.meter_area_id IN (SELECT ux_evaluation_pro.area.are_id FROM ux_evaluation_pro.area WHERE ux_evaluation_pro.area.are_name = @areaName) ORDER BY ux_evaluation_pro.meter.id ASC"
                     , DBConnection);
                 Cmd.Parameters.AddWithValue("@areaName", areaName);
                 Cmd.CommandTimeout = 0;
@@ -1981,7 +1981,7 @@ namespace UX_EvaluationPro
             StringBuilder sb = new StringBuilder();
             foreach (DataRow row in dtDeletedArea.Rows)
             {
-                int ID = Convert.ToInt32(row["area_id"]);
+                int ID = Convert.ToInt32(row["are_id"]);
                 sb.Append(ID + ",");
             }
 
@@ -1994,7 +1994,7 @@ namespace UX_EvaluationPro
             }
 
             MySqlCommand Cmd = new MySqlCommand
-                ("DELETE FROM ux_evaluation_pro.area WHERE area_id IN (" + DeletedHHUID + ")"
+                ("DELETE FROM ux_evaluation_pro.area WHERE are_id IN (" + DeletedHHUID + ")"
                 , DBConnection);
             try
             {
@@ -2442,9 +2442,9 @@ namespace UX_EvaluationPro
                     DBConnection.Open();
                 }
 
-                // This deletes by meter_id, while DeleteMeter(DataRow[]) matches the id column.
+                // This deletes by the id column, as DeleteMeter(DataRow[]) does.
                 MySqlCommand Cmd = new MySqlCommand
-                    ("DELETE FROM ux_evaluation_pro.meter WHERE meter_id = (" + MeterID + ")"
+                    ("DELETE FROM ux_evaluation_pro.meter WHERE id = (" + MeterID + ")"
                     , DBConnection);
 
                 int ExecuteSuccessAmount = Cmd.ExecuteNonQuery();
