@@ -6,6 +6,7 @@ using Gurux.DLMS.Objects;
 using static MEATH.DLMSMeter;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace UX_EvaluationPro.MeterOptionSC
@@ -772,8 +773,8 @@ namespace UX_EvaluationPro.MeterOptionSC
                 // "1234.567".
                 decimal valueItemClass1 = (uint)reply10.Value * (decimal)0.001;
                 // Splitting on the dot gives the integer part and exactly three fraction digits.
-                // This relies on the current culture using "," for groups and "." for decimals.
-                string[] multiValue10 = valueItemClass1.ToString("n3").Replace(",", "").Split('.');
+                // The invariant culture is used, so "," is for groups and "." is for decimals.
+                string[] multiValue10 = valueItemClass1.ToString("n3", CultureInfo.InvariantCulture).Replace(",", "").Split('.');
                 string itemValue10 = string.Empty;
                 // A setting of 0 shows only the integer part. Otherwise the fraction is cut, not
                 // rounded: with 2 places, 1234.567 shows as "1234.56". A setting above 3 makes
@@ -806,7 +807,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                 // is always 0. For example, 23012 gives "230.120", and with 1 place it shows as
                 // "230.1".
                 decimal valueItemClass2 = (uint)reply11.Value * (decimal)0.01;
-                string[] multiValue11 = valueItemClass2.ToString("n3").Replace(",", "").Split('.');
+                string[] multiValue11 = valueItemClass2.ToString("n3", CultureInfo.InvariantCulture).Replace(",", "").Split('.');
                 string itemValue11 = string.Empty;
                 if (decimalPlaceItemClass02 == 0)
                 {
@@ -835,7 +836,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                 // Current uses the same 0.001 scale as energy. For example, 5230 gives "5.230",
                 // and with 2 places it shows as "5.23".
                 decimal valueItemClass3 = (uint)reply12.Value * (decimal)0.001;
-                string[] multiValue12 = valueItemClass3.ToString("n3").Replace(",", "").Split('.');
+                string[] multiValue12 = valueItemClass3.ToString("n3", CultureInfo.InvariantCulture).Replace(",", "").Split('.');
                 string itemValue12 = string.Empty;
                 if (decimalPlaceItemClass03 == 0)
                 {
