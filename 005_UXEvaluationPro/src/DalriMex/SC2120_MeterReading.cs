@@ -922,9 +922,9 @@ namespace UX_EvaluationPro
                 // The first sheet is renamed only when the meter data page exists. Otherwise it
                 // keeps its default name and would stay as an empty sheet ahead of the others, so
                 // it is dropped here. This depends on the default first sheet being named
-                // "Sheet1". If every page is missing, the workbook has one sheet and RemoveAt(0)
-                // would have to remove the only sheet.
-                if (iwb.Worksheets[0].Name == "Sheet1")
+                // "Sheet1". If every page is missing, the workbook has one sheet, and it is kept
+                // because the only sheet cannot be removed.
+                if (iwb.Worksheets[0].Name == "Sheet1" && iwb.Worksheets.Count > 1)
                 {
                     iwb.Worksheets.RemoveAt(0);
                 }

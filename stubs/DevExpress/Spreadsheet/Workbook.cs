@@ -81,6 +81,7 @@ namespace DevExpress.Spreadsheet
 
         public Worksheet this[int index] => new Worksheet(book, book.Xl.Worksheet(index + 1));
         public Worksheet this[string name] => new Worksheet(book, book.Xl.Worksheet(name));
+        public int Count => book.Xl.Worksheets.Count;
         public Worksheet ActiveWorksheet
         {
             set { value.Xl.SetTabActive(); }
