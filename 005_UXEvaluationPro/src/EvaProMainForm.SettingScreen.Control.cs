@@ -613,8 +613,8 @@ namespace UX_EvaluationPro
                 // Get meter datetime
                 if (SC2000_Main.Meter.Service.GetMeterDateTime())
                 {
-                    MeterDateTimeSpecial = SC2000_Main.Meter.Service.MeterDateTime.ToString("dd'/'MM'/'yyyy HH:mm:ss");
-                    PCDateTimeSpecial = DateTime.Now.ToString("dd'/'MM'/'yyyy HH:mm:ss");
+                    MeterDateTimeSpecial = SC2000_Main.Meter.Service.MeterDateTime.ToString("dd'/'MM'/'yyyy HH:mm:ss", new CultureInfo("en-US"));
+                    PCDateTimeSpecial = DateTime.Now.ToString("dd'/'MM'/'yyyy HH:mm:ss", new CultureInfo("en-US"));
                 }
 
                 // Get Program ID
