@@ -88,11 +88,14 @@ namespace UX_EvaluationPro.MeterOptionSC
             //Gets the control script ID.
             System.Configuration.Configuration appCfg = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             // This value replaces the 0x02 set in the field declaration, so the config file
-            // decides the script ID. If the "SX4_manual_demand_reset_script_id" key is absent, the
-            // indexer returns null and reading Value throws while the control is still being
-            // constructed. A value that is not a number from 0 to 65535 makes Convert.ToUInt16
-            // throw.
-            this.ManualDemandResetScriptID = Convert.ToUInt16(appCfg.AppSettings.Settings["SX4_manual_demand_reset_script_id"].Value);
+            // decides the script ID. If the "SX4_manual_demand_reset_script_id" key is absent, or
+            // its value is not a number from 0 to 65535, the declared value is kept.
+            KeyValueConfigurationElement scriptIdSetting = appCfg.AppSettings.Settings["SX4_manual_demand_reset_script_id"];
+            ushort scriptId;
+            if ((scriptIdSetting != null) && UInt16.TryParse(scriptIdSetting.Value, out scriptId))
+            {
+                this.ManualDemandResetScriptID = scriptId;
+            }
         }
 
         /// <summary>
