@@ -225,6 +225,12 @@ namespace UX_EvaluationPro.MeterOptionSC
                 return;
             }
 
+            if (!GetFirmwareVersionFromImageFile(FirmwarePath))
+            {
+                SMEvaProMessageBox.ShowMessage("2003");
+                return;
+            }
+
             result = SMEvaProMessageBox.ShowMessage("4008");
             if (result == DialogResult.No)
             {
@@ -374,7 +380,13 @@ namespace UX_EvaluationPro.MeterOptionSC
 
                 // The logged version is the one from the image file; by this point it has matched
                 // the meter's reported version.
-                SaveUpgradeFirmwareLog(SC2000_Main.Meter.Communication.MeterSerialNo, FirmwareVersionFromSelectedImage, "OK");
+                try
+                {
+                    SaveUpgradeFirmwareLog(SC2000_Main.Meter.Communication.MeterSerialNo, FirmwareVersionFromSelectedImage, "OK");
+                }
+                catch (IOException)
+                {
+                }
 			}
             else
             {
@@ -459,7 +471,7 @@ namespace UX_EvaluationPro.MeterOptionSC
             byte[] fileBytes = null;
             try
             {
-                using (BinaryReader binReader = new BinaryReader(File.Open(FirwareFilePath, FileMode.Open)))
+                using (BinaryReader binReader = new BinaryReader(File.Open(FirwareFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     // The whole file is read to get three bytes. The length is converted to Int32,
                     // so a file over 2 GB throws and falls into the catch.
