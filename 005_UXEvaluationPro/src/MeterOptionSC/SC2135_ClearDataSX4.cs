@@ -718,7 +718,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
-                
+                return;
             }
 
             // The same command variable is reused for the second action. The log line shows 4.
@@ -741,6 +741,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
+                return;
             }
 
             SC2000_Main.Meter.Communication.Disconnect();
@@ -972,6 +973,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
+                return;
             }
 
             command = 3;
@@ -993,7 +995,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
-
+                return;
             }
 
             command = 4;
@@ -1015,6 +1017,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
+                return;
             }
 
             command = 1;
@@ -1035,6 +1038,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
+                return;
             }
 
             SC2000_Main.WriteLog("Reset Not detect 1st and 2nd time T-cover Open");
@@ -1056,6 +1060,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
+                return;
             }
 
             // The event log and counter clear is sent last in the sequence, after all the others.
@@ -1078,6 +1083,7 @@ namespace UX_EvaluationPro.MeterOptionSC
                         SMEvaProMessageBox.ShowMessage("1022");
                         break;
                 }
+                return;
             }
 
             // "Done" and the success message "3007" follow the sequence on every path that reaches
