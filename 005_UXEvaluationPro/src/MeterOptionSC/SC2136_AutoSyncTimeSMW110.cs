@@ -45,10 +45,14 @@ namespace UX_EvaluationPro.MeterOptionSC
                 return;                
             }
 
-            // The mask allows only one or two digits (0 to 99), but an empty box makes
-            // Convert.ToInt32 throw a FormatException.
-            int min = Convert.ToInt32(txtMinMinute.Text);
-            int max = Convert.ToInt32(txtMaxMinute.Text);
+            // The mask allows only one or two digits (0 to 99), but a box may be empty,
+            // in which case the user is asked for both values and nothing is saved.
+            int min, max;
+            if (!int.TryParse(txtMinMinute.Text, out min) || !int.TryParse(txtMaxMinute.Text, out max))
+            {
+                SMEvaProMessageBox.ShowMessage("1001");
+                return;
+            }
             // Swap before saving, because SaveValueToConfig reads the text boxes and the stored
             // range must stay ordered: min 30 and max 10 are stored as 10 and 30.
             if (min > max)
