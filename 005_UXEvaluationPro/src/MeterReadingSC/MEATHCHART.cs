@@ -733,8 +733,10 @@ namespace UX_EvaluationPro.MeterReadingSC
                 chrtTemp.Size = new Size(ImageWidth, ImageHigh);
                 chrtTemp.ExportToImage(memoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                 // GDI+ requires the stream behind an Image to stay open for the image's lifetime.
-                // Here the stream is disposed when the using block ends.
-                imagemGrafico2 = Image.FromStream(memoryStream);
+                // The decoded image is copied into a new Bitmap, so the stream can be disposed when
+                // the using block ends.
+                using (Image imagemLida = Image.FromStream(memoryStream))
+                    imagemGrafico2 = new Bitmap(imagemLida);
                 chrtTemp.Dispose();
             }
             return imagemGrafico2;
