@@ -238,7 +238,8 @@ namespace UX_EvaluationPro.MeterReadingSC
                 content.Save(ms, ImageFormat.Jpeg);
                 // JPEG has no alpha channel, so transparent areas come out filled rather than
                 // transparent.
-                return Image.FromStream(ms);
+                using (Image img = Image.FromStream(ms))
+                    return new Bitmap(img);
             }
         }
 
@@ -250,7 +251,8 @@ namespace UX_EvaluationPro.MeterReadingSC
             using (MemoryStream ms = new MemoryStream())
             {
                 content.Save(ms, ImageFormat.Jpeg);
-                return Image.FromStream(ms);
+                using (Image img = Image.FromStream(ms))
+                    return new Bitmap(img);
             }
         }
 
