@@ -125,7 +125,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                     // A meter type whose support status contains "N" leaves the item out of the
                     // table, and its Enabled flag is left unchanged. The support entry is the
                     // first one whose phase-wire text contains the reading's phase-wire.
-                    if (!supportInfo.SupportStatus.Contains("N"))
+                    if (supportInfo != null && !supportInfo.SupportStatus.Contains("N"))
                     {
                         string accessL1 = item.AttributeList[1].AccessLn1;
                         string accessL2 = item.AttributeList[1].AccessLn2;
