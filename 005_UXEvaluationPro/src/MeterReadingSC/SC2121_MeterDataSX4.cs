@@ -506,7 +506,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 foreach (int SelectedRow in SelectedRows)
                 {
                     int dataSourceRowIndex = dgvMeterData.GetDataSourceRowIndex(SelectedRow);
-                    if (Convert.ToBoolean(_DtbMeterDataSorted.Rows[SelectedRow]["enabled"]))
+                    if (Convert.ToBoolean(_DtbMeterDataSorted.Rows[dataSourceRowIndex]["enabled"]))
                     {
                         checkedCount = checkedCount + 1;
                     }
@@ -519,11 +519,11 @@ namespace UX_EvaluationPro.MeterReadingSC
                     // leaves all 3 ticked.
                     if (checkedCount == SelectedRows.Count())
                     {
-                        _DtbMeterDataSorted.Rows[SelectedRow]["enabled"] = false;
+                        _DtbMeterDataSorted.Rows[dgvMeterData.GetDataSourceRowIndex(SelectedRow)]["enabled"] = false;
                     }
                     else
                     {
-                        _DtbMeterDataSorted.Rows[SelectedRow]["enabled"] = true;
+                        _DtbMeterDataSorted.Rows[dgvMeterData.GetDataSourceRowIndex(SelectedRow)]["enabled"] = true;
                     }
                 }
                 // Commits any open cell edit so the list sync below reads the values just written.
