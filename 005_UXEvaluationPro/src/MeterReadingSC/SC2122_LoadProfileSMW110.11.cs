@@ -694,11 +694,15 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             SC2120_MeterReading.ExportProgressControl.StopMarqueeProgress();
             SC2120_MeterReading.SetGuiState("DEFAULT");
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Export Load Profile Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void BgwgExportCSV_DoWork(object sender, DoWorkEventArgs e)
         {
-            ExportLoadProfileCSV(filePathCSV);
+            this.Invoke(new MethodInvoker(() => ExportLoadProfileCSV(filePathCSV)));
         }
     }
 }
