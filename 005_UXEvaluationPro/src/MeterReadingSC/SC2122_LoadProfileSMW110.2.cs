@@ -197,6 +197,13 @@ namespace UX_EvaluationPro.MeterReadingSC
         private void BwgFillMissingData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             SC2000_Main.WriteLog("End");
+            if (e.Error != null)
+            {
+                SC2000_Main.WriteLog(e.Error.Message);
+                MessageBox.Show(e.Error.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                SC2120_MeterReading.SetGuiState(SC2120_MeterReading.ReadingTemp != null ? "DEFAULT" : "TEMPLATE_UNLOAD");
+                return;
+            }
             PrepareDataForDatagridBackgroundOperation();
         }
         // Generate DataTable from LoadProfile template
