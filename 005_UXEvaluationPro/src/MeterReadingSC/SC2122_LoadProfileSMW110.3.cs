@@ -546,6 +546,21 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             SC2000_Main.WriteLog("End");
 
+            if (e.Error != null)
+            {
+                SC2000_Main.WriteLog(e.Error.Message);
+                MessageBox.Show(e.Error.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                if (SC2120_MeterReading.ReadingTemp != null)
+                {
+                    SC2120_MeterReading.SetGuiState("DEFAULT");
+                }
+                else
+                {
+                    SC2120_MeterReading.SetGuiState("TEMPLATE_UNLOAD");
+                }
+                return;
+            }
+
             ShowDataGridAfterBackgroundComplete(DemandEnergyOrPQM);
 
             /////////////--------------------------------Show Graph
@@ -816,6 +831,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                             {
                                 foreach (DataRow row in _DtbDemandEnergyDisplayFillMissingData.Rows)
                                 {
+                                    if (row.IsNull(column)) continue;
                                     decimal dataCal = decimal.Parse(row[column].ToString()) * 0.001m;
                                     row[column] = TruncateDecimal(dataCal, DemandDecimalPlace);
                                 }
@@ -824,6 +840,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                             {
                                 foreach (DataRow row in _DtbDemandEnergyDisplayFillMissingData.Rows)
                                 {
+                                    if (row.IsNull(column)) continue;
                                     decimal dataCal = decimal.Parse(row[column].ToString()) * 0.001m;
                                     row[column] = TruncateDecimal(dataCal, EnergyDecimalPlace);
                                 }
