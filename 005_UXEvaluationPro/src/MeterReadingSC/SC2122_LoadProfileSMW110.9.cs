@@ -110,9 +110,10 @@ namespace UX_EvaluationPro.MeterReadingSC
 
 
                 // This adds one blank row between the header block and the column titles. With six
-                // header lines plus this row, the titles land at RowHeaderStart + 6 and the data
-                // at RowDataStart + 7. For example, with both starts at 0, the titles are on row 6
-                // and the data starts on row 7. With time sync on, they move to rows 9 and 10.
+                // header lines plus this row, the titles land at RowHeaderStart + 7 and the data
+                // at RowDataStart + 7. Callers pass RowDataStart as RowHeaderStart + 1; for
+                // example, with starts 0 and 1, the titles are on row 7 and the data starts on
+                // row 8. With time sync on, they move to rows 10 and 11.
                 RowHeader++;
 
 
@@ -249,7 +250,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 RowHeader++;
 
 
-                // This is the blank separator row. The titles sit at RowHeaderStart + 6, and the
+                // This is the blank separator row. The titles sit at RowHeaderStart + 7, and the
                 // data starts at RowDataStart + 7 (+3 with time sync).
                 RowHeader++;
 
