@@ -558,12 +558,16 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             SC2120_MeterReading.ExportProgressControl.StopMarqueeProgress();
             SC2120_MeterReading.SetGuiState("DEFAULT");
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Export Load Profile Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void BgwgExportCSV_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The file is written on the worker thread using the path chosen in the dialog.
-            ExportLoadProfileCSV(filePathCSV);
+            // The export reads the UI controls, so it runs on the UI thread using the path chosen in the dialog.
+            Invoke((MethodInvoker)(() => ExportLoadProfileCSV(filePathCSV)));
         }
     }
 }
