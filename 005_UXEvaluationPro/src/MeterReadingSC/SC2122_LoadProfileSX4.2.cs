@@ -178,6 +178,12 @@ namespace UX_EvaluationPro.MeterReadingSC
         private void BwgFillMissingData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             SC2000_Main.WriteLog("End");
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SC2120_MeterReading.SetGuiState(SC2120_MeterReading.ReadingTemp != null ? "DEFAULT" : "TEMPLATE_UNLOAD");
+                return;
+            }
             PrepareDataForDatagridBackgroundOperation();
         }
 
@@ -910,6 +916,12 @@ namespace UX_EvaluationPro.MeterReadingSC
         private void BwgPrepareDataForDatagrid_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             SC2000_Main.WriteLog("End");
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SC2120_MeterReading.SetGuiState(SC2120_MeterReading.ReadingTemp != null ? "DEFAULT" : "TEMPLATE_UNLOAD");
+                return;
+            }
             ShowDataGridAfterBackgroundComplete(DemandEnergyOrInstantanous);
             FillterDataGraphBackGroundOperation();
         }
