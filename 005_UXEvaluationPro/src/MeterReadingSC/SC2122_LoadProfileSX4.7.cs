@@ -491,7 +491,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                                 meathchart.AddSeriesToChart(Fillter_Data_Table_DemandEnergy_PQM, Column_Index_Of_Date, i, SERIE);
                             }
                         }
-                        else if (ShowDataGraphAsInterval)
+                        else if (ShowDataGraphAsInterval && RadioPeriodChecked)
                         {
                             if (RadioGraphTypeLoadProfile)
                             {
