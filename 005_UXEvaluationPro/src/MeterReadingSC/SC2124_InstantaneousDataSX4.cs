@@ -349,10 +349,9 @@ namespace UX_EvaluationPro.MeterReadingSC
                 foreach (int rowHandle in selectedRowHandle)
                 {
                     int rowIndex = dgvInstantaneousValue.GetDataSourceRowIndex(rowHandle);
-                    // The row handle is used as the table index, which holds only while the grid
-                    // is unsorted and ungrouped; sorting and filtering are turned off in the
-                    // designer.
-                    if (Convert.ToBoolean(_DtbInstantaneousValueSorted.Rows[rowHandle]["enabled"]))
+                    // The row handle is mapped to its data source index, so the right table row is
+                    // read even when the grid is sorted or grouped.
+                    if (Convert.ToBoolean(_DtbInstantaneousValueSorted.Rows[rowIndex]["enabled"]))
                     {
                         CheckWhichAllEnabled++;
                     }
@@ -360,13 +359,14 @@ namespace UX_EvaluationPro.MeterReadingSC
 
                 foreach (int rowHandle in selectedRowHandle)
                 {
+                    int rowIndex = dgvInstantaneousValue.GetDataSourceRowIndex(rowHandle);
                     if (CheckWhichAllEnabled == selectedRowHandle.Count())
                     {
-                        _DtbInstantaneousValueSorted.Rows[rowHandle]["enabled"] = false;
+                        _DtbInstantaneousValueSorted.Rows[rowIndex]["enabled"] = false;
                     }
                     else
                     {
-                        _DtbInstantaneousValueSorted.Rows[rowHandle]["enabled"] = true;
+                        _DtbInstantaneousValueSorted.Rows[rowIndex]["enabled"] = true;
                     }
                 }
 
