@@ -971,9 +971,9 @@ namespace UX_EvaluationPro.MeterReadingSC
                 case "1P2W":                    
                     if(PhasorDetial != null)
                     { 
-                        // A drawing needs the phase A current angle. With it missing, the method
-                        // falls through to the empty default diagram.
-                        if(PhasorDetial.Rows[10][1].ToString() != "")
+                        // A drawing needs the phase A current angle. With it missing or not a
+                        // number, the method falls through to the empty default diagram.
+                        if(IsAngleValue(PhasorDetial.Rows[10][1]))
                         {
                             this.splitContainerControl4.Panel1.Controls.Clear();
                             // In single-phase mode Va is the reference at 0°. Row 11 is set before
@@ -1001,9 +1001,9 @@ namespace UX_EvaluationPro.MeterReadingSC
                 case "3P4W":
                     if (PhasorDetial != null)
                     {
-                        // Needs the phase A current angle and the phase B voltage angle. The other
-                        // angles are parsed with float.Parse, so they must hold numbers too.
-                        if(PhasorDetial.Rows[10][1].ToString() != "" && PhasorDetial.Rows[12][2].ToString() != "")
+                        // Needs all three current angles and the phase B and C voltage angles to
+                        // hold numbers, because they are parsed with float.Parse.
+                        if(IsAngleValue(PhasorDetial.Rows[10][1]) && IsAngleValue(PhasorDetial.Rows[10][2]) && IsAngleValue(PhasorDetial.Rows[10][3]) && IsAngleValue(PhasorDetial.Rows[12][2]) && IsAngleValue(PhasorDetial.Rows[12][3]))
                         {
                             this.splitContainerControl4.Panel1.Controls.Clear();
                             // Va is the reference, so its angle is fixed at 0.
@@ -1450,6 +1450,12 @@ namespace UX_EvaluationPro.MeterReadingSC
             this.splitContainerControl4.Panel1.Controls.Add(MeathPhasor);
         }
 
+        private static bool IsAngleValue(object cell)
+        {
+            float angle;
+            return float.TryParse(cell.ToString(), out angle);
+        }
+
         private void buttonExportPhasor_Click(object sender, EventArgs e)
         {
             // The header goes at row 16 and the data from row 17, leaving room for the phasor
@@ -1567,6 +1573,7 @@ namespace UX_EvaluationPro.MeterReadingSC
 
             if (SC2000_Main.Meter.Communication.Connect() == false)
             {
+                _ReadStatus = false;
                 this.ReadPQM_Phasor_Item.CancelAsync();
                 this.timerReadBackround.Enabled = false;
 
@@ -1663,7 +1670,9 @@ namespace UX_EvaluationPro.MeterReadingSC
                 }));
             }
 
-            progressBarReadPhasor.Value = 100;
+            progressBarReadPhasor.Invoke(new MethodInvoker(() => {
+                progressBarReadPhasor.Value = 100;
+            }));
 
             Thread.Sleep(500);
             this.Invoke(new MethodInvoker(() => {
@@ -1754,6 +1763,7 @@ namespace UX_EvaluationPro.MeterReadingSC
 
             if (SC2000_Main.Meter.Communication.Connect() == false)
             {
+                _ReadStatus = false;
                 this.ReadPQM_Harmonics_Item.CancelAsync();
                 this.timerReadBackround.Enabled = false;
 
@@ -1844,7 +1854,9 @@ namespace UX_EvaluationPro.MeterReadingSC
                 }));
             }
 
-            progressBarReadHarmonics.Value = 100;
+            progressBarReadHarmonics.Invoke(new MethodInvoker(() => {
+                progressBarReadHarmonics.Value = 100;
+            }));
             Thread.Sleep(500);
             this.Invoke(new MethodInvoker(() => {
                 SC2000_Main.Meter.Communication.Disconnect();
