@@ -119,12 +119,17 @@ namespace UX_EvaluationPro.MeterReadingSC
             //~ connect
             SC2000_Main.Meter.Communication.Connect();
 
-            // This call runs between Connect and Disconnect. If it throws, Disconnect is not
-            // reached.
-            SC2000_Main.Meter.Service.ClearProgramInformationLog();
-
-            //~ disconnect
-            SC2000_Main.Meter.Communication.Disconnect();
+            try
+            {
+                // This call runs between Connect and Disconnect. If it throws, Disconnect still
+                // runs.
+                SC2000_Main.Meter.Service.ClearProgramInformationLog();
+            }
+            finally
+            {
+                //~ disconnect
+                SC2000_Main.Meter.Communication.Disconnect();
+            }
         }
 
         public void SetLang()
