@@ -816,7 +816,7 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                         SaveResult = Save_AddOperation(lastRow);
                         DataTable DTGetFreeMeterID = DB.GetBatchSettingTOUCalendarLastInsert();
-                        if (DTGetFreeMeterID != null && DTGetFreeMeterID.Rows.Count > 0)
+                        if (SaveResult && DTGetFreeMeterID != null && DTGetFreeMeterID.Rows.Count > 0)
                         {
                             // The placeholder row is replaced by the row read back from the
                             // database so the grid carries the stored values, including id. "no"
@@ -826,10 +826,13 @@ namespace UX_EvaluationPro.MeterSettingSC
                             // placeholder stays with operate "Add".
                             DataRow getrsult = DTGetFreeMeterID.Rows[0];
 
-                            MeterList.Rows.RemoveAt(MeterList.Rows.Count - 1);
-                            getrsult["no"] = MeterList.Rows.Count + 1;
-                            MeterList.Rows.Add(getrsult.ItemArray);
-                            MeterList.AcceptChanges();
+                            Invoke(new MethodInvoker(() =>
+                            {
+                                MeterList.Rows.RemoveAt(MeterList.Rows.Count - 1);
+                                getrsult["no"] = MeterList.Rows.Count + 1;
+                                MeterList.Rows.Add(getrsult.ItemArray);
+                                MeterList.AcceptChanges();
+                            }));
                         }
                         break;
                     }
