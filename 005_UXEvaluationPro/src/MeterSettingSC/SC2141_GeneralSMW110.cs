@@ -995,10 +995,9 @@ namespace UX_EvaluationPro.MeterSettingSC
                 foreach (int seldtbrow in selrows)
                 {
                     int dtbrow = this.dgvGeneralSetting.GetDataSourceRowIndex(seldtbrow);
-                    // The loop indexes DtbGeneralSetting.Rows with the grid row handle. That
-                    // handle matches the table row only while the view order matches table order,
-                    // and the table was pre-sorted by group for this reason.
-                    if (Convert.ToBoolean(this.DtbGeneralSetting.Rows[seldtbrow]["enabled"]))
+                    // The loop indexes DtbGeneralSetting.Rows with the data source index of the
+                    // grid row handle, so the view order does not need to match table order.
+                    if (Convert.ToBoolean(this.DtbGeneralSetting.Rows[dtbrow]["enabled"]))
                     {
                         enablecount++;
                     }
@@ -1010,9 +1009,9 @@ namespace UX_EvaluationPro.MeterSettingSC
                 foreach (int seldtbrow in selrows)
                 {
                     if (enablecount == selrows.Count())
-                        this.DtbGeneralSetting.Rows[seldtbrow]["enabled"] = false;
+                        this.DtbGeneralSetting.Rows[this.dgvGeneralSetting.GetDataSourceRowIndex(seldtbrow)]["enabled"] = false;
                     else
-                        this.DtbGeneralSetting.Rows[seldtbrow]["enabled"] = true;
+                        this.DtbGeneralSetting.Rows[this.dgvGeneralSetting.GetDataSourceRowIndex(seldtbrow)]["enabled"] = true;
                 }
 
                 this.dgvGeneralSetting.CloseEditor();
