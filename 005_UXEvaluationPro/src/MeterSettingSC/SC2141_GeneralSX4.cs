@@ -877,9 +877,9 @@ namespace UX_EvaluationPro.MeterSettingSC
                 // name would throw.
                 if (ItemRow[s_accesss].ToString().Contains("R/W") && ItemRow["value"].ToString() != string.Empty)
                 {
-                    // The lookup is by OBIS only, so it takes the first template item with that
-                    // code.
-                    TemplateItem localTemplateItem = GeneralItemList.Where(i => i.Obis == ItemRow["obis"].ToString()).FirstOrDefault();
+                    // The lookup is by OBIS and name, so items that share an OBIS each get their
+                    // own value.
+                    TemplateItem localTemplateItem = GeneralItemList.Where(i => i.Obis == ItemRow["obis"].ToString() && i.Name == ItemRow["name"].ToString()).FirstOrDefault();
                     switch (localTemplateItem.InterfaceClass)
                     {
                         case 1: // Data
@@ -890,9 +890,14 @@ namespace UX_EvaluationPro.MeterSettingSC
                         case 3: // Register
                             // This is the inverse of the display scaling in SetGeneralSettingList:
                             // the typed value is turned back into the raw register value using the
-                            // scaler from attribute 2.
+                            // scaler from attribute 2, or the fixed 3.0 used for the two impulse
+                            // constants.
                             double dval = Convert.ToDouble(ItemRow["value"]);
                             double scale = Convert.ToDouble(localTemplateItem.AttributeList[2].Value.CompositeValue[0].AnyValue);
+                            if (localTemplateItem.Obis == "1.0.0.3.0.255" || localTemplateItem.Obis == "1.0.0.3.1.255")
+                            {
+                                scale = 3.0;
+                            }
                             string sval = DLMSMeter.DLMSConvert.ToValueWithOutScalar(dval, scale);
 
                             localTemplateItem.AttributeList[1].Value.DisplayValue = sval;
@@ -1169,7 +1174,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 foreach (var index in i_SelectedRows)
                 {
                     var rowindex = dgvGeneralSetting.GetDataSourceRowIndex(index);
-                    if (Convert.ToBoolean(this.DtbGeneralSetting.Rows[index]["enabled"]))
+                    if (Convert.ToBoolean(this.DtbGeneralSetting.Rows[rowindex]["enabled"]))
                     {
                         i_CountChecked++;
                     }
@@ -1177,13 +1182,14 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                 foreach (var index in i_SelectedRows)
                 {
+                    var rowindex = dgvGeneralSetting.GetDataSourceRowIndex(index);
                     if (i_CountChecked == i_SelectedRows.Count())
                     {
-                        this.DtbGeneralSetting.Rows[index]["enabled"] = false;
+                        this.DtbGeneralSetting.Rows[rowindex]["enabled"] = false;
                     }
                     else
                     {
-                        this.DtbGeneralSetting.Rows[index]["enabled"] = true;
+                        this.DtbGeneralSetting.Rows[rowindex]["enabled"] = true;
                     }
                 }
 
