@@ -284,6 +284,16 @@ namespace UX_EvaluationPro.MeterSettingSC
         {
             if (CalendarItemList != null)
             {
+                //Activity Calendar
+                TemplateItem data = CalendarItemList.Where(Item => Item.InterfaceClass == (int)DLMSInterfaceClass.ACTIVITY_CALENDAR && Item.Obis == "0.0.13.0.0.255").FirstOrDefault();
+
+                // Nothing is written back unless the page was loaded, which needs attribute 5 of
+                // the activity calendar to be accessible at the current level.
+                if (!CheckAccessRight(data.AttributeList[5]))
+                {
+                    return;
+                }
+
                 //Demand Interval
                 TemplateItem demandinterval = CalendarItemList.Where(Item => Item.Obis == "1.0.0.8.0.255").FirstOrDefault();
 
@@ -295,9 +305,6 @@ namespace UX_EvaluationPro.MeterSettingSC
                         demandinterval.AttributeList[1].Value.ByteValue = DLMSConvert.ToByteValue(DemandInterval, demandinterval.AttributeList[1].Value.DataType,
                             demandinterval.AttributeList[1].Value.DataLength, demandinterval.AttributeList[1].Value.OctetStringType);
                 }
-
-                //Activity Calendar
-                TemplateItem data = CalendarItemList.Where(Item => Item.InterfaceClass == (int)DLMSInterfaceClass.ACTIVITY_CALENDAR && Item.Obis == "0.0.13.0.0.255").FirstOrDefault();
 
                 // Everything below is skipped unless attribute 0 of the activity calendar is
                 // accessible at the current level.
