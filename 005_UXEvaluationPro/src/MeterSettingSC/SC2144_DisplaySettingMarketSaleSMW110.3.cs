@@ -1,6 +1,7 @@
 #region using
 
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
@@ -22,6 +23,9 @@ namespace UX_EvaluationPro.MeterSettingSC
     {
         #region Method
 
+        // Position in the alternate capture list of the entry behind each alternate-mode row.
+        private List<int> AlternateItemSourceIndex = new List<int>();
+
         /// <summary>
         /// Fills the alternate-mode grid from the template's capture list, numbering the rows from
         /// 1. An entry is skipped when its attribute byte (6) or index byte (7) is 255. It is also
@@ -33,6 +37,8 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemAlternate != null)
             {
                 int CurrentIndex = 1;
+                int SourceIndex = 0;
+                AlternateItemSourceIndex.Clear();
                 foreach (TemplateValue val in displayItemAlternate.AttributeList[1].Value.CompositeValue)
                 {
                     // Each entry needs at least eight bytes: six OBIS bytes, then the attribute,
@@ -57,9 +63,11 @@ namespace UX_EvaluationPro.MeterSettingSC
                             // The display-ID column starts empty and is filled later by
                             // SetDisplayIdAlternate.
                             DtbDisplayItemAlternateMode.Rows.Add(CurrentIndex, ExistingRow["item"], ExistingRow["obis"], ExistingRow["attribute"], ExistingRow["index"], "");
+                            AlternateItemSourceIndex.Add(SourceIndex);
                             CurrentIndex++;
                         }
                     }
+                    SourceIndex++;
                 }
             }//End if displayItemAlternate != null
         }
@@ -188,9 +196,9 @@ namespace UX_EvaluationPro.MeterSettingSC
         }
 
         /// <summary>
-        /// Same positional pairing as SetDisplayIdNormal, but for the alternate-mode rows. The rows
-        /// here were filtered by SetDisplayItemAlternate, so row N lines up with entry N only if no
-        /// entries were skipped there.
+        /// Same pairing as SetDisplayIdNormal, but for the alternate-mode rows. The rows here were
+        /// filtered by SetDisplayItemAlternate, so each row takes the entry at the position recorded
+        /// for it there.
         /// </summary>
         private void SetDisplayIdAlternate(TemplateItem displayIdAlternate)
         {
@@ -199,7 +207,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int Index = 0;
                 foreach (DataRow DtbRow in DtbDisplayItemAlternateMode.Rows)
                 {
-                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdAlternate.AttributeList[1].Value.CompositeValue[Index].ByteValue);
+                    int SourceIndex = (Index < AlternateItemSourceIndex.Count) ? AlternateItemSourceIndex[Index] : Index;
+                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdAlternate.AttributeList[1].Value.CompositeValue[SourceIndex].ByteValue);
                     DtbRow["displayid"] = strDisplayIdDigit;
                     Index++;
                 }
@@ -208,7 +217,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         }
 
         /// <summary>
-        /// Same positional pairing as SetDisplayIdAlternate, but for the backup-mode rows.
+        /// Same positional pairing as SetDisplayIdNormal, but for the backup-mode rows.
         /// </summary>
         private void SetDisplayIdBackup(TemplateItem displayIdBackup)
         {
