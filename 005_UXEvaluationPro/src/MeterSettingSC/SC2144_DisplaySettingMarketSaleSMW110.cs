@@ -498,7 +498,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 // Only the first support entry whose MeterPhaseWire contains the template's
                 // phase-wire is checked; its SupportStatus containing "N" disables the whole panel
                 // and skips all loading below.
-                if (this.DisplayConfigurationItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                var supportMeter = this.DisplayConfigurationItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault();
+                if (supportMeter == null || supportMeter.SupportStatus.Contains("N"))
                 {
                     SetGUIState("DISPLAY_ITEM_UNLOAD");
 
