@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -13,6 +14,8 @@ namespace UX_EvaluationPro.MeterSettingSC
 {
     public partial class SC2144_DisplaySettingSX4 : UserControl
     {
+        // Stored slot index of each loaded mode-list row, used to pick the matching display ID.
+        private readonly Dictionary<DataRow, int> displaySlotIndexes = new Dictionary<DataRow, int>();
 
         #region Operation Function
         /// <summary>
@@ -226,8 +229,10 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemNormal != null)
             {
                 int number = 1;
+                int slot = -1;
                 foreach (TemplateValue compositeValue in displayItemNormal.AttributeList[1].Value.CompositeValue)
                 {
+                    slot++;
                     // An attribute or index of 0xFF marks an unused slot, which is skipped.
                     if (compositeValue.ByteValue[6] != 255 && compositeValue.ByteValue[7] != 255)// attribute != 0xff && index != 0xff
                     {
@@ -246,7 +251,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         {
                             // When the item list holds duplicates, the first match is used.
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            this.DtbDisplayItemNormalMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            DataRow addedRow = this.DtbDisplayItemNormalMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            displaySlotIndexes[addedRow] = slot;
                             number++;
                         }
                     }
@@ -259,8 +265,10 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemAlternate != null)
             {
                 int number = 1;
+                int slot = -1;
                 foreach (TemplateValue compositeValue in displayItemAlternate.AttributeList[1].Value.CompositeValue)
                 {
+                    slot++;
                     if (compositeValue.ByteValue[6] != 255 && compositeValue.ByteValue[7] != 255)// attribute != 0xff && index != 0xff
                     {
                         string DisplayObis = string.Format("{0}.{1}.{2}.{3}.{4}.{5}", compositeValue.ByteValue[0], compositeValue.ByteValue[1], compositeValue.ByteValue[2], compositeValue.ByteValue[3], compositeValue.ByteValue[4], compositeValue.ByteValue[5]);
@@ -277,7 +285,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         if (displayItemRows.Count() > 0)
                         {
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            this.DtbDisplayItemAlternateMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            DataRow addedRow = this.DtbDisplayItemAlternateMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            displaySlotIndexes[addedRow] = slot;
                             number++;
                         }
                     }
@@ -290,8 +299,10 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemBackup != null)
             {
                 int number = 1;
+                int slot = -1;
                 foreach (TemplateValue compositeValue in displayItemBackup.AttributeList[1].Value.CompositeValue)
                 {
+                    slot++;
                     if (compositeValue.ByteValue[6] != 255 && compositeValue.ByteValue[7] != 255)// attribute != 0xff && index != 0xff
                     {
                         string DisplayObis = string.Format("{0}.{1}.{2}.{3}.{4}.{5}", compositeValue.ByteValue[0], compositeValue.ByteValue[1], compositeValue.ByteValue[2], compositeValue.ByteValue[3], compositeValue.ByteValue[4], compositeValue.ByteValue[5]);
@@ -308,7 +319,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         if (displayItemRows.Count() > 0)
                         {
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            this.DtbDisplayItemBackupMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            DataRow addedRow = this.DtbDisplayItemBackupMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            displaySlotIndexes[addedRow] = slot;
                             number++;
                         }
                     }
@@ -321,8 +333,10 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemNeutralMissing != null)
             {
                 int number = 1;
+                int slot = -1;
                 foreach (TemplateValue compositeValue in displayItemNeutralMissing.AttributeList[1].Value.CompositeValue)
                 {
+                    slot++;
                     if (compositeValue.ByteValue[6] != 255 && compositeValue.ByteValue[7] != 255)// attribute != 0xff && index != 0xff
                     {
                         string DisplayObis = string.Format("{0}.{1}.{2}.{3}.{4}.{5}", compositeValue.ByteValue[0], compositeValue.ByteValue[1], compositeValue.ByteValue[2], compositeValue.ByteValue[3], compositeValue.ByteValue[4], compositeValue.ByteValue[5]);
@@ -339,7 +353,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         if (displayItemRows.Count() > 0)
                         {
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            this.DtbDisplayItemNeutralMissingMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            DataRow addedRow = this.DtbDisplayItemNeutralMissingMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            displaySlotIndexes[addedRow] = slot;
                             number++;
                         }
                     }
@@ -416,9 +431,10 @@ namespace UX_EvaluationPro.MeterSettingSC
             return result;
         }
         /// <summary>
-        /// Gives the display ID of the i-th stored entry to the i-th row of the normal list. It
-        /// expects at least as many entries as rows; otherwise the indexer throws. It must run
-        /// after SetDisplayItemNormal has filled the rows.
+        /// Gives each row of the normal list the display ID stored in the same slot as its item; a
+        /// row without a recorded slot takes the i-th entry. It expects at least as many entries as
+        /// rows; otherwise the indexer throws. It must run after SetDisplayItemNormal has filled
+        /// the rows.
         /// </summary>
         private void SetDisplayIdNormal(TemplateItem displayIdNormal)
         {
@@ -427,7 +443,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemNormalMode.Rows)
                 {
-                    string value = this.ConvertByteToStringDisplay(displayIdNormal.AttributeList[1].Value.CompositeValue[i].ByteValue);
+                    int slot;
+                    string value = this.ConvertByteToStringDisplay(displayIdNormal.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
                     row["displayid"] = value;
 
                     i++;
@@ -443,7 +460,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemAlternateMode.Rows)
                 {
-                    string value = this.ConvertByteToStringDisplay(displayIdAlternate.AttributeList[1].Value.CompositeValue[i].ByteValue);
+                    int slot;
+                    string value = this.ConvertByteToStringDisplay(displayIdAlternate.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
                     row["displayid"] = value;
 
                     i++;
@@ -461,7 +479,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemBackupMode.Rows)
                 {
-                    string value = this.ConvertByteToStringDisplay(displayIdBackup.AttributeList[1].Value.CompositeValue[i].ByteValue);
+                    int slot;
+                    string value = this.ConvertByteToStringDisplay(displayIdBackup.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
                     row["displayid"] = value;
 
                     i++;
@@ -477,7 +496,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemNeutralMissingMode.Rows)
                 {
-                    string value = this.ConvertByteToStringDisplay(displayIdNeutralMissing.AttributeList[1].Value.CompositeValue[i].ByteValue);
+                    int slot;
+                    string value = this.ConvertByteToStringDisplay(displayIdNeutralMissing.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
                     row["displayid"] = value;
 
                     i++;
