@@ -109,9 +109,8 @@ namespace UX_EvaluationPro.MeterSettingSC
         
         /// <summary>
         /// Shades the Display ID cell for rows whose OBIS code is in a fixed list; every other row
-        /// gets the normal window colour. The list here has three codes, but only the first two are
-        /// blocked from editing in dgvDisplayItem_ShowingEditor, so the third is shaded and still
-        /// editable. Keep both lists in step when one changes.
+        /// gets the normal window colour. The same three codes are blocked from editing in
+        /// dgvDisplayItem_ShowingEditor. Keep both lists in step when one changes.
         /// </summary>
         private void dgvDisplayItem_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
@@ -138,7 +137,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         }
         
         /// <summary>
-        /// Cancels the inline editor only for the Display ID column of rows with the two fixed OBIS
+        /// Cancels the inline editor only for the Display ID column of rows with the three fixed OBIS
         /// codes. Other columns fall through and e.Cancel keeps whatever the grid set.
         /// </summary>
         private void dgvDisplayItem_ShowingEditor(object sender, CancelEventArgs e)
@@ -149,7 +148,8 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (dgvDisplayItem.FocusedColumn == col_displayitem_displayid)
             {
                 if (ds["obis"].ToString().Trim() == "0.0.96.1.0.255" ||
-                    ds["obis"].ToString().Trim() == "1.0.0.0.4.255")
+                    ds["obis"].ToString().Trim() == "1.0.0.0.4.255" ||
+                    ds["obis"].ToString().Trim() == "1.0.199.128.134.255")
                 {
                     e.Cancel = true;
                 }
