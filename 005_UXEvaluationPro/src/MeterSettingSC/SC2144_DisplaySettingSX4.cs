@@ -408,11 +408,13 @@ namespace UX_EvaluationPro.MeterSettingSC
                 // support entry whose MeterPhaseWire contains the template's phase-wire string is
                 // used, and a "N" in its SupportStatus unloads the panel and skips every other
                 // item. Each lookup above can yield null through FirstOrDefault, so a template
-                // without the scrolling OBIS, or without a matching phase-wire entry, throws here
-                // rather than unloading.
-                if (itemScrolling.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(
+                // without the scrolling OBIS, or without a matching phase-wire entry, also
+                // unloads the panel.
+                var supportScrolling = itemScrolling == null ? null : itemScrolling.SupportMeterList
+                    .Where(m => m.MeterPhaseWire.Contains(
                     SC2140_MeterSetting.SettingTemplate.MeterPhaseWire))
-                    .FirstOrDefault().SupportStatus.Contains("N"))
+                    .FirstOrDefault();
+                if (supportScrolling == null || supportScrolling.SupportStatus.Contains("N"))
                 {
                     SetGUIState("DISPLAY_ITEM_UNLOAD");
                     return;
