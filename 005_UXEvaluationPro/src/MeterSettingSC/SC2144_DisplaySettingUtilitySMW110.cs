@@ -1038,6 +1038,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 }
             }
         }
+        private List<int> normalSlotIndex = new List<int>();
         /// <summary>
         /// Each stored slot is six OBIS bytes, then the attribute, then the index. A slot with 0xFF
         /// as attribute or index is treated as unused. Objects missing from the CSV list for this
@@ -1049,8 +1050,11 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemNormal != null)
             {
                 int no = 1;
+                int slot = -1;
+                normalSlotIndex.Clear();
                 foreach (TemplateValue templatevalue in displayItemNormal.AttributeList[1].Value.CompositeValue)
                 {
+                    slot++;
                     if (templatevalue.ByteValue[6] != 255 && templatevalue.ByteValue[7] != 255)
                     {
                         string DisplayObis = string.Format("{0}.{1}.{2}.{3}.{4}.{5}", templatevalue.ByteValue[0], templatevalue.ByteValue[1], templatevalue.ByteValue[2],
@@ -1066,6 +1070,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                             DataRow drow = listrow.FirstOrDefault();
 
                             DtbDisplayItemNormalMode.Rows.Add(no, drow["item"], drow["obis"], drow["attribute"], drow["index"], "");
+                            normalSlotIndex.Add(slot);
                             no++;
                         }
                     }
@@ -1188,8 +1193,8 @@ namespace UX_EvaluationPro.MeterSettingSC
             return convertedDisplayId;
         }
         /// <summary>
-        /// Row i of the mode table takes display ID entry i. The template must hold at least as
-        /// many entries as there are rows, or indexing throws.
+        /// A normal-mode row takes the display ID entry of the slot it was loaded from; in the other
+        /// modes row i takes entry i. The template must hold those entries, or indexing throws.
         /// </summary>
         private void SetDisplayIdNormal(TemplateItem displayIdNormal)
         {
@@ -1200,7 +1205,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     int i = 0;
                     foreach (DataRow dr in DtbDisplayItemNormalMode.Rows)
                     {
-                        string convertDisplayId = ConvertDisplayIdBit(displayIdNormal.AttributeList[1].Value.CompositeValue[i].ByteValue);
+                        string convertDisplayId = ConvertDisplayIdBit(displayIdNormal.AttributeList[1].Value.CompositeValue[normalSlotIndex[i]].ByteValue);
                         dr["displayid"] = convertDisplayId;
                         i++;
                     }
