@@ -178,6 +178,18 @@ namespace UX_EvaluationPro.MeterSettingSC
                 case "EVENT_ITEM_LOADED":
                     {
                         this.Enabled = true;
+                        this.col_enabled_check.OptionsColumn.ReadOnly = false;
+                        this.col_enabled_check.AppearanceCell.BackColor = Color.Empty;
+                        this.repoCheckEventEnableCheckEdit.ReadOnly = false;
+                        this.repoCheckEventEnableCheckEdit.Appearance.BackColor = Color.Empty;
+                        this.col_alarm_check.OptionsColumn.ReadOnly = false;
+                        this.col_alarm_check.AppearanceCell.BackColor = Color.Empty;
+                        this.repoCheckAlarmEnableCheckEdit.ReadOnly = false;
+                        this.repoCheckAlarmEnableCheckEdit.Appearance.BackColor = Color.Empty;
+                        this.col_tamper_check.OptionsColumn.ReadOnly = false;
+                        this.col_tamper_check.AppearanceCell.BackColor = Color.Empty;
+                        this.repositoryTamperCheckEdit.ReadOnly = false;
+                        this.repositoryTamperCheckEdit.Appearance.BackColor = Color.Empty;
                         break;
                     }
                 case "EVENT_ITEM_READ_ONLY":
@@ -379,6 +391,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                         // No access at level N stops here, so nothing is loaded into the grids.
                         case "N":
                             this.SetGUIState("EVENT_ITEM_UNLOAD");
+                            EventItemList = null;
                             return;
                         case "R":
                             this.SetGUIState("EVENT_ITEM_READ_ONLY");
@@ -807,7 +820,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         {
             List<byte> eventFillter = new List<byte>();
 
-            if (eventAlarmFillter1.AttributeList[1].Value.ByteValue != null)
+            if (eventAlarmFillter1 != null && eventAlarmFillter1.AttributeList[1].Value.ByteValue != null)
             {
                 byte[] eventGroupA = DLMSConvert.HexToBit(eventAlarmFillter1.AttributeList[1].Value.ByteValue);
                 foreach (byte b in eventGroupA)
@@ -816,7 +829,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 }
             }
 
-            if (eventAlarmFillter2.AttributeList[1].Value.ByteValue != null)
+            if (eventAlarmFillter2 != null && eventAlarmFillter2.AttributeList[1].Value.ByteValue != null)
             {
                 byte[] eventGroupB = DLMSConvert.HexToBit(eventAlarmFillter2.AttributeList[1].Value.ByteValue);
                 foreach (var b in eventGroupB)
@@ -846,6 +859,12 @@ namespace UX_EvaluationPro.MeterSettingSC
         /// </summary>
         private void LoadTemplateEventTamper(TemplateItem EventTamperItem)
         {
+            if (EventTamperItem == null)
+            {
+                EventTamperItemAccess = "N";
+                return;
+            }
+
             byte accessLevel = SC2000_Main.AuthorizeLevel;
             switch (accessLevel)
             {
@@ -1039,12 +1058,12 @@ namespace UX_EvaluationPro.MeterSettingSC
         }
 
         /// <summary>
-        /// The row handle is used as an index into the filtered table, so this relies on the grid's
-        /// row order matching that table.
+        /// The row handle is resolved through the view, so the grid's sort order does not affect
+        /// which row is synced.
         /// </summary>
         private void dgvEventSetting_RowUpdated(object sender, RowObjectEventArgs e)
         {
-            DataRow updateResultRow = DtbFilteredEventSetting.Rows[e.RowHandle];
+            DataRow updateResultRow = dgvEventSetting.GetDataRow(e.RowHandle);
             DataRow updateDefaultResultRow = DtbDefaultEventSetting.Select("obis='" + updateResultRow["obis"] + "'").FirstOrDefault();
             updateDefaultResultRow["enabled"] = updateResultRow["enabled"];
             updateDefaultResultRow["value"] = updateResultRow["value"];
