@@ -618,7 +618,7 @@ namespace UX_EvaluationPro.MeterSettingSC
 				}
 
 				DataRow dr = dgvSecuritySetting.GetDataRow(e.RowHandle);
-				if (dr[passed].ToString().Contains("R/W"))
+				if (passed != string.Empty && dr[passed].ToString().Contains("R/W"))
 				{
 					e.Appearance.BackColor = Color.FromName("Window");
 				}
@@ -691,7 +691,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 {
                     int index = dgvSecuritySetting.GetDataSourceRowIndex(handle);
 
-                    if (Convert.ToBoolean(DtbSecuritySetting.Rows[handle]["enabled"]))
+                    if (Convert.ToBoolean(DtbSecuritySetting.Rows[index]["enabled"]))
                     {
                         countEnabled++;
                     }
@@ -699,13 +699,15 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                 foreach (int handle in selectedRow)
                 {
+                    int index = dgvSecuritySetting.GetDataSourceRowIndex(handle);
+
                     if (countEnabled == selectedRow.Count())
                     {
-                        DtbSecuritySetting.Rows[handle]["enabled"] = false;
+                        DtbSecuritySetting.Rows[index]["enabled"] = false;
                     }
                     else
                     {
-                        DtbSecuritySetting.Rows[handle]["enabled"] = true;
+                        DtbSecuritySetting.Rows[index]["enabled"] = true;
                     }
                 }
 
