@@ -314,17 +314,15 @@ namespace UX_EvaluationPro.MeterSettingSC
                 // Only an access string containing "R/W" lets the combo value reach the template.
                 // A level outside 1 to 4 maps to "N", so the interval is left untouched without
                 // any message.
-                if (!accessRight.Contains("R/W"))
+                if (accessRight.Contains("R/W"))
                 {
-                    return;
+                    // The combo text is converted using the stored value's own DataType and
+                    // DataLength, so the encoding of the attribute stays as the template defined it.
+                    TemplateValue loadProfileIntervalValue = loadProfileIntervalItem.AttributeList[1].Value;
+                    LoadProfileInterval = cboLoadProfileInterval.Text;
+                    loadProfileIntervalValue.ByteValue = DLMSConvert.ToByteValue(
+                        LoadProfileInterval, loadProfileIntervalValue.DataType, loadProfileIntervalValue.DataLength, loadProfileIntervalValue.OctetStringType);
                 }
-
-                // The combo text is converted using the stored value's own DataType and
-                // DataLength, so the encoding of the attribute stays as the template defined it.
-                TemplateValue loadProfileIntervalValue = loadProfileIntervalItem.AttributeList[1].Value;
-                LoadProfileInterval = cboLoadProfileInterval.Text;
-                loadProfileIntervalValue.ByteValue = DLMSConvert.ToByteValue(
-                    LoadProfileInterval, loadProfileIntervalValue.DataType, loadProfileIntervalValue.DataLength, loadProfileIntervalValue.OctetStringType);
             }
 
             TemplateItem loadProfileChannelItem = LoadProfileItemList.Where(i => i.Obis == "1.0.99.1.0.255" && i.Active == true).FirstOrDefault();
