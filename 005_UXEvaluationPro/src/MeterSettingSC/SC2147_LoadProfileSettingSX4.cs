@@ -124,6 +124,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                break;
             case "LOADPROFILE_ITEM_LOADED":
                Enabled = true;
+               pnlButton.Enabled = true;
+               dgcLoadProfileChannelList.Enabled = true;
                dgcLoadProfileChannelList.DataSource = DtbChannelList;
                dgcLoadProfileChannelSetting.DataSource = DtbLoadProfileCaptureObject;
                break;
@@ -156,8 +158,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             DtbLoadProfileCaptureObject.Rows.Clear();
             TemplateValue array = LoadProfileCaptureObjects.AttributeList[2].Value;
             // An empty capture array from the template is replaced by the two mandatory defaults.
-            // That branch also skips the access-right check, so the GUI state stays as it was
-            // before.
+            // The access-right check below then applies as for any other array.
             if (array.CompositeValue.Count == 0)
             {
                // there are must be 2 items first and second (DateTime and Status)
@@ -203,42 +204,42 @@ namespace UX_EvaluationPro.MeterSettingSC
                   row["index"] = index;
                   DtbLoadProfileCaptureObject.Rows.Add(row);
                }
+            }
 
-               string readRight = string.Empty;
-               // Authorization levels 1 to 4 map to AccessLn1 to AccessLn4; any other level is
-               // treated as no access.
-               switch (SC2000_Main.AuthorizeLevel)
-               {
-                  case 1:
-                     readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn1;
-                     break;
-                  case 2:
-                     readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn2;
-                     break;
-                  case 3:
-                     readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn3;
-                     break;
-                  case 4:
-                     readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn4;
-                     break;
-                  default:
-                     readRight = "N";
-                     break;
-               }
-               // An access value that is not exactly "N", "R" or "R/W" leaves the GUI state
-               // unchanged.
-               switch (readRight)
-               {
-                  case "N":
-                     SetGUIState("LOADPROFILE_ITEM_UNLOAD");
-                     break;
-                  case "R":
-                     SetGUIState("LOADPROFILE_ITEM_READ_ONLY");
-                     break;
-                  case "R/W":
-                     SetGUIState("LOADPROFILE_ITEM_LOADED");
-                     break;
-               }
+            string readRight = string.Empty;
+            // Authorization levels 1 to 4 map to AccessLn1 to AccessLn4; any other level is
+            // treated as no access.
+            switch (SC2000_Main.AuthorizeLevel)
+            {
+               case 1:
+                  readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn1;
+                  break;
+               case 2:
+                  readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn2;
+                  break;
+               case 3:
+                  readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn3;
+                  break;
+               case 4:
+                  readRight = LoadProfileCaptureObjects.AttributeList[2].AccessLn4;
+                  break;
+               default:
+                  readRight = "N";
+                  break;
+            }
+            // An access value that is not exactly "N", "R" or "R/W" leaves the GUI state
+            // unchanged.
+            switch (readRight)
+            {
+               case "N":
+                  SetGUIState("LOADPROFILE_ITEM_UNLOAD");
+                  break;
+               case "R":
+                  SetGUIState("LOADPROFILE_ITEM_READ_ONLY");
+                  break;
+               case "R/W":
+                  SetGUIState("LOADPROFILE_ITEM_LOADED");
+                  break;
             }
          }
       }
