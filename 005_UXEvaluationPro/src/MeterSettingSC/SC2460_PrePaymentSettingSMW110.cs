@@ -621,12 +621,17 @@ namespace UX_EvaluationPro.MeterSettingSC
 
             TemplateItem item2 = PrepaymentItemList.Where(item => item.Obis == "1.0.96.52.17.255").FirstOrDefault();
             item2.Enabled = chkNonDisconnection.Checked;
-            // CopyTo writes into the byte array already held by the template, four bytes for 32
-            // bits. That array must already exist and hold at least four bytes, which the load
-            // path guarantees only when the script table item passed through it.
-            barr1.CopyTo(item2.AttributeList[1].Value.CompositeValue[0].ByteValue, 0);
-            barr2.CopyTo(item2.AttributeList[1].Value.CompositeValue[1].ByteValue, 0);
-            barr3.CopyTo(item2.AttributeList[1].Value.CompositeValue[2].ByteValue, 0);
+            // CopyTo writes into the byte arrays that the load path made sure of, four bytes for 32
+            // bits. A script item the meter type does not support, or one without a value, was not
+            // loaded, so it keeps what the template holds.
+            TemplateValue scriptValue = item2.AttributeList[1].Value;
+            SupportMeter scriptSupport = item2.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault();
+            if (scriptValue != null && scriptSupport != null && !scriptSupport.SupportStatus.Contains("N"))
+            {
+                barr1.CopyTo(scriptValue.CompositeValue[0].ByteValue, 0);
+                barr2.CopyTo(scriptValue.CompositeValue[1].ByteValue, 0);
+                barr3.CopyTo(scriptValue.CompositeValue[2].ByteValue, 0);
+            }
             #endregion
         }
 
@@ -768,11 +773,10 @@ namespace UX_EvaluationPro.MeterSettingSC
                 rowHandles = rowHandles.Where(val => val >= 0).ToArray();
                 foreach (int i in rowHandles)
                 {
-                    // The grid row handles are used as indexes into the DataTable rows. This works
-                    // only while the view order matches the table order, which the pre-sorted
-                    // table gives at load time. Negative handles are group rows and are dropped
-                    // above.
-                    if (Convert.ToBoolean(DtbPrepaymentSetting.Rows[i]["enabled"]))
+                    // Each grid row handle is resolved to its DataRow through the view, so any
+                    // sort order in the grid is followed. Negative handles are group rows and are
+                    // dropped above.
+                    if (Convert.ToBoolean(dgvPrepaymentSetting.GetDataRow(i)["enabled"]))
                     {
                         onCount++;
                     }
@@ -784,11 +788,11 @@ namespace UX_EvaluationPro.MeterSettingSC
                     // all of them are turned on. Example: 3 selected with 2 on gives all 3 on.
                     if (onCount == rowHandles.Count())
                     {
-                        DtbPrepaymentSetting.Rows[i]["enabled"] = false;
+                        dgvPrepaymentSetting.GetDataRow(i)["enabled"] = false;
                     }
                     else
                     {
-                        DtbPrepaymentSetting.Rows[i]["enabled"] = true;
+                        dgvPrepaymentSetting.GetDataRow(i)["enabled"] = true;
                     }
                 }
                 dgvPrepaymentSetting.CloseEditor();
