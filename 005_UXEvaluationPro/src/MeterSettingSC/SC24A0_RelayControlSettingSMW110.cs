@@ -94,6 +94,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     if (RelayControlItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire))
                                                          .FirstOrDefault().SupportStatus.Contains("N"))
                     {
+                        this.RelayControlItem = null;
                         SetGUIState("RELAY_CTRL_ITEM_UNLOAD");
                         return;
                     }
