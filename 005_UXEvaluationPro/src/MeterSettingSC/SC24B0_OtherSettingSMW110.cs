@@ -66,9 +66,9 @@ namespace UX_EvaluationPro.MeterSettingSC
                 {
                     // Finds the support entry whose MeterPhaseWire contains the template's
                     // phase-wire value; the panel is hidden when its status contains "N".
-                    // FirstOrDefault returns null when no entry matches, so SupportStatus would
-                    // then be read from null.
-                    if (CtVtMultiplierItem.SupportMeterList.Where<SupportMeter>((System.Func<SupportMeter, bool>) (m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire))).FirstOrDefault<SupportMeter>().SupportStatus.Contains("N"))
+                    // FirstOrDefault returns null when no entry matches, and the panel is then
+                    // hidden as well.
+                    if (CtVtMultiplierItem.SupportMeterList.Where<SupportMeter>((System.Func<SupportMeter, bool>) (m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire))).FirstOrDefault<SupportMeter>()?.SupportStatus.Contains("N") ?? true)
                     {
                         this.SetGUIState("OTHER_ITEM_UNLOAD");
                     }
