@@ -411,7 +411,7 @@ namespace UX_EvaluationPro.MultiProcessSC
                 {
                     // A name must be unique against the meters already stored. The pending list is
                     // checked separately below.
-                    indexOfTable = DtbSourceMeterDetail.Select("meterName = '" + txtMeterName.Text.Trim() + "'").Count();
+                    indexOfTable = DtbSourceMeterDetail.Select("meterName = '" + txtMeterName.Text.Trim().Replace("'", "''") + "'").Count();
 
                     if (indexOfTable > 0)
                     {
@@ -422,7 +422,7 @@ namespace UX_EvaluationPro.MultiProcessSC
 
                 // It must also be unique against the meters added in this session but not yet
                 // saved.
-                indexOfTable = DtbAddedMeterList.Select("meterName = '" + txtMeterName.Text.Trim() + "'").Count();
+                indexOfTable = DtbAddedMeterList.Select("meterName = '" + txtMeterName.Text.Trim().Replace("'", "''") + "'").Count();
 
                 if (indexOfTable > 0)
                 {
