@@ -192,12 +192,13 @@ namespace UX_EvaluationPro.MultiProcessSC
         public void AddJobDetail()
         {
             // The limit adds the rows already in the job database, the rows queued in this form
-            // and one row per selected meter. The check runs before the input is validated, so a
+            // and the rows each selected meter will get. The check runs before the input is validated, so a
             // full table blocks Add even for bad input.
-            int rowJobAdded = DtbSourceJobDetail.Rows.Count + DtbAddedJob.Rows.Count;
+            long rowJobAdded = DtbSourceJobDetail.Rows.Count + DtbAddedJob.Rows.Count;
             if (dtToMeterList != null)
             {
-                rowJobAdded = DtbSourceJobDetail.Rows.Count + DtbAddedJob.Rows.Count + dtToMeterList.Rows.Count;
+                long rowsPerMeter = radioButtonIntervalTime.Checked ? CountIntervalRowsPerMeter() : 1;
+                rowJobAdded = DtbSourceJobDetail.Rows.Count + DtbAddedJob.Rows.Count + dtToMeterList.Rows.Count * rowsPerMeter;
             }
 
             if (rowJobAdded > maxJobRow)
@@ -296,6 +297,38 @@ namespace UX_EvaluationPro.MultiProcessSC
                 sscPopUpSelectMeter.DtbMeterList = null;
                 dtToMeterList = null;
             }
+        }
+
+        private long CountIntervalRowsPerMeter()
+        {
+            DateTime dateTime = dateEditRuningFrom.DateTime.Date;
+            long count = 0;
+            while (dateEditRunningTo.DateTime.Date >= dateTime.Date)
+            {
+                switch (cboRunningEvery.EditValue.ToString())
+                {
+                    case "1 Minute":
+                        dateTime = dateTime.AddMinutes(1);
+                        break;
+                    case "15 Minute":
+                        dateTime = dateTime.AddMinutes(15);
+                        break;
+                    case "30 Minute":
+                        dateTime = dateTime.AddMinutes(30);
+                        break;
+                    case "60 Minute":
+                        dateTime = dateTime.AddMinutes(60);
+                        break;
+                    case "1 Day":
+                        dateTime = dateTime.AddDays(1);
+                        break;
+                    case "1 Month":
+                        dateTime = dateTime.AddMonths(1);
+                        break;
+                }
+                count++;
+            }
+            return count;
         }
 
         private bool CheckInputAdd()
