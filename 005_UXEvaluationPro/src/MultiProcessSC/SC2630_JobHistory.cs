@@ -172,10 +172,8 @@ namespace UX_EvaluationPro.MultiProcessSC
                             DtbSourceJobHistoryDetail.Rows[i]["meterRemark3"].ToString() + Environment.NewLine);
             }
 
-            // The database rows are removed only after every CSV line has been built. The file is
-            // written after the removal, so an I/O failure below loses the backup while the rows
-            // are already gone.
-            SMDB.RemoveJobHistory(_numRemoveRow);
+            // The database rows are removed only after every CSV line has been built and the file
+            // has been written, so an I/O failure below leaves the rows in the database.
             string csvString = csv.ToString();
 
             //Set Folder Path
@@ -197,6 +195,8 @@ namespace UX_EvaluationPro.MultiProcessSC
             {
                 file.WriteLine(csvString);
             }
+
+            SMDB.RemoveJobHistory(_numRemoveRow);
 
             // The table is reloaded here only to refresh the field. RunWorkerCompleted calls
             // LoadJobHistoryList, which rebuilds it again on the UI thread.
@@ -225,7 +225,14 @@ namespace UX_EvaluationPro.MultiProcessSC
         private void removeHistoryJobWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             isRemoving = false;
-            LoadJobHistoryList();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Remove old history job", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                LoadJobHistoryList();
+            }
             pgbControl.Hide();
             dgcJobHistory.Enabled = true;
             chkAutoRefresh.Enabled = true;
