@@ -603,6 +603,8 @@ namespace UX_EvaluationPro.MultiProcessSC
                     pnlSecurityKey.Enabled = false;
                     pnlSecretKey.Enabled = false;
                     isChangingKey = true;
+                    // The grid is unbound while the worker runs and is bound again by LoadMeterList.
+                    dgcMultiKeyTransfer.DataSource = null;
                     changeKeyWorker.RunWorkerAsync();
                 }
             }
@@ -618,7 +620,19 @@ namespace UX_EvaluationPro.MultiProcessSC
         private void changeKeyWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             DataRow[] SelectedRows = DtbMeteList.Select("select='true'");
-            if (SetKeyToMeter(SelectedRows))
+            Exception keyError = null;
+            bool keyResult;
+            try
+            {
+                keyResult = SetKeyToMeter(SelectedRows);
+            }
+            catch (Exception ex)
+            {
+                // Meters handled before the error still have their results kept below.
+                keyError = ex;
+                keyResult = true;
+            }
+            if (keyResult)
             {
                 foreach (DataRow dtRowMetList in SelectedRows)
                 {
@@ -653,6 +667,11 @@ namespace UX_EvaluationPro.MultiProcessSC
                     changeKeyWorker.ReportProgress(PercentComplete, "Stop! (" + rowIndex + "/" + SelectedRows.Count() + ")...");
                 }
             }
+            if (keyError != null)
+            {
+                SC2000_Main.Meter.Communication.Disconnect();
+                throw keyError;
+            }
         }
         private void changeKeyWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
@@ -667,7 +686,11 @@ namespace UX_EvaluationPro.MultiProcessSC
         /// </summary>
         private void changeKeyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!isStop)
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else if (!isStop)
             {
                 SMEvaProMessageBox.ShowMessage("3021");
             }
@@ -895,7 +918,7 @@ namespace UX_EvaluationPro.MultiProcessSC
         /// </summary>
         private void dgvMultiKeyTransfer_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
-            if (dgvMultiKeyTransfer.SelectedRowsCount > 1)
+            if (dgvMultiKeyTransfer.SelectedRowsCount > 1 && !isChangingKey)
             {
                 int[] selection = dgvMultiKeyTransfer.GetSelectedRows();
                 // Negative handles are group rows, which have no meter behind them.
