@@ -72,12 +72,13 @@ namespace UX_EvaluationPro
         //ProgressBar Percentage
         public void SetPercentageProgressValue(int value)
         {
-            // Only the top is clamped; a negative value or one above a smaller Maximum makes
-            // ProgressBar throw ArgumentOutOfRangeException.
+            // Capped at 100, then kept within the bar's Minimum and Maximum so ProgressBar
+            // does not throw ArgumentOutOfRangeException.
             if (value > 100)
             {
                 value = 100;
             }
+            value = Math.Max(progressBar1.Minimum, Math.Min(value, progressBar1.Maximum));
             progressBar1.Value = value;
         }
         public void ResetProgressValue()
