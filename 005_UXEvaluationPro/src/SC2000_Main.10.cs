@@ -113,9 +113,8 @@ namespace UX_EvaluationPro
                                             ValueListElement = ValueList[i].Split(':');
                                             Data_Value_tmp = ValueListElement[1].Replace("0x", "");
                                             DataType_tmp = ValueListElement[0];
-                                            // An element type code that is not listed here leaves
-                                            // DATATemp holding the previous element's value. The
-                                            // first element of that kind would add null.
+                                            // An element type code that is not listed here makes
+                                            // the step return false without writing.
                                             switch (DataType_tmp)
                                             {
                                                 case "6":
@@ -149,6 +148,8 @@ namespace UX_EvaluationPro
                                                         DATATemp = ulong.Parse(Data_Value_tmp, NumberStyles.HexNumber);
                                                     }
                                                     break;
+                                                default:
+                                                    return false;
 
                                             }
 
@@ -923,74 +924,84 @@ namespace UX_EvaluationPro
         private void btnReadMeterBaudRate_Click(object sender, EventArgs e)
         {
             btnReadMeterBaudRate.Enabled = false;
-            txtBaudRate.Text = "N/A";
-            txtReadBaudRateStatus.Text = "N/A";
-
-
-            if (SerialPortMFG_RS485.IsOpen)
+            try
             {
-                SerialPortMFG_RS485.Close();
-            }
+                txtBaudRate.Text = "N/A";
+                txtReadBaudRateStatus.Text = "N/A";
 
-            if (!SerialPortMFG_RS485.IsOpen)
-            {
-                SerialPortMFG_RS485.PortName = cboComportMFGForRS485.Text;
-                SerialPortMFG_RS485.BaudRate = 4800;
-                SerialPortMFG_RS485.Parity = System.IO.Ports.Parity.Even;
-                SerialPortMFG_RS485.DataBits = 8;
-                SerialPortMFG_RS485.StopBits = System.IO.Ports.StopBits.One;
-                SerialPortMFG_RS485.Open();
-               
-                DateTimeRef = DateTime.Now;
-                while(!SerialPortMFG_RS485.IsOpen)
+
+                if (SerialPortMFG_RS485.IsOpen)
                 {
-                    // This spans start minus now, which is never positive, and Milliseconds is
-                    // only the 0..999 component, so the loop cannot time out this way. Open throws
-                    // on failure before this point.
-                    if ((DateTimeRef - DateTime.Now).Milliseconds > 1000)
+                    SerialPortMFG_RS485.Close();
+                }
+
+                if (!SerialPortMFG_RS485.IsOpen)
+                {
+                    SerialPortMFG_RS485.PortName = cboComportMFGForRS485.Text;
+                    SerialPortMFG_RS485.BaudRate = 4800;
+                    SerialPortMFG_RS485.Parity = System.IO.Ports.Parity.Even;
+                    SerialPortMFG_RS485.DataBits = 8;
+                    SerialPortMFG_RS485.StopBits = System.IO.Ports.StopBits.One;
+                    SerialPortMFG_RS485.Open();
+               
+                    DateTimeRef = DateTime.Now;
+                    while(!SerialPortMFG_RS485.IsOpen)
                     {
-                        MessageBox.Show("RS 485 Comport not open.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
+                        // This spans start minus now, which is never positive, and Milliseconds is
+                        // only the 0..999 component, so the loop cannot time out this way. Open throws
+                        // on failure before this point.
+                        if ((DateTimeRef - DateTime.Now).Milliseconds > 1000)
+                        {
+                            MessageBox.Show("RS 485 Comport not open.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
+
+                    }
+                }
+
+                if (SerialPortMFG_RS485.IsOpen)
+                {
+                    // The first 4 characters after removing spaces are dropped, leaving the last
+                    // digits for the 7-digit address. Fewer than 4 characters throws.
+                    string MeterSerialNumber = txtMeterSerialNumber.Text.Replace(" ", "").Substring(4);
+                    ushort BaudRateTemp = 255;
+                    if (cboProtocol.Text == "MODBUS LIKE")
+                    {
+                        BaudRateTemp=ReadMeterBuadRateModbusLikeOverRS485(MeterSerialNumber, 0x1002, 1);
                     }
 
-                }
-            }
+                    else
+                    {
+                         // The RTU path uses the whole serial. long.Parse throws on non-digits.
+                         BaudRateTemp = ReadMeterBuadRateModbusRTUOverRS485(long.Parse(txtMeterSerialNumber.Text.Replace(" ", "")), 0x1002, 1);
 
-            if (SerialPortMFG_RS485.IsOpen)
-            {
-                // The first 4 characters after removing spaces are dropped, leaving the last
-                // digits for the 7-digit address. Fewer than 4 characters throws.
-                string MeterSerialNumber = txtMeterSerialNumber.Text.Replace(" ", "").Substring(4);
-                ushort BaudRateTemp = 255;
-                if (cboProtocol.Text == "MODBUS LIKE")
-                {
-                    BaudRateTemp=ReadMeterBuadRateModbusLikeOverRS485(MeterSerialNumber, 0x1002, 1);
-                }
-
-                else
-                {
-                     // The RTU path uses the whole serial. long.Parse throws on non-digits.
-                     BaudRateTemp = ReadMeterBuadRateModbusRTUOverRS485(long.Parse(txtMeterSerialNumber.Text.Replace(" ", "")), 0x1002, 1);
-
-                }
-                if (BaudRateTemp == 0)
-                {
-                    txtBaudRate.Text = 4800.ToString();
-                    txtReadBaudRateStatus.Text = "OK";
+                    }
+                    if (BaudRateTemp == 0)
+                    {
+                        txtBaudRate.Text = 4800.ToString();
+                        txtReadBaudRateStatus.Text = "OK";
+                    }
+                    else
+                    {
+                        txtBaudRate.Text = "N/A";
+                        txtReadBaudRateStatus.Text = "NG";
+                    }
                 }
                 else
                 {
-                    txtBaudRate.Text = "N/A";
-                    txtReadBaudRateStatus.Text = "NG";
+                    MessageBox.Show("RS 485 Comport not open.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
                 }
+
             }
-            else
+            catch (Exception ex)
             {
-                MessageBox.Show("RS 485 Comport not open.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
-            btnReadMeterBaudRate.Enabled = true;
+            finally
+            {
+                btnReadMeterBaudRate.Enabled = true;
+            }
         }
 
 
