@@ -295,10 +295,10 @@ namespace UX_EvaluationPro
 
         public static void WriteLog(string message)
         {
-            // Clears the log once the builder's capacity passes three quarters of its maximum;
-            // ClearLog writes the current text to a file first, so nothing is dropped, and the
-            // next line goes into the emptied buffer.
-            if (_Log.Capacity > _Log.MaxCapacity * 0.75)
+            // Clears the log once the builder's capacity passes a fixed limit of about a million
+            // characters; ClearLog writes the current text to a file first, so nothing is dropped,
+            // and the next line goes into the emptied buffer.
+            if (_Log.Capacity > 1000000)
             {
                 ClearLog();
             }
