@@ -40,11 +40,9 @@ namespace UX_EvaluationPro
                             // values are fixed in code, not taken from the UI.
                             BaudRate = "9600";
                             CommunicationType = comboBoxEditCommunication.Text;
-                            // This reads AuthorizeLevel before either branch below reassigns it,
-                            // so the security parameters are set only when the previous connect
-                            // left the level at 4. A temporary level picked now does not count
-                            // until the next call.
-                            if (AuthorizeLevel == 4)
+                            // This tests the level that the branch below is about to apply, so the
+                            // security parameters are set only for a level-4 connect.
+                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -79,7 +77,7 @@ namespace UX_EvaluationPro
                             else {
                                 // Without a temporary password, the level, client id and password
                                 // all come from the logged-in user. The level is written back to
-                                // AuthorizeLevel so the next level-4 check sees it.
+                                // AuthorizeLevel.
                                 AuthorizeLevel = UserInformation.AuthorizeLevel();
                                 Meter.Communication.SetInitializeParameter(cboComPort.Text, uint.Parse(BaudRate),
                                     UserInformation.ClientId, AuthorizeLevel, MeterPassword);
