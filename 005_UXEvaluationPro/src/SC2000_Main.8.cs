@@ -152,7 +152,7 @@ namespace UX_EvaluationPro
         private void BwgScanBlueTooth_DoWork(object sender, DoWorkEventArgs e)
         {
             //Disable Control
-            DisableControlForBluetooth();
+            this.Invoke((MethodInvoker)DisableControlForBluetooth);
 
             //For Bluetooth Scan
             ScanBluetooth();
@@ -185,11 +185,11 @@ namespace UX_EvaluationPro
         }
 
         /// <summary>
-        /// Runs on the worker thread, so pairing does not block the UI.
+        /// Runs on the worker thread and hands pairing to the UI thread, since it reads form controls.
         /// </summary>
         private void BwgPaireBlueTooth_DoWork(object sender, DoWorkEventArgs e)
         {
-            PaireBluetooth();
+            this.Invoke((MethodInvoker)PaireBluetooth);
         }
 
         //When User meter bluetooth list drop down
@@ -289,7 +289,7 @@ namespace UX_EvaluationPro
 
         /// <summary>
         /// Same parameter selection as the no-pairing path, but it calls the pairing variant and
-        /// logs "Pairing" or "Paired". It runs on the pair worker's thread.
+        /// logs "Pairing" or "Paired". The pair worker invokes it on the UI thread.
         /// </summary>
         private void PaireBluetooth()
         {
@@ -712,8 +712,7 @@ namespace UX_EvaluationPro
         }
 
         /// <summary>
-        /// KeyDown and KeyUp both call the same handler, so one keystroke reaches it on press and
-        /// again on release.
+        /// Only KeyDown calls the shared handler, so one keystroke reaches it once.
         /// </summary>
         private void SC2000_Main_KeyDown(object sender, KeyEventArgs e)
         {
@@ -722,7 +721,7 @@ namespace UX_EvaluationPro
 
         private void SC2000_Main_KeyUp(object sender, KeyEventArgs e)
         {
-            KeyUpAndKeyDown(sender, e);
+            // Key actions run on key down only.
         }
 
         private void SmEvalProRibbonControl_SelectedPageChanged(object sender, EventArgs e)
