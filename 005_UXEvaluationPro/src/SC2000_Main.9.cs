@@ -396,8 +396,8 @@ namespace UX_EvaluationPro
             // it without operator input; an OK dialog is left alone.
             if ((MFGResultNewSC != null) && (MFGResultNewSC.MFGSummaryResult == "NG"))
             {
+                // CloseForm closes and disposes the form on its own thread.
                 MFGResultNewSC.CloseForm();
-                MFGResultNewSC.Dispose();
                 MFGResultNewSC = null;
             }
 
@@ -648,10 +648,9 @@ namespace UX_EvaluationPro
                                             buffer.ByteValue = BitConverter.GetBytes(Int16.Parse(temp1[1]));
                                             break;
                                         case "17":
-                                            // byte.Parse widens to short in this overload, so this
-                                            // yields two bytes, for example "5" gives 05 00,
-                                            // unlike the single byte used for a top-level type 17.
-                                            buffer.ByteValue = BitConverter.GetBytes(byte.Parse(temp1[1]));
+                                            // An unsigned 8-bit element is a single byte, for
+                                            // example "5" gives 05, as for a top-level type 17.
+                                            buffer.ByteValue = new byte[1] { byte.Parse(temp1[1]) };
                                             break;
                                         case "18":
                                             buffer.ByteValue = BitConverter.GetBytes(UInt16.Parse(temp1[1]));
@@ -717,9 +716,8 @@ namespace UX_EvaluationPro
                                 GetSetActionTemplate.AttributeList[1].Value.DataLength = GetSetActionTemplate.AttributeList[1].Value.ByteValue.Length;
                                 break;
                             case "17":
-                                // Here too the byte widens to a two-byte array, while the IC1 path
-                                // builds a single byte.
-                                GetSetActionTemplate.AttributeList[1].Value.ByteValue = BitConverter.GetBytes(byte.Parse(Value));
+                                // As in the IC1 path, this builds a single byte.
+                                GetSetActionTemplate.AttributeList[1].Value.ByteValue = new byte[1] { byte.Parse(Value) };
                                 GetSetActionTemplate.AttributeList[1].Value.DataLength = GetSetActionTemplate.AttributeList[1].Value.ByteValue.Length;
                                 break;
                             case "18":
