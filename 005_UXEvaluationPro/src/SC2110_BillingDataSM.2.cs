@@ -506,9 +506,10 @@ namespace UX_EvaluationPro
                     SC2000_Main.Meter.Communication.Disconnect();
                     this.Invoke(new MethodInvoker(delegate
                     {
-                        // This stop path and the next one show the message but do not reset the
-                        // GUI state, unlike the others.
+                        // This stop path and the next one show the message and reset the GUI
+                        // state, like the others.
                         SMEvaProMessageBox.ShowMessage("3024");
+                        SetGUIState("DEFAULT");
                     }));
                     this.ReadingStatus = "USERSTOPREADING";
                     return;
@@ -538,6 +539,7 @@ namespace UX_EvaluationPro
                     this.Invoke(new MethodInvoker(delegate
                     {
                         SMEvaProMessageBox.ShowMessage("3024");
+                        SetGUIState("DEFAULT");
                     }));
                     this.ReadingStatus = "USERSTOPREADING";
                     return;
