@@ -314,13 +314,15 @@ namespace UX_EvaluationPro
 
         /// <summary>
         /// Runs on the UI thread. It disposes the worker and unlocks the screen whether the export
-        /// succeeded or threw, because e.Error is not examined.
+        /// succeeded or threw, and shows the error to the user if it threw.
         /// </summary>
         void bgwgExportCSV_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             bgwgExportCSV.Dispose();
             pgbReadingControl.StopMarqueeProgress();
             SetGuiState("DEFAULT");
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Export .csv", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
