@@ -579,9 +579,9 @@ namespace UX_EvaluationPro
                 // the grid columns. Hidden columns are still exported, and the header and the rows
                 // must list the names in the same order.
                 csvContent.AppendLine(string.Format("{0},{1},{2},{3},{4},{5},{6}",
-                                    gvInstantaneousDataContext.Columns["enabled"].Caption, gvInstantaneousDataContext.Columns["number"].Caption, gvInstantaneousDataContext.Columns["item"].Caption,
-                                    gvInstantaneousDataContext.Columns["obis"].Caption, gvInstantaneousDataContext.Columns["value"].Caption, gvInstantaneousDataContext.Columns["unit"].Caption,
-                                    gvInstantaneousDataContext.Columns["remark"].Caption));
+                                    CsvField(gvInstantaneousDataContext.Columns["enabled"].Caption), CsvField(gvInstantaneousDataContext.Columns["number"].Caption), CsvField(gvInstantaneousDataContext.Columns["item"].Caption),
+                                    CsvField(gvInstantaneousDataContext.Columns["obis"].Caption), CsvField(gvInstantaneousDataContext.Columns["value"].Caption), CsvField(gvInstantaneousDataContext.Columns["unit"].Caption),
+                                    CsvField(gvInstantaneousDataContext.Columns["remark"].Caption)));
 
                 for (int i = 0; i < gvInstantaneousDataContext.RowCount; i++)
                 {
@@ -601,8 +601,8 @@ namespace UX_EvaluationPro
                         // Values are read by field name, so this part does not depend on the
                         // grid's column order.
                         csvContent.AppendLine(string.Format("{0},{1},{2},{3},{4},{5},{6}",
-                                                            dr["enabled"].ToString(),dr["number"].ToString(),dr["item"].ToString(),
-                                                            dr["obis"].ToString(),dr["value"].ToString(),dr["unit"].ToString(),dr["remark"].ToString()));
+                                                            CsvField(dr["enabled"].ToString()),CsvField(dr["number"].ToString()),CsvField(dr["item"].ToString()),
+                                                            CsvField(dr["obis"].ToString()),CsvField(dr["value"].ToString()),CsvField(dr["unit"].ToString()),CsvField(dr["remark"].ToString())));
                     }
                 }
             }
@@ -655,6 +655,12 @@ namespace UX_EvaluationPro
             // and not as the system code page. Nothing is written if an earlier step throws,
             // because all content is built in memory first.
             File.WriteAllText(filePath, csvContent.ToString(), Encoding.UTF8);
+        }
+
+        private static string CsvField(string value)
+        {
+            if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
     }
 }
