@@ -1159,7 +1159,8 @@ namespace UX_EvaluationPro
 
                                 // Unlike the all-data path, the rounded-up start minute is not
                                 // wrapped here, so StartMinute can reach 60 when the start minute
-                                // falls in the last period of the hour.
+                                // falls in the last period of the hour. The start date-time then
+                                // carries it into the next hour.
                                 int StartMinute = StartTime.Time.Minute / Period_Setting * Period_Setting;
                                 if (StartTime.Time.Minute % Period_Setting != 0)
                                 {
@@ -1167,7 +1168,7 @@ namespace UX_EvaluationPro
                                 }
                                 int EndMinute = EndTime.Time.Minute / Period_Setting * Period_Setting;
 
-                                StartDateTime = new DateTime(StartDateTime.Year, StartDateTime.Month, StartDateTime.Day, StartTime.Time.Hour, StartMinute, 0);
+                                StartDateTime = new DateTime(StartDateTime.Year, StartDateTime.Month, StartDateTime.Day, StartTime.Time.Hour, 0, 0).AddMinutes(StartMinute);
                                 EndDateTime = new DateTime(EndDateTime.Year, EndDateTime.Month, EndDateTime.Day, EndTime.Time.Hour, EndMinute, 0);
 
                                 CalculateStartEntryAndEndEntryFromEntryInuse calEntry = CalEntry(MeterClock1, MeterClock2, StartDateTime, EndDateTime, Period_Setting, CaptureObjectsEntry, loadProfileTemplate);
@@ -1489,7 +1490,8 @@ namespace UX_EvaluationPro
 
                                 // Unlike the all-data path, the rounded-up start minute is not
                                 // wrapped here, so StartMinute can reach 60 when the start minute
-                                // falls in the last period of the hour.
+                                // falls in the last period of the hour. The start date-time then
+                                // carries it into the next hour.
                                 int StartMinute = StartTime.Time.Minute / Period_Setting * Period_Setting;
                                 if (StartTime.Time.Minute % Period_Setting != 0)
                                 {
@@ -1497,7 +1499,7 @@ namespace UX_EvaluationPro
                                 }
                                 int EndMinute = EndTime.Time.Minute / Period_Setting * Period_Setting;
 
-                                StartDateTime = new DateTime(StartDateTime.Year, StartDateTime.Month, StartDateTime.Day, StartTime.Time.Hour, StartMinute, 0);
+                                StartDateTime = new DateTime(StartDateTime.Year, StartDateTime.Month, StartDateTime.Day, StartTime.Time.Hour, 0, 0).AddMinutes(StartMinute);
                                 EndDateTime = new DateTime(EndDateTime.Year, EndDateTime.Month, EndDateTime.Day, EndTime.Time.Hour, EndMinute, 0);
 
                                 CalculateStartEntryAndEndEntryFromEntryInuse calEntry = CalEntry(MeterClock1, MeterClock2, StartDateTime, EndDateTime, Period_Setting, CaptureObjectsEntry, loadProfileTemplate);
