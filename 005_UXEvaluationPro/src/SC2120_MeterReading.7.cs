@@ -30,11 +30,15 @@ namespace UX_EvaluationPro
             {
                 year = 9999;
             }
+            else if (year == 0)
+            {
+                year = 1;
+            }
 
             // Out-of-range fields are replaced with a default instead of throwing, so one bad
             // field does not stop the whole stamp from decoding.
             int month = byteValue[2];
-            if (month > 12)
+            if (month > 12 || month == 0)
             {
                 month = 1;
             }
@@ -42,7 +46,7 @@ namespace UX_EvaluationPro
             int day = byteValue[3];
             // This only keeps the day at 31 or below. It does not check the day against the
             // month's actual length.
-            if (day > 31)
+            if (day > 31 || day == 0)
             {
                 day = 1;
             }
