@@ -277,9 +277,9 @@ namespace UX_EvaluationPro
                             workSheet.Cells[rowIndex, colIndex].Alignment.Horizontal = SpreadsheetHorizontalAlignment.Center;
 
                             // The choice between auto and manual sync text is taken from
-                            // sscGeneralSX4's radio state, while the text itself comes from
+                            // sscGeneralSMW110's radio state, and the text itself also comes from
                             // sscGeneralSMW110.
-                            if (sscGeneralSX4.RadioAutoSyncTimeChecked)
+                            if (sscGeneralSMW110.RadioAutoSyncTimeChecked)
                             {
                                 colIndex = 1;
                                 workSheet.Cells[rowIndex, colIndex].Value = sscGeneralSMW110.AutoSyncTimeText;
