@@ -395,10 +395,10 @@ namespace UX_EvaluationPro
 
                         string sVal = string.Format("obis='{0}'", OBIS);
                         // An OBIS code missing from the display item table gives a null row, and
-                        // the next line then throws.
-                        DataRow isDtRow = tmpDt.Select(sVal).FirstOrDefault();
+                        // the item name is then left empty.
+                        DataRow isDtRow = tmpDt.Columns.Contains("obis") ? tmpDt.Select(sVal).FirstOrDefault() : null;
 
-                        DisplayItem = isDtRow["item"].ToString();
+                        DisplayItem = isDtRow != null ? isDtRow["item"].ToString() : "";
 
                         /* Display ID */
                         byte[] dispidbyte = listDispID[row].ByteValue;
@@ -550,10 +550,10 @@ namespace UX_EvaluationPro
             SC2000_Main.WriteLog("Done");
             SC2000_Main.WriteLog("{NEWLINE}");
 
-            // The spreadsheet report is written only if the worker left the state
-            // "TEMPLATE_LOADED"; every other outcome, including another meter model, is shown as a
-            // failed read.
-            if (SettingTemplateSpecial != null && ReadWriteStateResult == "TEMPLATE_LOADED")
+            // The spreadsheet report is written only if the worker ended without error and left
+            // the state "TEMPLATE_LOADED"; every other outcome, including another meter model, is
+            // shown as a failed read.
+            if (e.Error == null && SettingTemplateSpecial != null && ReadWriteStateResult == "TEMPLATE_LOADED")
             {
                 ExportSpacialXLSXReport();
             }
