@@ -128,6 +128,7 @@ namespace UX_EvaluationPro
                 // Scales the sheet so each page fits when printed.
                 worksheet.PrintOptions.FitToPage = true;
             }
+            workbook.EndUpdate();
         }
 
         private void ExportSpacialXLSXReport()
