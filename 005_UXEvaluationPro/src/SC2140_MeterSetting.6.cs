@@ -632,7 +632,14 @@ namespace UX_EvaluationPro
                     {
                         SC2000_Main.WriteLog(string.Format("New Demand Period Setting = {0} , Current Demand Period Setting = {1} | New Demand Type Setting = {2} , Current Demand Type Setting = {3}", NewDemandPeriod, CurrentDemandPeriod, NewDemandType, CurrentDemandType));
 
-                        if (SMEvaProMessageBox.ShowMessage("4025") == DialogResult.Yes)
+                        DialogResult DemandResult = DialogResult.None;
+
+                        this.Invoke(new MethodInvoker(delegate ()
+                        {
+                            DemandResult = SMEvaProMessageBox.ShowMessage("4025");
+                        }));
+
+                        if (DemandResult == DialogResult.Yes)
                         {
                             RetVreadWrite = SC2000_Main.Meter.Service.ClearDaySchedulePassiveCalendar();
 
