@@ -98,9 +98,8 @@ namespace UX_EvaluationPro
                     strCustomerNo = SC2000_Main.Meter.Communication.MeterSerialNo;
                 }
 
-                // Formatting with no arguments leaves the path as it is, as long as the path
-                // contains no braces.
-                sfdModel.InitialDirectory = String.Format(path, new object[] { });
+                // The path is used as it is, whatever characters it contains.
+                sfdModel.InitialDirectory = path;
                 // After the dialog closes, the process's working folder is put back as it was.
                 sfdModel.RestoreDirectory = true;
                 // The file name takes the pattern setting_<number>_<14-digit timestamp from year
