@@ -136,7 +136,7 @@ namespace UX_EvaluationPro
             {
                 // The ID is read from the focused data row; btnRemove is disabled by LoadList when
                 // the list is empty.
-                int Areaid = Convert.ToInt32(dgvAreaDefine.GetDataRow(dgvAreaDefine.GetFocusedDataSourceRowIndex())["are_id"].ToString());
+                int Areaid = Convert.ToInt32(dgvAreaDefine.GetDataRow(dgvAreaDefine.FocusedRowHandle)["are_id"].ToString());
                 // An area still in use is refused before any delete is tried.
                 if (CheckAreaUsed(Areaid))
                 {
@@ -330,10 +330,10 @@ namespace UX_EvaluationPro
             btnSave.Enabled = true;
             if (operateClick == "Edit")
             {
-                // RowHandle is used as a DtbSource row index, which only holds while the grid
-                // shows rows in table order; a sort or find filter would mark a different row.
+                // RowHandle is mapped to its DtbSource row, so a sort or find filter still marks
+                // the changed row.
                 // Save_EditOperation sends only rows marked "Edit".
-                DtbSource.Rows[e.RowHandle]["operate"] = "Edit";
+                DtbSource.Rows[dgvAreaDefine.GetDataSourceRowIndex(e.RowHandle)]["operate"] = "Edit";
             }
         }
 
