@@ -159,7 +159,7 @@ namespace UX_EvaluationPro
             {
                 // The focused row's grp_id is parsed as an int; the group is then checked for use
                 // before any delete is attempted.
-                int GroupID = int.Parse(dgvAreaGroup.GetDataRow(dgvAreaGroup.GetFocusedDataSourceRowIndex())["grp_id"].ToString());
+                int GroupID = int.Parse(dgvAreaGroup.GetDataRow(dgvAreaGroup.FocusedRowHandle)["grp_id"].ToString());
 
                 // A group that is still in use is never deleted; the user gets a message and the
                 // list stays as it is.
@@ -425,7 +425,7 @@ namespace UX_EvaluationPro
             {
                 // Only rows touched during Edit are marked "Edit"; Save_EditOperation later sends
                 // just those rows, so unmarked rows are never written back.
-                DtbSource.Rows[e.RowHandle]["operate"] = "Edit";
+                DtbSource.Rows[dgvAreaGroup.GetDataSourceRowIndex(e.RowHandle)]["operate"] = "Edit";
             }
         }
 
