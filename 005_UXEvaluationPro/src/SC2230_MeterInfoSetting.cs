@@ -101,7 +101,7 @@ namespace UX_EvaluationPro
             progressControlImportSave.StopMarqueeProgress();
             progressControlImportSave.Hide(); // Hide progress bar Control
             // Edit is enabled only when meters exist.
-            if (DtbSource.Rows.Count > 0)
+            if (DtbSource != null && DtbSource.Rows.Count > 0)
             {
                 btnImport.Enabled = true;
                 btnAdd.Enabled = true;
@@ -132,8 +132,8 @@ namespace UX_EvaluationPro
         {
             SC2000_Main.WriteLog("Get All Meter Lists from DB");
             // DB access runs on the worker thread, and binding is done through Invoke below. If
-            // DtbSource is null the grid stays unbound, and the completed handler reads
-            // DtbSource.Rows.
+            // DtbSource is null the grid stays unbound, and the completed handler treats it as
+            // an empty list.
             this.DtbSource = DB.GetMeterListForMeterInfoScreenRev1();
             if (DtbSource == null)
             {
@@ -554,7 +554,7 @@ namespace UX_EvaluationPro
                     
                     // Reload row from DB
                     DataTable dtLastRow = DB.GetMeterListLastInsert();
-                    if(dtLastRow != null && dtLastRow.Rows.Count > 0)
+                    if(SaveResult && dtLastRow != null && dtLastRow.Rows.Count > 0)
                     {
                         DataRow drLastRow = dtLastRow.Rows[0];
                         // The row that was added in the grid is replaced by the row as stored in
@@ -891,7 +891,7 @@ namespace UX_EvaluationPro
                     {
                         int dataSourceIndex = dgvAddMeter.GetDataSourceRowIndex(rowHandle);
                         DtbSource.Rows[dataSourceIndex]["meter_status"] = NewStatus;
-                        if (DtbSource.Rows[dataSourceIndex]["operate"].ToString() != "Add")
+                        if (DtbSource.Rows[dataSourceIndex]["operate"].ToString() != "Add" && DtbSource.Rows[dataSourceIndex]["operate"].ToString() != "Import")
                         {
                             DtbSource.Rows[dataSourceIndex]["operate"] = "Edit";
                         }
@@ -946,7 +946,7 @@ namespace UX_EvaluationPro
         }
         private void BwgSetMultiSelect_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (this.DtbSource.Rows.Count > MaxSelectedOrEditedRows)
+            if (this.DtbSource.Rows.Count > 0)
             {
                 this.Invoke((MethodInvoker)delegate()
                 {
@@ -1004,7 +1004,7 @@ namespace UX_EvaluationPro
                 }
             }
 
-            if (this.DtbSource.Rows.Count > MaxSelectedOrEditedRows)
+            if (this.DtbSource.Rows.Count > 0)
             {
                 this.Invoke((MethodInvoker)delegate()
                 {
@@ -1411,11 +1411,11 @@ namespace UX_EvaluationPro
         private void checkEditSelectStatusAll_CheckedChanged(object sender, EventArgs e)
         { 
                 // This sets the status of every row, not only selected ones. Rows not being added
-                // are marked "Edit".
+                // or imported are marked "Edit".
                 foreach (DataRow row in DtbSource.Rows)
                 {
                     row["meter_status"] = checkEditSelectStatusAll.Checked;
-                    if (row["operate"].ToString() != "Add")
+                    if (row["operate"].ToString() != "Add" && row["operate"].ToString() != "Import")
                     {
                         row["operate"] = "Edit";
                     }
