@@ -147,7 +147,7 @@ namespace UX_EvaluationPro
             {
                 // The focused row's "hhu_id" must parse as an int. The in-use check runs before
                 // the delete so a unit still referenced is never removed.
-                int HHUID = int.Parse(dgvHHUSetting.GetDataRow(dgvHHUSetting.GetFocusedDataSourceRowIndex())["hhu_id"].ToString());
+                int HHUID = int.Parse(dgvHHUSetting.GetDataRow(dgvHHUSetting.FocusedRowHandle)["hhu_id"].ToString());
 
                 // If the unit is still in use, the delete is not attempted and the list is not
                 // reloaded.
