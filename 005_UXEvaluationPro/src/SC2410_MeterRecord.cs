@@ -243,7 +243,7 @@ namespace UX_EvaluationPro
             progressControlImportExportSave.StopMarqueeProgress();
             progressControlImportExportSave.Hide();
 
-            if (dtMeterRecord.Rows.Count > 0)
+            if (dtMeterRecord != null && dtMeterRecord.Rows.Count > 0)
             {
                 btnImport.Enabled = false;
                 btnExport.Enabled = true;
@@ -482,7 +482,7 @@ namespace UX_EvaluationPro
             progressControlImportExportSave.StopMarqueeProgress();
             progressControlImportExportSave.Hide();
 
-            if (SaveResult == false)
+            if (SaveResult == false || e.Error != null)
             {
                 SMEvaProMessageBox.ShowMessage("2026");
                 return;
@@ -685,8 +685,9 @@ namespace UX_EvaluationPro
             //Update Total Value
 
             dtMeterRecord.AcceptChanges();
-            dtMeterRecord.Rows[e.RowHandle]["total_value"] = GetTotalValue(dgvMeterRecord.GetFocusedDataRow());
-            dtMeterRecord.Rows[e.RowHandle]["operate"] = "Edit";
+            DataRow changedRow = dgvMeterRecord.GetDataRow(e.RowHandle);
+            changedRow["total_value"] = GetTotalValue(changedRow);
+            changedRow["operate"] = "Edit";
 
             dgvMeterRecord.UpdateTotalSummary();
         }
@@ -933,6 +934,7 @@ namespace UX_EvaluationPro
             progressControlImportExportSave.ButtonStopText = SC2000_Main.MainSC.Langauge.GetLang("progress_control_stop_button", SC2000_Main.MainSC.CountryCode);
             progressControlImportExportSave.Show();
             bgwImport = new BackgroundWorker();
+            bgwImport.WorkerSupportsCancellation = true;
             bgwImport.DoWork += BgwImport_DoWork;
             bgwImport.RunWorkerCompleted += BgwImport_RunWorkerCompleted;
             bgwImport.RunWorkerAsync();
