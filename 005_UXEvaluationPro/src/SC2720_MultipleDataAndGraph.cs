@@ -431,7 +431,8 @@ namespace UX_EvaluationPro
 
         /// <summary>
         /// Writes a header row of column names, then one line per row, with each value's ToString()
-        /// text joined by commas. DBNull becomes an empty field. Any exception, including a null
+        /// text joined by commas, quoted when it holds a comma, quote or line break. DBNull becomes
+        /// an empty field. Any exception, including a null
         /// table or an unwritable path, returns false instead of propagating.
         /// </summary>
         private bool ExportToCSV(DataTable DataTableToExport, string FilePath)
@@ -444,7 +445,8 @@ namespace UX_EvaluationPro
                 sb.AppendLine(string.Join(",", columnNames));
                 foreach (DataRow row in DataTableToExport.Rows)
                 {
-                    IEnumerable<string> fields = row.ItemArray.Select(field => field.ToString());
+                    IEnumerable<string> fields = row.ItemArray.Select(field => field.ToString())
+                        .Select(s => s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s);
                     sb.AppendLine(string.Join(",", fields));
                 }
                 // WriteAllText overwrites an existing file of the same name. The save dialog is
