@@ -574,17 +574,24 @@ namespace UX_EvaluationPro
         void BwgLoadGraphImage_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
 
-            //Update UI
-            splitContainerControl1.Panel1.Controls.Clear();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else
+            {
+                //Update UI
+                splitContainerControl1.Panel1.Controls.Clear();
 
-            // meathchart is the new instance created in LoadGraph during DoWork.
-            meathchart.Dock = DockStyle.Fill;
-            meathchart.SetChartTitle(chartTitle);
-            meathchart.SetLegend(true, DevExpress.XtraCharts.LegendAlignmentHorizontal.RightOutside, DevExpress.XtraCharts.LegendAlignmentVertical.Top, DevExpress.XtraCharts.LegendDirection.TopToBottom);
-            meathchart.SetSerieCheckBox(true);
-            meathchart.SetGraphColor();
+                // meathchart is the new instance created in LoadGraph during DoWork.
+                meathchart.Dock = DockStyle.Fill;
+                meathchart.SetChartTitle(chartTitle);
+                meathchart.SetLegend(true, DevExpress.XtraCharts.LegendAlignmentHorizontal.RightOutside, DevExpress.XtraCharts.LegendAlignmentVertical.Top, DevExpress.XtraCharts.LegendDirection.TopToBottom);
+                meathchart.SetSerieCheckBox(true);
+                meathchart.SetGraphColor();
 
-            splitContainerControl1.Panel1.Controls.Add(meathchart);
+                splitContainerControl1.Panel1.Controls.Add(meathchart);
+            }
 
 
             //Re-Enbale Main UI
@@ -700,7 +707,7 @@ namespace UX_EvaluationPro
             {
                 // The old chart's series are cleared before the reference is replaced by a new
                 // chart.
-                meathchart.ClearSerie();
+                this.Invoke((MethodInvoker)delegate { meathchart.ClearSerie(); });
             }
 
 
