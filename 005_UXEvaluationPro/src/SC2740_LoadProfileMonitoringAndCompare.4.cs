@@ -96,7 +96,10 @@ namespace UX_EvaluationPro
         /// </summary>
         private void BwgLoadProfileData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            GenerateLoadProfileChannel();
+            if (e.Error == null)
+            {
+                GenerateLoadProfileChannel();
+            }
 
             SC2000_Main.MainSC.EnableMenuCaseInputInvalidValue(true);
             pnlSelectAndCondition.Enabled = true;
@@ -106,6 +109,11 @@ namespace UX_EvaluationPro
             btnExportXLSX.Enabled = true;
 
             prgLoadDataOperation.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             ShowLoadProfileDataAllandFillDataDataGrid();
 
             dgcPeakReportMeter1.DataSource = null;
@@ -373,7 +381,7 @@ namespace UX_EvaluationPro
         /// whose OBIS code is found in LoadProfile_All_Item_List, and one row per buffer entry. The
         /// result replaces the ref table and is null when the profile item or its period attribute
         /// is missing. A cell's column index is the capture index plus ColumnOffset, which skips
-        /// EntryNo.
+        /// EntryNo and the captures not in the list.
         /// </summary>
         private void GenerateLoadProfileFromTemplate(ref DataTable LoadprofileDataMeterRef, ref SMTemplate TemplateRef)
         {
@@ -428,6 +436,7 @@ namespace UX_EvaluationPro
             foreach (SMTemplate.TemplateValue EntryValue in iItem.AttributeList[1].Value.CompositeValue)
             {
                 DataRow rowItem = LoadprofileDataMeterRef.NewRow();
+                ColumnOffset = 1;
 
                 for (int i = 0; i < EntryValue.CompositeValue.Count; i++)
                 {
@@ -435,6 +444,12 @@ namespace UX_EvaluationPro
                     SMTemplate.TemplateItem itemObj = TemplateRef.ItemList.Where(Item => (Item.Obis == OBISCode)).FirstOrDefault();
 
                     DataRow LPItem = LoadProfile_All_Item_List.Select("OBISCode = '" + OBISCode + "'").FirstOrDefault();
+                    if (LPItem == null)
+                    {
+                        // No column was made for this capture, so the later ones move one left.
+                        ColumnOffset--;
+                        continue;
+                    }
                     bool isDemand_Or_EnergyType = false;
                     // Captured objects whose LoadProfileType mentions Demand or Energy are scaled
                     // with the value of item 0.0.96.52.5.255 and then multiplied by 0.001. For
