@@ -295,14 +295,14 @@ namespace UX_EvaluationPro
         private void lkuPeakChannelListMeter1_EditValueChanged(object sender, EventArgs e)
         {
             // An empty channel name means nothing is selected and the grid is left as it is.
-            string channelName = lkuPeakChannelListMeter1.EditValue.ToString();            
+            string channelName = Convert.ToString(lkuPeakChannelListMeter1.EditValue);            
             if (channelName != "")
                 Show_Peak_Datagrid(FillterDataTableResultForGraphMeter1, 
                     ref dgcPeakReportMeter1, ref dgvPeakReportMeter1, channelName);
         }
         private void lkuPeakChannelListMeter2_EditValueChanged(object sender, EventArgs e)
         {
-            string channelName = lkuPeakChannelListMeter2.EditValue.ToString();
+            string channelName = Convert.ToString(lkuPeakChannelListMeter2.EditValue);
             if (channelName != "")
                 Show_Peak_Datagrid(FillterDataTableResultForGraphMeter2,
                     ref dgcPeakReportMeter2, ref dgvPeakReportMeter2, channelName);
