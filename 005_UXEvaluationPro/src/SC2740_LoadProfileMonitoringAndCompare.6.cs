@@ -21,6 +21,12 @@ namespace UX_EvaluationPro
         /// </summary>
         private void BgwgExportXLSX_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The grids, tabs and chart belong to the UI thread, so the export runs there.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new DoWorkEventHandler(BgwgExportXLSX_DoWork), sender, e);
+                return;
+            }
             if (filePathXLSX != "")
             {
                 // The control is created here only to get a workbook document that SaveDocument
@@ -504,7 +510,7 @@ namespace UX_EvaluationPro
 
         /// <summary>
         /// Runs on the UI thread after DoWork ends, whether it succeeded or threw. It reverses the
-        /// locking done before the worker started. Any error in e.Error is not reported here.
+        /// locking done before the worker started. Any error in e.Error is shown to the user.
         /// </summary>
         private void BgwgExportCSV_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -513,6 +519,10 @@ namespace UX_EvaluationPro
             this.grpPeakReportMeter1.Enabled = true;
             this.grpPeakReportMeter2.Enabled = true;
             prgLoadDataOperation.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show("Export data to CSV failed: " + e.Error.Message, "Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }
