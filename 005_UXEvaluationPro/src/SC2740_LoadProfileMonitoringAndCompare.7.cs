@@ -137,7 +137,7 @@ namespace UX_EvaluationPro
                     StrBuilder.AppendLine(this.grpPeakReportMeter1.Text);
                     // This line records which peak channel the report was produced for, using the
                     // lookup's current EditValue.
-                    strRowData = lblPeakChannelSelectionMeter1.Text + " " + this.lkuPeakChannelListMeter1.EditValue.ToString();
+                    strRowData = lblPeakChannelSelectionMeter1.Text + " " + Convert.ToString(this.lkuPeakChannelListMeter1.EditValue);
                     StrBuilder.AppendLine(strRowData);
 
                     //column header line.
@@ -270,7 +270,7 @@ namespace UX_EvaluationPro
                     DataTable MDDatasource = dgcPeakReportMeter2.DataSource as DataTable;
                     //Append text header of Peak Report for Export CSV file.
                     StrBuilder.AppendLine(this.grpPeakReportMeter2.Text);
-                    strRowData = lblPeakChannelSelectionMeter2.Text + " " + this.lkuPeakChannelListMeter2.EditValue.ToString();
+                    strRowData = lblPeakChannelSelectionMeter2.Text + " " + Convert.ToString(this.lkuPeakChannelListMeter2.EditValue);
                     StrBuilder.AppendLine(strRowData);
 
                     //column header line.
