@@ -663,6 +663,13 @@ namespace UX_EvaluationPro
             btnExportXLSX.Enabled = true;
             prgLoadDataOperation.Visible = false;
 
+            if (e.Error != null)
+            {
+                FilterDataIsExist = false;
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+
             // FilterDataIsExist is set by the worker. When no record falls in the range, the old
             // chart, the graph tabs and both peak tables are cleared so they don't show a previous
             // result.
