@@ -82,6 +82,11 @@ namespace UX_EvaluationPro{
 			// This empty, unbound column exists only so the grid makes a column for the per-row
 			// button. Its empty value shows the "Show Data" prompt.
 			MeterList.Columns.Add("show_data");
+			// The tick column for each row holds 1 or 0, matching the check editor's values.
+			DataColumn lv_SelectCol = new DataColumn("select", typeof(long));
+			lv_SelectCol.DefaultValue = 0L;
+			MeterList.Columns.Add(lv_SelectCol);
+			lv_SelectCol.SetOrdinal(0);
 		}
 
 		#endregion
