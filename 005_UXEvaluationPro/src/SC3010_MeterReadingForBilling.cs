@@ -63,9 +63,7 @@ namespace UX_EvaluationPro
         private List<Process> runningProcesses = null;
         private int maxConcurrentJobsReadLoadProfileMultiple = 4;
 
-        private readonly object LockRemoveJob = new object();
         private readonly object LockProcessComplete = new object();
-        private readonly object LockIncompleteJob = new object();
 
         private DataRow finCompletejobTableJobMain = null;
         private DataRow finCompletejobTableJobTemp = null;
@@ -2041,6 +2039,7 @@ namespace UX_EvaluationPro
                 i = 0;
                 // Rows already Processing are also in IncompleteDr. They are skipped below because
                 // their serial is already in dtJobsTemp, so a running job is never started twice.
+                lock (LockProcessComplete)
                 while (runningProcesses.Count < maxConcurrentJobsReadLoadProfileMultiple && i < IncompleteDr.Length)
                 {
                     DataRow RowWaiting = IncompleteDr[i];
@@ -2234,7 +2233,7 @@ namespace UX_EvaluationPro
         #region Comlete Operation
         private void RemoveJobTempComplete()
         {
-            lock (LockRemoveJob)
+            lock (LockProcessComplete)
             {
                 try
                 {
@@ -2302,7 +2301,8 @@ namespace UX_EvaluationPro
         }
 
         /// <summary>
-        /// The lock serializes Exited handlers among themselves. The status is written to both
+        /// The lock serializes Exited handlers with each other and with the scheduler, which takes
+        /// the same lock while it reads and fills the tables. The status is written to both
         /// tables because the scheduler reads dtJobsMain for what is incomplete and dtJobsTemp for
         /// what is busy.
         /// </summary>
@@ -2376,7 +2376,7 @@ namespace UX_EvaluationPro
         /// </summary>
         private int IncompleteJobs()
         {
-            lock (LockIncompleteJob)
+            lock (LockProcessComplete)
             {
                 try
                 {
