@@ -138,9 +138,9 @@ namespace UX_EvaluationPro
         {
             if (SMEvaProMessageBox.ShowMessage("4003") == DialogResult.Yes)
             {
-                // Reads cust_id from the focused row through its data-source index. int.Parse
-                // throws if the value is not numeric.
-                int custID = int.Parse(dgvCustomerInfo.GetDataRow(dgvCustomerInfo.GetFocusedDataSourceRowIndex())["cust_id"].ToString());
+                // Reads cust_id from the focused row. int.Parse throws if the value is not
+                // numeric.
+                int custID = int.Parse(dgvCustomerInfo.GetFocusedDataRow()["cust_id"].ToString());
 
                 if (!Remove_Operation(custID))
                 {
