@@ -314,15 +314,15 @@ namespace UX_EvaluationPro
             foreach (DataRow dr in dtMeterList.Rows)
             {
                 string currentPeriod = string.Empty;
-                // With "CE" the period uses the Gregorian year. Otherwise th-TH formatting gives
-                // the Thai Buddhist-era year, so the same month yields a different yyyyMM text.
+                // The period uses the Gregorian year in both branches, matching the yyyyMM text
+                // that GenerateInvoiceNumber puts into invoice numbers.
                 if (InvoiceRunningNumberYearFormat == "CE")
                 {
                     currentPeriod = string.Format("{0}", dpkPeriod.DateTime.ToString("yyyyMM", new System.Globalization.CultureInfo("en-US")));
                 }
                 else
                 {
-                    currentPeriod = string.Format("{0}", dpkPeriod.DateTime.ToString("yyyyMM", new System.Globalization.CultureInfo("th-TH")));
+                    currentPeriod = string.Format("{0}", dpkPeriod.DateTime.ToString("yyyyMM", new System.Globalization.CultureInfo("en-US"))); //-- No TH use for invoice
                 }
 
                 // A stored invoice number is shown only when it contains the selected period.
