@@ -142,6 +142,7 @@ namespace UX_EvaluationPro
             SqlCeConnection conn = new SqlCeConnection(string.Format("data source='{0}'; mode = Exclusive;", AppDirectory));
             conn.Open();
                 SqlCeCommand Cmd = new SqlCeCommand();
+            conn.Close();
 
 
         }
