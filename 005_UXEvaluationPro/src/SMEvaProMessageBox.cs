@@ -133,7 +133,7 @@ namespace UX_EvaluationPro
             MessageTable.Rows.Add("2004", SC2000_Main.MainSC.Langauge.GetLang("message_2004", SC2000_Main.MainSC.CountryCode), OK, Error);
             MessageTable.Rows.Add("2005", SC2000_Main.MainSC.Langauge.GetLang("message_2005", SC2000_Main.MainSC.CountryCode), OK, Error);
             MessageTable.Rows.Add("2006", SC2000_Main.MainSC.Langauge.GetLang("message_2006", SC2000_Main.MainSC.CountryCode), OK, Error);
-            MessageTable.Rows.Add("2007", SC2000_Main.MainSC.Langauge.GetLang("message_2006", SC2000_Main.MainSC.CountryCode), OK, Error);
+            MessageTable.Rows.Add("2007", SC2000_Main.MainSC.Langauge.GetLang("message_2007", SC2000_Main.MainSC.CountryCode), OK, Error);
             MessageTable.Rows.Add("2008", SC2000_Main.MainSC.Langauge.GetLang("message_2008", SC2000_Main.MainSC.CountryCode), OK, Error);
             MessageTable.Rows.Add("2009", SC2000_Main.MainSC.Langauge.GetLang("message_2009", SC2000_Main.MainSC.CountryCode), OK, Error);
             MessageTable.Rows.Add("2010", SC2000_Main.MainSC.Langauge.GetLang("message_2010", SC2000_Main.MainSC.CountryCode), OK, Error);
