@@ -65,8 +65,9 @@ namespace SMTemplateGenerator {
         }
 
         private void PreparePathForCreateTemplate(string path) {
-            // Only the list paths are reset here. ItemPath and MeterInfoPath keep values from an
-            // earlier folder when the new folder has no such file.
+            // All paths are reset here, so nothing carries over from an earlier folder.
+            ItemPath = null;
+            MeterInfoPath = null;
             AttributePaths = new List<string>();
             ValuePaths = new List<string>();
             
@@ -234,9 +235,8 @@ namespace SMTemplateGenerator {
                     val.OctetStringType = Convert.ToByte(line[7]);
 
                     TemplateItem item = itemList.Where(x => x.Obis == valueObis).FirstOrDefault();
-                    if (item != null) {
-                        // Values can only attach to items that received attributes, since
-                        // AttributeList is read here without a null check.
+                    if (item != null && item.AttributeList != null) {
+                        // Values can only attach to items that received attributes.
                         TemplateAttribute attr = item.AttributeList.Where(y => y.Index == attributeIndex).FirstOrDefault();
                         if (attr != null) {
                             if(val.DataType == 1) {
