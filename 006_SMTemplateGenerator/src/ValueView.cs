@@ -205,8 +205,8 @@ namespace SMTemplateGenerator
 
         private void ValueView_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Text that fails to parse becomes 0. A null EditValue converts to 0. Convert.ToByte
-            // throws OverflowException for values above 255 or below 0.
+            // Text that fails to parse becomes 0. A null EditValue converts to 0. An octet string
+            // type above 255 or below 0 keeps the form open.
             int dataType = Convert.ToInt32(lkuDataType.EditValue);
 
             int dataLength = 0;
@@ -214,6 +214,13 @@ namespace SMTemplateGenerator
 
             int octetStringType = 0;
             int.TryParse(txbOctetStringType.Text.Trim(), out octetStringType);
+
+            if (octetStringType < byte.MinValue || octetStringType > byte.MaxValue)
+            {
+                MessageBox.Show("Octet string type must be between 0 and 255.");
+                e.Cancel = true;
+                return;
+            }
 
             this.Value.DataType = Convert.ToByte(dataType);
             this.Value.DataLength = dataLength;
