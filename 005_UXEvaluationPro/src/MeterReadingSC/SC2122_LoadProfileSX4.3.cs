@@ -234,6 +234,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                             {
                                 foreach (DataRow row in _DtbDemandEnergyDisplayFillMissingData.Rows)
                                 {
+                                    if (row.IsNull(column)) continue;
                                     decimal MultipliValuePerConversionFactor = decimal.Parse(row[column].ToString()) * 0.001M;
                                     row[column] = TruncateDecimal(MultipliValuePerConversionFactor, DemandDecimalPlace);
                                 }
@@ -243,6 +244,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                             {
                                 foreach (DataRow row in _DtbDemandEnergyDisplayFillMissingData.Rows)
                                 {
+                                    if (row.IsNull(column)) continue;
                                     decimal MultipliValuePerConversionFactor = decimal.Parse(row[column].ToString()) * 0.001M;
                                     row[column] = TruncateDecimal(MultipliValuePerConversionFactor, EnergyDecimalPlace);
                                 }
