@@ -185,6 +185,30 @@ object 7 1.0.99.1.0.255
     }
 
     [Fact]
+    public void AnSX4LoadProfileWithAMissingRecordIsShownWithTheGapLeftEmpty()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + LoadProfile.Replace("{dt:2024-01-02T00:30:00 u32:25000000} ", "")))
+            {
+                AfterLogin(standIn.Port);
+                var screen = Reading(Template(
+                    Item("Meter Data", "Basic Meter Information", "Meter Date/Time", 8, "0.0.1.0.0.255", 9),
+                    Item("Load Profile", "Load Profile", "Load Profile", 7, "1.0.99.1.0.255", 8),
+                    Item("Load Profile", "Capture Object", "Clock", 8, "0.0.1.0.0.255", 9),
+                    Item("Load Profile", "Capture Object", "Active energy import", 3, "1.0.1.8.0.255", 3)));
+                var tab = Tab<UX_EvaluationPro.MeterReadingSC.SC2122_LoadProfileSX4>(screen, "pnlLoadProfileSX4");
+                tab.checkBoxReadLoadProfileEnabled = true;
+                Read(screen);
+                WaitFor(() => Find<SimpleButton>(screen, "btnRead").Enabled);
+                return new[] { string.Join("|", Shown), string.Join("|", tab.EnegyDemandFillData.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))) };
+            }
+        });
+        // The missing 00:30 record is filled in with its stamps and no value, the others scaled to kWh.
+        Assert.Equal(new[] { "Reading completed.", "3,02/01/2024,00:45:00,31|2,02/01/2024,00:30:00,|1,02/01/2024,00:15:00,12" }, result);
+    }
+
+    [Fact]
     public void SX4InstantaneousValuesAreReadWithTheirScalerAndUnit()
     {
         string[] result = ProgramDomain.Run(() =>
