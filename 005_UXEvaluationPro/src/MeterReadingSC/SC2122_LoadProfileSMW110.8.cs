@@ -514,7 +514,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                         {
                             // Interval mode for a load profile passes both date and time, so
                             // points on different days at the same time stay separate.
-                            if (ShowDataGraphAsInterval == true)
+                            if (ShowDataGraphAsInterval == true && RadioPeriodChecked)
                             {
                                 if (RadioGraphTypeLoadProfile == true)
                                 {
