@@ -675,7 +675,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             }
             else // Load Profile
             {
-                if (ShowDataGraphAsInterval)
+                if (ShowDataGraphAsInterval && RadioPeriodChecked)
                 {
                     if (RadioGraphTypeLoadProfile)
                     {
