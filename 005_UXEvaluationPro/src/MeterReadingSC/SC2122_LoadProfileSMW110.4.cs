@@ -302,7 +302,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 }
             }
             else 
-                if(ShowDataGraphAsInterval)
+                if(ShowDataGraphAsInterval && RadioPeriodChecked)
                 {
                     if (RadioGraphTypeLoadProfile)
                     {
