@@ -184,15 +184,24 @@ namespace UX_EvaluationPro.MeterReadingSC
 		{
 			SC2120_MeterReading.ExportProgressControl.StopMarqueeProgress();
 			SC2120_MeterReading.SetGuiState("DEFAULT");
+			if (e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message, "Export Load Profile Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		/// <summary>
-		/// Runs on a worker thread but reads control state (SelectedIndex, SelectedTabPage,
-		/// Checked); the export branch it picks must match the one btnExportXLSX_Click used to
+		/// Reads control state (SelectedIndex, SelectedTabPage, Checked), so it runs on the UI
+		/// thread; the export branch it picks must match the one btnExportXLSX_Click used to
 		/// choose filePathXLSX, since both read the same controls.
 		/// </summary>
 		private void BgwgExportXLSX_DoWork(object sender, DoWorkEventArgs e)
 		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke(new DoWorkEventHandler(this.BgwgExportXLSX_DoWork), sender, e);
+				return;
+			}
 			switch (this.cboLoadProfile.SelectedIndex)
 			{
 			case 0:
