@@ -163,16 +163,25 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             SC2120_MeterReading.ExportProgressControl.StopMarqueeProgress();
             SC2120_MeterReading.SetGuiState("DEFAULT");
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Export Load Profile Data", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
-        /// Runs on a worker thread yet reads combo box, radio button and tab selections, so it
+        /// Reads combo box, radio button and tab selections, so it runs on the UI thread. It
         /// relies on the UI being frozen by SetGuiState before RunWorkerAsync; if the user changed
         /// the tab or profile between the dialog and this point, the exported grid would differ
         /// from the one that was checked for rows.
         /// </summary>
         private void BgwgExportXLSX_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new DoWorkEventHandler(BgwgExportXLSX_DoWork), sender, e);
+                return;
+            }
             // Dispatch must mirror the one in btnExportXLSX_Click: the same SelectedIndex and tab
             // decide both the file name and which exporter runs, so a new profile or tab has to be
             // added to both switches.
