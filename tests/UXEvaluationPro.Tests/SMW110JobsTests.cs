@@ -145,6 +145,33 @@ public class SMW110JobsTests
             "2,Active energy import,1.0.1.8.0.255,1100000,,Y,Y,Y,6", "23/12/01 09:30:00,installer|24/01/01 00:05:00,tester" }, result);
     }
 
+    [Fact]
+    public void AnSMW110LoadProfileWithAMissingRecordIsShownWithTheGapLeftEmpty()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            // The meter's table without its 00:30 load profile record.
+            string table = File.ReadAllText(ProgramDomain.Directory + "smw110-meter.txt");
+            int gap = table.IndexOf("{dt:2024-01-02T00:30:00");
+            using (var standIn = new MeterStandInProcess(table.Remove(gap, table.IndexOf("{dt:2024-01-02T00:45:00") - gap)))
+            {
+                AfterLogin(standIn.Port);
+                var screen = Reading(Template(ReadingItems()), false);
+                var loadProfile = Tab<UX_EvaluationPro.MeterReadingSC.SC2122_LoadProfileSMW110>(screen, "pnlLoadProfile");
+                loadProfile.checkBoxReadLoadProfileEnabled = loadProfile.radio_button_read_all = true;
+                loadProfile.ReadLoadProfileConditionIndex = loadProfile.load_profile_combobox_index = 0;
+                Func<bool> idle = () => Find<SimpleButton>(screen, "btnRead").Enabled;
+                WaitFor(idle);
+                Shown.Clear();
+                screen.ClickReadButton();
+                WaitFor(() => Shown.Count > 0 && idle());
+                return new[] { string.Join("|", Shown), Rows(loadProfile.EnegyDemandFillData) };
+            }
+        });
+        // The missing 00:30 record is filled in with its stamps and no values, the others shown in kWh.
+        Assert.Equal(new[] { "Reading completed.", "4,02/01/2024,01:00:00,1234,2,2|3,02/01/2024,00:45:00,1233,2,2|2,02/01/2024,00:30:00,,,|1,02/01/2024,00:15:00,1233,2,1" }, result);
+    }
+
     /// <summary>An attribute of a meter object as the program's link reads it.</summary>
     static string MeterValue(int ic, string obis, int attribute)
     {
