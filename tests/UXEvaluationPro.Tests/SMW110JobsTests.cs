@@ -146,6 +146,32 @@ public class SMW110JobsTests
     }
 
     [Fact]
+    public void AnSMW110PhasorAngleNotReadableOnHardwareVersion1IsShownAsNA()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(File.ReadAllText(ProgramDomain.Directory + "smw110-meter.txt").Replace("0.0.96.1.2.255 2 u8:0", "0.0.96.1.2.255 2 u8:1")))
+            {
+                AfterLogin(standIn.Port);
+                MEATH.DLMSMeter.DLMSCommunication.support_switch_read_multiple_model = true;
+                var items = ReadingItems().ToList();
+                items.Single(i => i.Obis == "1.0.81.7.26.255").AttributeList[1].AccessLn4 = "N";
+                var screen = Reading(Template(items), false);
+                var pqm = Tab<UX_EvaluationPro.MeterReadingSC.SC2240_PQMDataSMW110>(screen, "pnlPQMData");
+                pqm.checkBoxReadPQMEnabled = true;
+                Func<bool> idle = () => Find<SimpleButton>(screen, "btnRead").Enabled;
+                WaitFor(idle);
+                Shown.Clear();
+                screen.ClickReadButton();
+                WaitFor(() => Shown.Count > 0 && idle());
+                return new[] { string.Join("|", Shown), Row((DataTable)Find<GridControl>(pqm, "dgcPqmData").DataSource, "N/A") };
+            }
+        });
+        // The phasor is drawn only from angles that are numbers; the reading ends as usual.
+        Assert.Equal(new[] { "Reading completed.", "Phase Angle I (Vn-In)(°),15.0,135.0,N/A,," }, result);
+    }
+
+    [Fact]
     public void AnSMW110LoadProfileWithAMissingRecordIsShownWithTheGapLeftEmpty()
     {
         string[] result = ProgramDomain.Run(() =>
