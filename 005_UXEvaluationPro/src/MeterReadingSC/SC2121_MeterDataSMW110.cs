@@ -835,7 +835,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 foreach (int row in selectedRowArray)
                 {                    
                     int index = dgvMeterData.GetDataSourceRowIndex(row);
-                    if (Convert.ToBoolean(_DtbMeterDataSorted.Rows[row]["enabled"]))
+                    if (Convert.ToBoolean(_DtbMeterDataSorted.Rows[index]["enabled"]))
                     {
                         iEnableChecked++;
                     }
@@ -845,11 +845,11 @@ namespace UX_EvaluationPro.MeterReadingSC
                 {                    
                     if (iEnableChecked == selectedRowArray.Count())
                     {
-                        _DtbMeterDataSorted.Rows[rowVal]["enabled"] = false;
+                        _DtbMeterDataSorted.Rows[dgvMeterData.GetDataSourceRowIndex(rowVal)]["enabled"] = false;
                     }
                     else
                     {
-                        _DtbMeterDataSorted.Rows[rowVal]["enabled"] = true;
+                        _DtbMeterDataSorted.Rows[dgvMeterData.GetDataSourceRowIndex(rowVal)]["enabled"] = true;
                     }
                 }
                 dgvMeterData.CloseEditor();
