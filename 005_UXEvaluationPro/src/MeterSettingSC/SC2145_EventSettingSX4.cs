@@ -412,12 +412,14 @@ namespace UX_EvaluationPro.MeterSettingSC
                 else
                 {
                     this.SetGUIState("EVENT_ITEM_UNLOAD");
+                    EventItemList = null;
                     return;
                 }
             }
             else
             {
                 this.SetGUIState("EVENT_ITEM_UNLOAD");
+                EventItemList = null;
                 return;
             }
         }
