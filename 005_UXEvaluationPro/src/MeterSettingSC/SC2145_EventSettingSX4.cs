@@ -500,7 +500,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                         SupportMeter supportMeter = (from Meter in Item.SupportMeterList
                                                      where Meter.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)
                                                      select Meter).FirstOrDefault();
-                        if (supportMeter.SupportStatus.Contains("N"))
+                        if (supportMeter == null || supportMeter.SupportStatus.Contains("N"))
                         {
                             continue;
                         }
