@@ -119,7 +119,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     {
                         // Skips an item when the support entry for the current meter's phase-wire
                         // type has an "N" in its support status.
-                        if (!i.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                        if (!(i.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true))
                         {
                             string removal_value = string.Empty;
                             string unit = string.Empty;
