@@ -105,7 +105,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                         // When the current meter type does not support this item, the whole
                         // non-disconnection group is disabled and the pattern table keeps its
                         // previous contents.
-                        if (metrix.SupportStatus.Contains("N"))
+                        if (metrix == null || metrix.SupportStatus.Contains("N"))
                         {
                             grpNonDisconnection.Enabled = false;
                         }
@@ -349,7 +349,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     else
                     {
                         SupportMeter metrix = item.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault();
-                        if (!metrix.SupportStatus.Contains("N"))
+                        if (metrix != null && !metrix.SupportStatus.Contains("N"))
                         {
                             string display_value = string.Empty;
                             string unit = string.Empty;
