@@ -88,11 +88,10 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                 if (RelayControlItem != null)
                 {
-                    // FirstOrDefault is dereferenced directly, so the template must list an entry
-                    // for the current meter phase wire; a support status containing "N" hides the
-                    // panel without touching the item.
+                    // No entry for the current meter phase wire, or a support status containing
+                    // "N", hides the panel without touching the item.
                     if (RelayControlItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire))
-                                                         .FirstOrDefault().SupportStatus.Contains("N"))
+                                                         .FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                     {
                         this.RelayControlItem = null;
                         SetGUIState("RELAY_CTRL_ITEM_UNLOAD");
