@@ -430,7 +430,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     {
                         // Uses the support entry whose wiring matches the template's wiring. Items
                         // marked "N" for that wiring are not listed.
-                        if (item.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                        if (item.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                         {
                            continue;
                         }
