@@ -1007,19 +1007,21 @@ namespace UX_EvaluationPro.MeterSettingSC
                 foreach (var item in sr)
                 {
                     var row = this.dgvEventSetting.GetDataSourceRowIndex(item);
-                    if (Convert.ToBoolean(this.DtbFilteredEventSetting.Rows[item]["enabled"]))
+                    if (Convert.ToBoolean(this.DtbFilteredEventSetting.Rows[row]["enabled"]))
                         enabledCount++;
                 }
 
                 foreach (var item in sr)
                 {
+                    var row = this.dgvEventSetting.GetDataSourceRowIndex(item);
+
                     // Acts as a toggle for the whole selection. If every selected row is already
                     // enabled, all are disabled; otherwise all are enabled. For example, 3
                     // selected rows with 2 enabled all become enabled.
                     if (enabledCount == sr.Count())
-                        this.DtbFilteredEventSetting.Rows[item]["enabled"] = false;
+                        this.DtbFilteredEventSetting.Rows[row]["enabled"] = false;
                     else
-                        this.DtbFilteredEventSetting.Rows[item]["enabled"] = true;
+                        this.DtbFilteredEventSetting.Rows[row]["enabled"] = true;
                 }
 
                 // Copies the state back to the default table by OBIS code, because the filtered
@@ -1041,8 +1043,9 @@ namespace UX_EvaluationPro.MeterSettingSC
         /// @OUT : When handle RowUpdated event of gridview of eventsettingparams.
         private void dgvEventSetting_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
         {
-            // The row handle is used directly as the index into the filtered table.
-            DataRow filteredEventSettingDataRow = this.DtbFilteredEventSetting.Rows[e.RowHandle];
+            // The row handle is resolved through the view, so the grid's sort order does not affect
+            // which row is synced.
+            DataRow filteredEventSettingDataRow = this.dgvEventSetting.GetDataRow(e.RowHandle);
 
             var row = this.DtbDefaultEventSetting.Select("obis='" + filteredEventSettingDataRow["obis"] + "'").FirstOrDefault();
             row["enabled"] = filteredEventSettingDataRow["enabled"];
@@ -1144,18 +1147,20 @@ namespace UX_EvaluationPro.MeterSettingSC
                 foreach (var item in sr)
                 {
                     var row = this.dgvEventAlarm.GetDataSourceRowIndex(item);
-                    if (Convert.ToBoolean(this.DtbFilteredEventAlarm.Rows[item]["check"]))
+                    if (Convert.ToBoolean(this.DtbFilteredEventAlarm.Rows[row]["check"]))
                         CheckCount++;
                 }
 
                 foreach (var item in sr)
                 {
+                    var row = this.dgvEventAlarm.GetDataSourceRowIndex(item);
+
                     // Same toggle rule as the setting grid: all selected rows checked means
                     // uncheck them all, otherwise check them all.
                     if (CheckCount == sr.Count())
-                        this.DtbFilteredEventAlarm.Rows[item]["check"] = false;
+                        this.DtbFilteredEventAlarm.Rows[row]["check"] = false;
                     else
-                        this.DtbFilteredEventAlarm.Rows[item]["check"] = true;
+                        this.DtbFilteredEventAlarm.Rows[row]["check"] = true;
 
                 }
 
@@ -1274,16 +1279,18 @@ namespace UX_EvaluationPro.MeterSettingSC
                 foreach (var item in sr)
                 {
                     var row = this.dgvEventEnabled.GetDataSourceRowIndex(item);
-                    if (Convert.ToBoolean(this.DtbFilteredEventEnabled.Rows[item]["check"]))
+                    if (Convert.ToBoolean(this.DtbFilteredEventEnabled.Rows[row]["check"]))
                         CheckCount++;
                 }
 
                 foreach (var item in sr)
                 {
+                    var row = this.dgvEventEnabled.GetDataSourceRowIndex(item);
+
                     if (CheckCount == sr.Count())
-                        this.DtbFilteredEventEnabled.Rows[item]["check"] = false;
+                        this.DtbFilteredEventEnabled.Rows[row]["check"] = false;
                     else
-                        this.DtbFilteredEventEnabled.Rows[item]["check"] = true;
+                        this.DtbFilteredEventEnabled.Rows[row]["check"] = true;
 
                 }
 
