@@ -104,6 +104,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                     break;
                 case "BILLING_ITEM_LOADED":
                     this.Enabled = true;
+                    this.pnlButton.Enabled = true;
+                    this.dgcBillingProfileChannelList.Enabled = true;
                     this.dgcBillingProfileChannelList.DataSource = this.DtbChannelList;
                     this.dgcBillingChannelSetting.DataSource = this.DtbBillingProfileCaptureObject;
                     break;
@@ -139,9 +141,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 // Load capture objects.
                 TemplateValue tpValueAttrCaptureObject = bpItem.AttributeList[2].Value;
 
-                // An empty capture list is seeded with the clock object only, and the access
-                // switch below is skipped. The panel then stays in whatever GUI state it was
-                // already in.
+                // An empty capture list is seeded with the clock object only. The access switch
+                // below then applies as for any other list.
                 if (tpValueAttrCaptureObject.CompositeValue.Count == 0)
                 {
                     AddDefaultBillingProfileItem();
@@ -179,44 +180,44 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                         this.DtbBillingProfileCaptureObject.Rows.Add(row);
                     }
+                }
 
-                    string access = string.Empty;
+                string access = string.Empty;
 
-                    // Authorization levels 1 to 4 pick the matching access string. Any other level
-                    // is treated as "N", which means no access.
-                    switch (SC2000_Main.AuthorizeLevel)
-                    {
-                        case 1:
-                            access = bpItem.AttributeList[2].AccessLn1;
-                            break;
-                        case 2:
-                            access = bpItem.AttributeList[2].AccessLn2;
-                            break;
-                        case 3:
-                            access = bpItem.AttributeList[2].AccessLn3;
-                            break;
-                        case 4:
-                            access = bpItem.AttributeList[2].AccessLn4;
-                            break;
-                        default:
-                            access = "N";
-                            break;
-                    }
+                // Authorization levels 1 to 4 pick the matching access string. Any other level
+                // is treated as "N", which means no access.
+                switch (SC2000_Main.AuthorizeLevel)
+                {
+                    case 1:
+                        access = bpItem.AttributeList[2].AccessLn1;
+                        break;
+                    case 2:
+                        access = bpItem.AttributeList[2].AccessLn2;
+                        break;
+                    case 3:
+                        access = bpItem.AttributeList[2].AccessLn3;
+                        break;
+                    case 4:
+                        access = bpItem.AttributeList[2].AccessLn4;
+                        break;
+                    default:
+                        access = "N";
+                        break;
+                }
 
-                    // Any access string other than "N", "R" or "R/W" leaves the GUI state
-                    // unchanged.
-                    switch (access)
-                    {
-                        case "N":
-                            this.SetGUIState("BILLING_ITEM_UNLOAD");
-                            break;
-                        case "R":
-                            this.SetGUIState("BILLING_ITEM_READ_ONLY");
-                            break;
-                        case "R/W":
-                            this.SetGUIState("BILLING_ITEM_LOADED");
-                            break;
-                    }
+                // Any access string other than "N", "R" or "R/W" leaves the GUI state
+                // unchanged.
+                switch (access)
+                {
+                    case "N":
+                        this.SetGUIState("BILLING_ITEM_UNLOAD");
+                        break;
+                    case "R":
+                        this.SetGUIState("BILLING_ITEM_READ_ONLY");
+                        break;
+                    case "R/W":
+                        this.SetGUIState("BILLING_ITEM_LOADED");
+                        break;
                 }
             }
         }
