@@ -281,6 +281,31 @@ object 1 0.0.96.50.0.255 2 u16:7
         Assert.Equal(new[] { "|", result[3], result[3], "Voltage swell|Clock invalid|Magnetic field" }, new[] { result[0], result[2], result[3], result[4] });
     }
 
+    // The flag items on the event tab at level 3, with this access to the enable flags, loaded and written back as a
+    // read and an export do; gives whether the tab can be used.
+    static bool EventTabLoaded(string access, params string[] obis)
+    {
+        AfterLogin(SC2000_Main.MeterModel.SX4);
+        List<TemplateItem> events = obis.Select(o => Flags(o)).ToList();
+        events[0].AttributeList[1].AccessLn3 = access;
+        SC2140_MeterSetting.SettingTemplate = Template("1P2W", events.ToArray());
+        var tab = new SC2145_EventSettingSX4();
+        tab.SetEventSettingList(events);
+        tab.UpdateEventSettingList();
+        return tab.Enabled;
+    }
+
+    // The enable flags alone (no alarm or tamper filter items); all four flag items at a level without access to them.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void AnEventTemplateWithoutFilterItemsOrAccessLoadsAndIsWrittenBack(bool access)
+    {
+        bool shown = ProgramDomain.Run(access ? (Func<bool>)(() => EventTabLoaded("R/W", "0.0.96.56.0.255"))
+            : () => EventTabLoaded("N", "0.0.96.56.0.255", "0.0.97.98.10.255", "0.0.97.98.11.255", "0.0.96.56.4.255"));
+        Assert.Equal(access, shown);
+    }
+
     [Fact]
     public void ALowLevelPasswordChangedOnTheSecurityTabIsTheOneTheMeterTakesNext()
     {
@@ -424,39 +449,48 @@ object 1 0.0.96.50.0.255 2 u16:7
         Assert.Equal("True 400/1/2.5", shown);
     }
 
-    [Fact]
-    public void APrepaymentThresholdAndWeekPatternEditedOnTheTabAreProgrammed()
+    // The prepayment tab filled from the meter, edited, written back and programmed, with the non-disconnection script
+    // supported by the meter type or not: only the items it supports are read and programmed, as the setting screen does.
+    static string Prepayment(string scriptSupport)
     {
-        string shown = ProgramDomain.Run(() =>
+        AfterLogin(SC2000_Main.MeterModel.SMW110);
+        TemplateItem threshold = Item("Prepayment", 3, "1.0.96.52.1.255", 3, "R/W");
+        threshold.AttributeList[2].AccessLn3 = "R";
+        TemplateItem script = Item("Prepayment", 1, "1.0.96.52.17.255", 2, "R/W");
+        script.SupportMeterList.Single(m => m.MeterPhaseWire == "3P4W").SupportStatus = scriptSupport;
+        script.AttributeList[1].Value = new TemplateValue { DataType = 2, DataLength = 3, CompositeValue = Enumerable.Range(0, 3).Select(i => new TemplateValue { DataType = 9, DataLength = 4 }).ToList() };
+        TemplateItem week = Item("Prepayment", 1, "1.0.96.52.18.255", 2, "R/W");
+        var items = new List<TemplateItem> { threshold, script, week };
+        List<TemplateItem> supported = items.Where(i => i.SupportMeterList.Single(m => m.MeterPhaseWire == "3P4W").SupportStatus == "Y").ToList();
+        string table = SX4Table + "object 3 1.0.96.52.1.255 2 u32:1000 3 {i8:-2 e:33}\n"
+            + "object 1 1.0.96.52.17.255 2 {os:00000000 os:00000000 os:00000000}\n"
+            + "object 1 1.0.96.52.18.255 2 {u8:1 u8:1 u8:1 u8:1 u8:1 u8:1 u8:1}\n";
+        using (var standIn = new MeterStandInProcess(table))
         {
-            AfterLogin(SC2000_Main.MeterModel.SMW110);
-            TemplateItem threshold = Item("Prepayment", 3, "1.0.96.52.1.255", 3, "R/W");
-            threshold.AttributeList[2].AccessLn3 = "R";
-            TemplateItem script = Item("Prepayment", 1, "1.0.96.52.17.255", 2, "R/W");
-            TemplateItem week = Item("Prepayment", 1, "1.0.96.52.18.255", 2, "R/W");
-            var items = new List<TemplateItem> { threshold, script, week };
-            string table = SX4Table + "object 3 1.0.96.52.1.255 2 u32:1000 3 {i8:-2 e:33}\n"
-                + "object 1 1.0.96.52.17.255 2 {os:00000000 os:00000000 os:00000000}\n"
-                + "object 1 1.0.96.52.18.255 2 {u8:1 u8:1 u8:1 u8:1 u8:1 u8:1 u8:1}\n";
-            using (var standIn = new MeterStandInProcess(table))
-            {
-                SC2140_MeterSetting.SettingTemplate = Template("3P4W", items.ToArray());
-                SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
-                SC2000_Main.Meter.Communication.Connect();
-                items.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
-                var tab = new SC2460_PrePaymentSettingSMW110();
-                tab.SetPrepaymentSettingList(items);
-                DataTable rows = (DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcPrepaymentSetting").DataSource;
-                string read = string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["value"]));
-                rows.Rows[0]["value"] = "12.5";
-                Find<DevExpress.XtraEditors.ComboBoxEdit>(tab, "cboMonday").SelectedIndex = 1;
-                tab.UpdatePrepaymentSettingList();
-                bool set = items.All(i => SC2000_Main.Meter.Service.SetData(i));
-                items.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
-                SC2000_Main.Meter.Communication.Disconnect();
-                return read + " " + set + " " + threshold.AttributeList[1].Value.DisplayValue + " " + week.AttributeList[1].Value.CompositeValue[0].DisplayValue;
-            }
-        });
+            SC2140_MeterSetting.SettingTemplate = Template("3P4W", items.ToArray());
+            SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+            SC2000_Main.Meter.Communication.Connect();
+            supported.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+            var tab = new SC2460_PrePaymentSettingSMW110();
+            tab.SetPrepaymentSettingList(items);
+            DataTable rows = (DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcPrepaymentSetting").DataSource;
+            string read = string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["value"]));
+            rows.Rows[0]["value"] = "12.5";
+            Find<DevExpress.XtraEditors.ComboBoxEdit>(tab, "cboMonday").SelectedIndex = 1;
+            tab.UpdatePrepaymentSettingList();
+            bool set = supported.All(i => SC2000_Main.Meter.Service.SetData(i));
+            supported.ForEach(i => SC2000_Main.Meter.Service.GetData(i));
+            SC2000_Main.Meter.Communication.Disconnect();
+            return read + " " + set + " " + threshold.AttributeList[1].Value.DisplayValue + " " + week.AttributeList[1].Value.CompositeValue[0].DisplayValue;
+        }
+    }
+
+    [Theory]
+    [InlineData("Y")]
+    [InlineData("N")]
+    public void APrepaymentThresholdAndWeekPatternEditedOnTheTabAreProgrammed(string scriptSupport)
+    {
+        string shown = ProgramDomain.Run(scriptSupport == "Y" ? (Func<string>)(() => Prepayment("Y")) : () => Prepayment("N"));
         Assert.Equal("10 True 1250 2", shown);
     }
 }
