@@ -112,33 +112,40 @@ public class SMW110SettingTests
         return item;
     }
 
-    [Fact]
-    public void LoadProfileChannelsSetOnTheTabAreProgrammedAsCaptureObjects()
+    // The interval may be written at level 3, or only read.
+    [Theory]
+    [InlineData("R/W")]
+    [InlineData("R")]
+    public void LoadProfileChannelsSetOnTheTabAreProgrammedAsCaptureObjects(string intervalAccess)
     {
-        string[] result = ProgramDomain.Run(() =>
-        {
-            AfterLogin(SC2000_Main.MeterModel.SMW110);
-            SC2000_Main.vLoadProfileSetting = true;
-            SMTemplate template = Template(Item("Load Profile", 3, "1.0.0.8.4.255", 3), Only(Item("Load Profile", 7, "1.0.99.1.0.255", 8), 3));
-            template.MultiProcessItemList[0].MeterSettingLoadProfile = true;
-            TemplateItem back = Only(Item("Load Profile", 7, "1.0.99.1.0.255", 8), 3);
-            string[] run = ReadEditProgram(template, screen =>
-            {
-                var tab = Tab<SC2147_LoadProfileSettingSMW110>(screen);
-                Func<string> channels = () => string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["item"]));
-                string read = channels();
-                Find<SimpleButton>(tab, "btnRemoveAll").PerformClick();
-                var list = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelList").MainView;
-                list.FocusedRowHandle = Enumerable.Range(0, list.DataRowCount).First(h => Equals(list.GetRowCellValue(h, "item"), "Voltage L1"));
-                Find<SimpleButton>(tab, "btnAdd").PerformClick();
-                return read + "|" + channels();
-            }, new[] { back }, "", "3019", "4004", "4015", "3020");
-            return run.Concat(new[] { string.Join(" ", back.AttributeList[2].Value.CompositeValue.Select(c => string.Join("/", c.CompositeValue.Select(v => v.DisplayValue)))) }).ToArray();
-        });
+        string[] result = ProgramDomain.Run(intervalAccess == "R/W" ? (Func<string[]>)(() => LoadProfileChannels("R/W")) : () => LoadProfileChannels("R"));
         // The channels read (the meter's first two: clock, energy), those set, and the capture objects read back.
         Assert.StartsWith("DateTimeStamp,Active energy import", result[0]);
         Assert.Equal(new[] { "|DateTimeStamp,Voltage L1", result[2], result[2], "8/0000010000FF/2/0 3/0100200700FF/2/0" },
             new[] { result[0].Substring(result[0].IndexOf('|')), result[1], result[2], result[3] });
+    }
+
+    static string[] LoadProfileChannels(string intervalAccess)
+    {
+        AfterLogin(SC2000_Main.MeterModel.SMW110);
+        SC2000_Main.vLoadProfileSetting = true;
+        TemplateItem interval = Item("Load Profile", 3, "1.0.0.8.4.255", 3);
+        interval.AttributeList[1].AccessLn3 = intervalAccess;
+        SMTemplate template = Template(interval, Only(Item("Load Profile", 7, "1.0.99.1.0.255", 8), 3));
+        template.MultiProcessItemList[0].MeterSettingLoadProfile = true;
+        TemplateItem back = Only(Item("Load Profile", 7, "1.0.99.1.0.255", 8), 3);
+        string[] run = ReadEditProgram(template, screen =>
+        {
+            var tab = Tab<SC2147_LoadProfileSettingSMW110>(screen);
+            Func<string> channels = () => string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelSetting").DataSource).Rows.Cast<DataRow>().Select(r => r["item"]));
+            string read = channels();
+            Find<SimpleButton>(tab, "btnRemoveAll").PerformClick();
+            var list = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcLoadProfileChannelList").MainView;
+            list.FocusedRowHandle = Enumerable.Range(0, list.DataRowCount).First(h => Equals(list.GetRowCellValue(h, "item"), "Voltage L1"));
+            Find<SimpleButton>(tab, "btnAdd").PerformClick();
+            return read + "|" + channels();
+        }, new[] { back }, "", "3019", "4004", "4015", "3020");
+        return run.Concat(new[] { string.Join(" ", back.AttributeList[2].Value.CompositeValue.Select(c => string.Join("/", c.CompositeValue.Select(v => v.DisplayValue)))) }).ToArray();
     }
 
     static TemplateItem[] DisplayItems() => new[] { "0.0.96.50.0.255", "0.0.96.50.1.255", "0.0.96.50.2.255", "0.0.21.0.0.255", "0.0.21.0.1.255", "0.0.21.0.2.255",
