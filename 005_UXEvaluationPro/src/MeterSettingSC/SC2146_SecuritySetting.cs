@@ -510,7 +510,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                         break;
                 }
 
-                if (dr[passed].ToString().Contains("R/W") && dr["value"].ToString() != string.Empty)
+                if (passed != string.Empty && dr[passed].ToString().Contains("R/W") && dr["value"].ToString() != string.Empty)
                 {
                     TemplateItem i = SecurityItemList.Where(m => m.Obis == dr["obis"].ToString()).FirstOrDefault();
                     // Setting item
@@ -553,7 +553,7 @@ namespace UX_EvaluationPro.MeterSettingSC
 			DataRow dr = dgvSecuritySetting.GetFocusedDataRow();
 			if (dgvSecuritySetting.FocusedColumn != col_enabled)
 			{
-				if (dr[passed].ToString().Contains("R/W"))
+				if (passed != string.Empty && dr[passed].ToString().Contains("R/W"))
 				{
 					e.Cancel = false;
 				}
