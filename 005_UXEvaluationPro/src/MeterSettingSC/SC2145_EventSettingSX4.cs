@@ -457,7 +457,7 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                     // Only rows writable at the current level, and with a non-empty value, are
                     // written back. Other rows keep their template value.
-                    if (dr[accessValue].ToString().Contains("R/W"))
+                    if (accessValue != string.Empty && dr[accessValue].ToString().Contains("R/W"))
                     {
                         if (dr["value"].ToString() != string.Empty)
                         {
@@ -624,7 +624,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             DataRow responseRow = dgvEventSetting.GetFocusedDataRow();
             if (dgvEventSetting.FocusedColumn != this.col_enabled)
             {
-                if (responseRow[accessValue].ToString().Contains("R/W"))
+                if (accessValue != string.Empty && responseRow[accessValue].ToString().Contains("R/W"))
                 {
                     e.Cancel = false;
                 }
@@ -679,7 +679,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 }
 
                 DataRow responseRow = dgvEventSetting.GetDataRow(e.RowHandle);
-                if (responseRow[accessValue].ToString().Contains("R/W"))
+                if (accessValue != string.Empty && responseRow[accessValue].ToString().Contains("R/W"))
                 {
                     e.Appearance.BackColor = Color.White;
                 }
