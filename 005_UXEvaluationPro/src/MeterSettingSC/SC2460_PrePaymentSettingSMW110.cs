@@ -549,7 +549,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 }
                 // Only rows the current level may write, and whose value is not blank, are written
                 // back. A blank value leaves the template value unchanged.
-                if (dr[attributeAccessLevel].ToString().Contains(@"R/W") && dr["value"].ToString() != string.Empty)
+                if (attributeAccessLevel != string.Empty && dr[attributeAccessLevel].ToString().Contains(@"R/W") && dr["value"].ToString() != string.Empty)
                 {
                     var item = PrepaymentItemList.Where(i => i.Obis == dr["obis"].ToString()).FirstOrDefault();
                     switch (item.InterfaceClass)
@@ -659,7 +659,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             // the R/W check.
             if (dgvPrepaymentSetting.FocusedColumn != col_enabled)
             {
-                if (drItem[attributeAccessLevel].ToString().Contains(@"R/W"))
+                if (attributeAccessLevel != string.Empty && drItem[attributeAccessLevel].ToString().Contains(@"R/W"))
                 {
                     e.Cancel = false;
                 }
@@ -718,7 +718,7 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                 // Writable value cells use the window colour and read-only ones a lighter control
                 // colour, using the same R/W rule as ShowingEditor.
-                if (dgvPrepaymentSetting.GetDataRow(e.RowHandle)[attributeAccessLevel].ToString().Contains(@"R/W"))
+                if (attributeAccessLevel != string.Empty && dgvPrepaymentSetting.GetDataRow(e.RowHandle)[attributeAccessLevel].ToString().Contains(@"R/W"))
                 {
                     e.Appearance.BackColor = Color.FromName("Window");
                 }
