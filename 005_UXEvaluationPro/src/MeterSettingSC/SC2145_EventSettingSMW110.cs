@@ -376,7 +376,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     }
 
                     // Checked for access permission base on that the value of the row are both filled.
-                    if (dr[accessLevelReceiverParam].ToString().Contains("R/W") && dr["value"].ToString() != string.Empty)
+                    if (accessLevelReceiverParam != string.Empty && dr[accessLevelReceiverParam].ToString().Contains("R/W") && dr["value"].ToString() != string.Empty)
                     {
                         // Rows are matched to template items by OBIS code. The first item with
                         // that code receives the value.
@@ -624,7 +624,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             // the row's access entry for the current level.
             if (this.dgvEventSetting.FocusedColumn != this.col_enabled)
             {
-                if (dr[accessLevelReceiverParam].ToString().Contains("R/W"))
+                if (accessLevelReceiverParam != string.Empty && dr[accessLevelReceiverParam].ToString().Contains("R/W"))
                 {
                     e.Cancel = false;
                 }
@@ -696,7 +696,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 DataRow dr = this.dgvEventSetting.GetDataRow(e.RowHandle);
                 // The cell is white when writeable and light grey when read-only, using the same
                 // "R/W" rule as ShowingEditor.
-                if (dr[accessLevelReceiver].ToString().Contains("R/W"))
+                if (accessLevelReceiver != string.Empty && dr[accessLevelReceiver].ToString().Contains("R/W"))
                 {
                     e.Appearance.BackColor = System.Drawing.Color.White;
                 }
