@@ -338,6 +338,25 @@ object 1 0.0.96.50.0.255 2 u16:7
     }
 
     [Fact]
+    public void SecurityRowsSelectedTogetherInASortedGridAreTheOnesSwitched()
+    {
+        string enabled = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            List<TemplateItem> associations = new[] { "0.0.40.0.1.255", "0.0.40.0.2.255", "0.0.40.0.3.255" }.Select(o => Item("Security", 15, o, 9, "R/W")).ToList();
+            SC2140_MeterSetting.SettingTemplate = Template("1P2W", associations.ToArray());
+            var tab = new SC2146_SecuritySetting();
+            tab.SetSecuritySettingList(associations);
+            // The user sorts by name, last first, and selects the first two rows shown: all on, so both go off.
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcSecuritySetting").MainView;
+            view.Columns["name"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+            view.SelectRows(view.GetVisibleRowHandle(1), view.GetVisibleRowHandle(2));
+            return string.Join(",", associations.Where(a => a.Enabled).Select(a => a.Name));
+        });
+        Assert.Equal("0.0.40.0.1.255", enabled);
+    }
+
+    [Fact]
     public void TheBatchCalendarPopupProgramsTheSelectedTCPMeterAndRecordsThePass()
     {
         string[] result = ProgramDomain.Run(() =>
