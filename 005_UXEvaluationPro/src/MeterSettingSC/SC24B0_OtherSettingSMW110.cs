@@ -70,6 +70,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     // hidden as well.
                     if (CtVtMultiplierItem.SupportMeterList.Where<SupportMeter>((System.Func<SupportMeter, bool>) (m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire))).FirstOrDefault<SupportMeter>()?.SupportStatus.Contains("N") ?? true)
                     {
+                        this.OtherSettingItemList = null;
                         this.SetGUIState("OTHER_ITEM_UNLOAD");
                     }
                     else
