@@ -314,6 +314,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     if (accessLevelReceiver.Contains("N"))
                     {
                         this.SetGUIState("EVENT_ITEM_UNLOAD");
+                        this.EventItemList = null;
                     }
                     else
                     {
@@ -331,11 +332,13 @@ namespace UX_EvaluationPro.MeterSettingSC
                 else
                 {
                     this.SetGUIState("EVENT_ITEM_UNLOAD");
+                    this.EventItemList = null;
                 }
             }
             else // Reset dataset
             {
                 this.SetGUIState("EVENT_ITEM_UNLOAD");
+                this.EventItemList = null;
             }
         }
 
@@ -827,7 +830,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         /// @OUT : Load the flags into the event alarm table.
         private void LoadTemplateEventAlarm(TemplateItem eventAlarmItem)
         {
-            if (eventAlarmItem.AttributeList != null)
+            if (eventAlarmItem != null && eventAlarmItem.AttributeList != null)
             {
                 // Checking that the value are contain event alarm enabled.
                 byte[] af1 = DLMSConvert.HexToBit(eventAlarmItem.AttributeList[1].Value.CompositeValue[0].ByteValue);
@@ -1062,6 +1065,10 @@ namespace UX_EvaluationPro.MeterSettingSC
         public void UpdateCheckedStateForEventAlarm()
         {
             TemplateItem eventAlarmItem = this.EventItemList.Where(Item => Item.InterfaceClass == 1 && Item.Obis == "0.0.96.56.1.255").FirstOrDefault();
+            if (eventAlarmItem == null)
+            {
+                return;
+            }
 
             // The block sizes here match the widths used when the flags are loaded: 64, 32, 32,
             // 32, 32 and 32. Rows of each group fill bits from 0 upward in table order. Bits
