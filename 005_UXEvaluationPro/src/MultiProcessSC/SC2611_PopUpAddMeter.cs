@@ -541,7 +541,7 @@ namespace UX_EvaluationPro.MultiProcessSC
                         {
                             // The pending list rejects duplicate names, so each name matches one
                             // row here.
-                            DataRow drow = DtbAddedMeterList.Select("meterName = '" + mName + "'")[0];
+                            DataRow drow = DtbAddedMeterList.Select("meterName = '" + mName.Replace("'", "''") + "'")[0];
                             int index = DtbAddedMeterList.Rows.IndexOf(drow);
                             DtbAddedMeterList.Rows[index].Delete();
                         }
