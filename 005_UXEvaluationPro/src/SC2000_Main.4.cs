@@ -108,7 +108,7 @@ namespace UX_EvaluationPro
                         {
                             BaudRate = "19200";
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if (AuthorizeLevel == 4)
+                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -155,7 +155,7 @@ namespace UX_EvaluationPro
                     {
                         BaudRate = "19200";
                         CommunicationType = comboBoxEditCommunication.Text;
-                        if (AuthorizeLevel == 4)
+                        if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                         {
                             SetSecurityParameter();
                         }
@@ -232,7 +232,7 @@ namespace UX_EvaluationPro
                         {
                             BaudRate = "9600";
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if (AuthorizeLevel == 4)
+                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -283,7 +283,7 @@ namespace UX_EvaluationPro
                         {
                             BaudRate = "19200";
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if (AuthorizeLevel == 4)
+                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -332,7 +332,7 @@ namespace UX_EvaluationPro
                     {
                         BaudRate = "19200";
                         CommunicationType = comboBoxEditCommunication.Text;
-                        if (AuthorizeLevel == 4)
+                        if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                         {
                             SetSecurityParameter();
                         }
@@ -385,7 +385,7 @@ namespace UX_EvaluationPro
                             // uint.Parse below throws if the stored baudrate is missing or not a
                             // number.
                             BaudRate = configuration.AppSettings.Settings["baudrate"].Value;
-                            if (AuthorizeLevel == 4)
+                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -435,7 +435,7 @@ namespace UX_EvaluationPro
                             cboRS485BuadRate.Text = "19200";
                             BaudRate = cboRS485BuadRate.Text;
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if (AuthorizeLevel == 4)
+                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -490,7 +490,7 @@ namespace UX_EvaluationPro
                 case "RS485 TCP/IP":
                     {
                         CommunicationType = comboBoxEditCommunication.Text;
-                        if (AuthorizeLevel == 4)
+                        if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
                         {
                             SetSecurityParameter();
                         }
