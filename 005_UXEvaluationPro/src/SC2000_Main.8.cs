@@ -199,9 +199,8 @@ namespace UX_EvaluationPro
             CommunicationType = "Bluetooth";
 
 
-            // Checks the level still stored from the previous connection, before this method
-            // overwrites AuthorizeLevel.
-            if (AuthorizeLevel == 4)
+            // Checks the level that this method is about to apply.
+            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
             {
                 SetSecurityParameter();
             }
@@ -296,7 +295,7 @@ namespace UX_EvaluationPro
             #region Bluetooth Paring
             CommunicationType = "Bluetooth";
 
-            if (AuthorizeLevel == 4)
+            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
             {
                 SetSecurityParameter();
             }
