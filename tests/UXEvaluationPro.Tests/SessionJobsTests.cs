@@ -260,6 +260,22 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
     }
 
     [Fact]
+    public void AnMFGBaudRateReadOnAPortThatFailsToOpenIsReportedAndCanBeTriedAgain()
+    {
+        string[] result = ProgramDomain.RunAsProgram(() =>
+        {
+            SC2000_Main main = LogIn("SX4", 3, true);
+            Field<ComboBoxEdit>(main, "cboComportMFGForRS485").Text = "COM99";
+            Field<TextEdit>(main, "txtMeterSerialNumber").Text = "00000016381";
+            int messages = Shown.Count;
+            var read = Field<SimpleButton>(main, "btnReadMeterBaudRate");
+            read.PerformClick();
+            return new[] { (Shown.Count - messages).ToString(), read.Enabled.ToString(), Field<TextEdit>(main, "txtReadBaudRateStatus").Text };
+        });
+        Assert.Equal(new[] { "1", "True", "N/A" }, result);
+    }
+
+    [Fact]
     public void EachScannedMeterIsSetUpAndLoggedOKOrNG()
     {
         string[] result = ProgramDomain.RunAsProgram(() =>
