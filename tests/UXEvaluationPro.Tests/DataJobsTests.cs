@@ -363,6 +363,62 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
         Assert.Equal("M1@127.0.0.1:4059", result[2]);
     }
 
+    /// <summary>The job history rows of the working directory's SMDB.sdf: one added by job name, or counted.</summary>
+    static int History(string job = null)
+    {
+        using (var conn = new System.Data.SqlServerCe.SqlCeConnection("Data Source=SMDB.sdf;"))
+        using (var cmd = conn.CreateCommand())
+        {
+            conn.Open();
+            cmd.CommandText = job == null ? "SELECT COUNT(*) FROM TblJobHistory" :
+                "INSERT INTO TblJobHistory (job_id, job_name, job_type, job_file_path, job_execute_time, job_enable, job_status, job_start_time, job_finish_time, job_finish_detail, meter_name, meter_group, meter_ip_address, meter_port, meter_remark1, meter_remark2, meter_remark3, user_level) " +
+                "VALUES (1, @job, 'Read', 'C:\\jobs\\read.prg', '2026-01-02 03:04:05', 1, 2, '2026-01-02 03:04:05', '2026-01-02 03:05:05', '', 'M1', 'Group07', '127.0.0.1', 4059, '', '', '', 3)";
+            cmd.Parameters.AddWithValue("@job", job);
+            var rows = new DataTable();
+            rows.Load(cmd.ExecuteReader());
+            return rows.Rows.Count == 0 ? 0 : Convert.ToInt32(rows.Rows[0][0]);
+        }
+    }
+
+    [Fact]
+    public void OldJobHistoryIsRemovedOnlyOnceItsBackupIsWritten()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            Environment.CurrentDirectory = ProgramDomain.Directory;
+            File.Copy(Path.Combine("Model", "SMDB.sdf"), "SMDB.sdf", true);
+            string name = NewName();
+            foreach (string job in new[] { name, "J2", "J3" })
+            {
+                History(job);
+            }
+            var screen = Hosted(new SC2600_MultiProcess());
+            var tabs = Find<DevExpress.XtraTab.XtraTabControl>(screen, "tbcMultiProcess");
+            tabs.SelectedTabPage = tabs.TabPages.Single(t => t.Name == "tbpJobHistory");
+            SC2630_JobHistory history = Dialogs.Descendants(screen).OfType<SC2630_JobHistory>().Single();
+            // More than two rows removes the oldest one, after it is backed up.
+            history.SetMaxJobHistortRow(2, 1);
+            string backup = Path.Combine(ProgramDomain.Directory, "SM Multi Process Job History Log", DateTime.Now.ToString("yyyyMM"), "MultiProcessJobHistory_Log_" + DateTime.Now.ToString("yyyyMMdd") + ".csv");
+            Directory.CreateDirectory(Path.GetDirectoryName(backup));
+            FieldInfo removing = typeof(SC2630_JobHistory).GetField("isRemoving", BindingFlags.NonPublic | BindingFlags.Instance);
+            var counts = new List<string>();
+            // The day's backup is open in another program first, then closed.
+            foreach (bool open in new[] { true, false })
+            {
+                int messages = Shown.Count;
+                using (open ? new FileStream(backup, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None) : null)
+                {
+                    Click(history, "btnReHistory");
+                    WaitFor(() => !(bool)removing.GetValue(history));
+                }
+                counts.Add((Shown.Count - messages) + " " + History());
+            }
+            return Done(counts.Concat(new[] { File.ReadAllLines(backup).Count(l => l.Contains("," + name + ",")).ToString() }).ToArray());
+        });
+        Assert.Equal(new[] { "1 3", "0 2", "1" }, result);
+    }
+
     [Fact]
     public void AMetersCustomerIsShownWithItsDetailsAndKeptOnSave()
     {
