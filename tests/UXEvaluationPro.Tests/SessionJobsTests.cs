@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -257,6 +258,35 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         });
         Assert.Equal(result[1], result[0]);
         Assert.Equal("1 0", result[2]);
+    }
+
+    [Fact]
+    public void AnMFGStructureWithAnElementTypeItCannotWriteIsNotSent()
+    {
+        string[] result = ProgramDomain.RunAsProgram(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Meter + "object 1 0.0.96.128.0.255 2 {u8:0 u8:0}\n"))
+            {
+                SC2000_Main main = LogIn("SX4", 3, true);
+                SaveTCP(main, standIn.Port);
+                // The template's one row sets a structure of an unsigned byte and a boolean.
+                DataTable template = Field<DataTable>(main, "dTMFGTemplateSetting");
+                template.Rows.Clear();
+                template.Rows.Add("Relay Setting", "0.0.96.128.0.255", "1", "0", "2", "2", "17:05|3:01", "", "", "Set", "");
+                typeof(SC2000_Main).GetField("MeterSerialFromScan", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, "00000016381");
+                int results = Shown.Count;
+                Call(main, "SC2000_Main_ExistNewMeterSerial", null, EventArgs.Empty);
+                WaitFor(() => Shown.Count > results && !Field<bool>(main, "Busy"));
+                var meter = new MEATH.DLMSMeter();
+                meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 3, 1, "11111111");
+                meter.Communication.ConnectWithOutSerialPhaseWireProjectName();
+                var reply = new Gurux.DLMS.GXReplyData();
+                meter.Communication.ReadData(new Gurux.DLMS.Objects.GXDLMSData { LogicalName = "0.0.96.128.0.255" }, Gurux.DLMS.Enums.ObjectType.Data, 2, reply);
+                meter.Communication.Disconnect();
+                return new[] { string.Join("|", Shown.Skip(results)), string.Join(" ", ((System.Collections.IEnumerable)reply.Value).Cast<object>()) };
+            }
+        });
+        Assert.Equal(new[] { "NG", "0 0" }, result);
     }
 
     [Fact]
