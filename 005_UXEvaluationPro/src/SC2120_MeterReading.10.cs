@@ -271,6 +271,8 @@ namespace UX_EvaluationPro
         {
             pgbReadingControl.StopMarqueeProgress();
             SetGuiState("DEFAULT");
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Export .xlsx", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void bgwgExportXLSX_DoWork(object sender, DoWorkEventArgs e)
