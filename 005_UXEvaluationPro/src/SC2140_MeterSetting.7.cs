@@ -504,7 +504,8 @@ namespace UX_EvaluationPro
                     if (originalDemandPeriodSetting != currentDemandPeriodSetting)
                     {
                         SC2000_Main.WriteLog(String.Format("New Demand Period Setting = {0} Current Demand Period Setting = {1}", originalDemandPeriodSetting, currentDemandPeriodSetting));
-                        bool isConfirmToChange = SMEvaProMessageBox.ShowMessage("4023") == DialogResult.Yes ? true : false;
+                        bool isConfirmToChange = false;
+                        this.Invoke(new MethodInvoker(delegate { isConfirmToChange = SMEvaProMessageBox.ShowMessage("4023") == DialogResult.Yes; }));
 
                         // Declining the change ends the whole run as a failure, and no calendar
                         // item is written.
