@@ -174,7 +174,7 @@ namespace UX_EvaluationPro
             {
                   browseDirectory = this.DefaultTemplatePath + "\\";
             }
-            browseSettingTemplate.InitialDirectory = string.Format(browseDirectory);
+            browseSettingTemplate.InitialDirectory = browseDirectory;
             browseSettingTemplate.RestoreDirectory = true;
 
             if (browseSettingTemplate.ShowDialog() == DialogResult.OK)
@@ -295,7 +295,7 @@ namespace UX_EvaluationPro
 			{
 				browseDirectory = this.DefaultTemplatePath + "\\";
 			}
-			browseSettingTemplate.InitialDirectory = string.Format(browseDirectory);
+			browseSettingTemplate.InitialDirectory = browseDirectory;
 			browseSettingTemplate.RestoreDirectory = true;
 
 			if (browseSettingTemplate.ShowDialog() == DialogResult.OK)
@@ -522,7 +522,7 @@ namespace UX_EvaluationPro
                 {
                     SerialNo_CLCC = SC2000_Main.Meter.Communication.MeterSerialNo;
                 }
-                dlgSaveFile.InitialDirectory = string.Format(saveDirectory);
+                dlgSaveFile.InitialDirectory = saveDirectory;
                 dlgSaveFile.RestoreDirectory = true;
                 // For a serial of "12345678901", the suggested name is "setting_12345678901_"
                 // followed by the 14-digit local time in yyyyMMddHHmmss and ".prg".
@@ -607,7 +607,7 @@ namespace UX_EvaluationPro
                 {
                     SerialNo_CLCC = SC2000_Main.Meter.Communication.MeterSerialNo;
                 }
-                dlgSaveFile.InitialDirectory = string.Format(saveDirectory);
+                dlgSaveFile.InitialDirectory = saveDirectory;
                 dlgSaveFile.RestoreDirectory = true;
                 dlgSaveFile.FileName = string.Format("setting_{0}_{1:yyyyMMddHHmmss}.prg", SerialNo_CLCC, DateTime.Now);
 
