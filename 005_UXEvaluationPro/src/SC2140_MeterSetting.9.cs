@@ -94,7 +94,7 @@ namespace UX_EvaluationPro
                 {
                     meterSerial = SC2000_Main.Meter.Communication.MeterSerialNo;
                 }
-                dlg.InitialDirectory = string.Format(defaultDir);
+                dlg.InitialDirectory = defaultDir;
                 dlg.RestoreDirectory = true;
                 // Example name: serial 12345678 at 2024-03-05 14:07:09 gives
                 // "setting_12345678_20240305140709.csv". The serial is not cleaned of characters
