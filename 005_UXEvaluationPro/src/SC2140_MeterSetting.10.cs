@@ -314,7 +314,7 @@ namespace UX_EvaluationPro
             {
                 DefaultFilename = SC2000_Main.Meter.Communication.MeterSerialNo;
             }
-            dlgSaveFile.InitialDirectory = string.Format(exportDateFolder);
+            dlgSaveFile.InitialDirectory = exportDateFolder;
             dlgSaveFile.RestoreDirectory = true;
             // Example: serial 12345 at 14:30:05 on 2 March 2024 gives
             // setting_12345_20240302143005.xlsx.
