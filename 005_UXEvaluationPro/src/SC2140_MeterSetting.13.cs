@@ -485,7 +485,7 @@ namespace UX_EvaluationPro
                 str = SC2000_Main.Meter.Communication.MeterSerialNo;
             }
 
-            saveFileDialog.InitialDirectory = string.Format(strTempPath);
+            saveFileDialog.InitialDirectory = strTempPath;
             saveFileDialog.RestoreDirectory = true;
             // The timestamp in the name goes down to seconds, e.g.
             // program_report_123_20240131154500.csv, so repeated exports do not overwrite each
