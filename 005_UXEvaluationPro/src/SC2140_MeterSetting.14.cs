@@ -171,7 +171,7 @@ namespace UX_EvaluationPro
             if (ReportFileName == "CLCC") FileName = SC2000_Main.Meter.Communication.CustomerLongCharacterCode;
             else FileName = SC2000_Main.Meter.Communication.MeterSerialNo;
 
-            saveFileDialog.InitialDirectory = string.Format(_defaultExportPath);
+            saveFileDialog.InitialDirectory = _defaultExportPath;
             saveFileDialog.RestoreDirectory = true;
             // A timestamp to the second keeps repeated exports of the same meter from suggesting
             // the same name.
