@@ -198,6 +198,42 @@ public class SMW110JobsTests
         Assert.Equal(new[] { "Reading completed.", "4,02/01/2024,01:00:00,1234,2,2|3,02/01/2024,00:45:00,1233,2,2|2,02/01/2024,00:30:00,,,|1,02/01/2024,00:15:00,1233,2,1" }, result);
     }
 
+    [Theory]
+    [InlineData(false, "1,02/01/2024,01:00:00,1234")]
+    [InlineData(true, "1,02/01/2024,01:00:00,1234,2,2")]
+    public void AnSMW110LoadProfileReadByDateStartsAtTheNextPeriodWhenTheStartFallsInTheHoursLast(bool withEnergy, string row)
+    {
+        // The body crosses into the program's domain: it captures nothing.
+        string[] result = ProgramDomain.Run(withEnergy ? (Func<string[]>)(() => LoadProfileByDate(true)) : () => LoadProfileByDate(false));
+        // The record of 01:00 only.
+        Assert.Equal(new[] { "Reading completed.", row }, result);
+    }
+
+    // Demand (with energy or not) read from 00:50, in the last 15-minute period of the hour, to 01:30 on the day of the
+    // meter's records.
+    static string[] LoadProfileByDate(bool withEnergy)
+    {
+        using (var standIn = Meter())
+        {
+            AfterLogin(standIn.Port);
+            var screen = Reading(Template(ReadingItems()), false);
+            var loadProfile = Tab<UX_EvaluationPro.MeterReadingSC.SC2122_LoadProfileSMW110>(screen, "pnlLoadProfile");
+            loadProfile.checkBoxReadLoadProfileEnabled = true;
+            loadProfile.radio_button_read_demand = !withEnergy;
+            loadProfile.radio_button_read_demand_energy = withEnergy;
+            loadProfile.ReadLoadProfileConditionIndex = 2;
+            loadProfile.dateTimeStartReadProfile = loadProfile.dateTimeEndReadProfile = new DateTime(2024, 1, 2);
+            loadProfile.TimeStart.Time = new DateTime(2024, 1, 2, 0, 50, 0);
+            loadProfile.TimeEnd.Time = new DateTime(2024, 1, 2, 1, 30, 0);
+            Func<bool> idle = () => Find<SimpleButton>(screen, "btnRead").Enabled;
+            WaitFor(idle);
+            Shown.Clear();
+            screen.ClickReadButton();
+            WaitFor(() => Shown.Count > 0 && idle());
+            return new[] { string.Join("|", Shown), Rows(loadProfile.EnegyDemandAllData) };
+        }
+    }
+
     /// <summary>An attribute of a meter object as the program's link reads it.</summary>
     static string MeterValue(int ic, string obis, int attribute)
     {
