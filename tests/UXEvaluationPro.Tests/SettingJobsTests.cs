@@ -173,6 +173,29 @@ object 1 0.0.96.50.0.255 2 u16:7
         Assert.Contains("0.0.96.50.0.255,9,", result[5]);
     }
 
+    [Fact]
+    public void ASettingTemplateIsBrowsedAgainFromTheLastFolderWhenItsNameHasABrace()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            string site = Path.Combine(Dir, "site {1}"), file = Path.Combine(site, "setting.prg");
+            string written = WriteTemplate(Template("1P2W", GeneralItems().ToArray()), "setting.prg");
+            Directory.CreateDirectory(site);
+            File.Move(written, file);
+            SC2140_MeterSetting screen = SettingScreen();
+            Shown.Clear();
+            // The second browse starts in the folder of the first.
+            for (int i = 0; i < 2; i++)
+            {
+                Dialogs.File("Browse Setting Template", file, "Open");
+                screen.ClickBrowseButton();
+            }
+            return new[] { string.Join("|", Shown), Message("4002"), Find<SimpleButton>(screen, "btnRead").Enabled.ToString() };
+        });
+        Assert.Equal(new[] { result[1], result[1], "True" }, result);
+    }
+
     // A profile generic whose capture objects (attribute 3) the level may write.
     static TemplateItem Profile(string screen, string obis)
     {
