@@ -275,4 +275,43 @@ public class SMW110SettingTests
             File.WriteAllText(config, shipped);
         }
     }
+
+    [Fact]
+    public void TheProgramReportKeepsADisplayedObjectThatTheDisplayItemListLacks()
+    {
+        string config = Path.Combine(ProgramDomain.Directory, "MeterSetting.xml"), shipped = File.ReadAllText(config);
+        try
+        {
+            File.WriteAllText(config, shipped.Replace("<show_read_and_export_group>False<", "<show_read_and_export_group>True<"));
+            string[] result = ProgramDomain.Run(() =>
+            {
+                AfterLogin(SC2000_Main.MeterModel.SMW110);
+                new SC2120_MeterReading();
+                // The normal display list shows, after the energy, an object the display item list does not name.
+                using (var standIn = new MeterStandInProcess("object 1 0.0.21.0.0.255\n  2 [ os:0100010800FF0200 os:0000606309FF0200 os:FFFFFFFFFFFFFFFF ]\n" + Table()))
+                {
+                    SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                    if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+                    Directory.CreateDirectory(Dir);
+                    string template = Path.Combine(Dir, "setting.prg"), csv = Path.Combine(Dir, "report.csv");
+                    SMTemplate setting = Template(DisplayItems());
+                    ReadBack(setting.ItemList.ToArray());
+                    DLMSUtil.CompressTemplate(template, DLMSUtil.SerializeObjectToFile(setting));
+                    var screen = SettingScreen();
+                    Dialogs.File("Browse Setting Template", template, "Open");
+                    screen.ClickExportCSVReportProgramButton();
+                    Dialogs.File("Export Program Report", csv, "Save");
+                    screen.ClickExportCSVReportProgramButton();
+                    WaitIdle(screen);
+                    return File.ReadAllLines(csv);
+                }
+            });
+            // The object is listed with no item name.
+            Assert.Equal(new[] { "Active energy import,,1.0.1.8.0.255", ",,0.0.96.99.9.255" }, result.SkipWhile(l => !l.StartsWith("Display Item,")).Skip(1).Take(2));
+        }
+        finally
+        {
+            File.WriteAllText(config, shipped);
+        }
+    }
 }
