@@ -793,6 +793,9 @@ namespace UX_EvaluationPro
                 }
                 else
                 {
+                    // Filter_Data_Period gives one row per day, so the day is the argument.
+                    ArguMent1 = "datestamp";
+
                     for (int i = 0; i < LoadProfileChannelSelected.Length; i++)
                     {
                         string Loadprofile_Channel = LoadProfileChannelSelected[i]["loadprofile_channel"].ToString();
