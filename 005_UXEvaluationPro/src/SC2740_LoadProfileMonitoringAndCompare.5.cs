@@ -388,7 +388,7 @@ namespace UX_EvaluationPro
         }
         /// <summary>
         /// Runs whether the export succeeded or failed and restores every control disabled before
-        /// the export.
+        /// the export. A failure is shown to the user.
         /// </summary>
         private void BgwgExportXLSX_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -397,6 +397,10 @@ namespace UX_EvaluationPro
             grpPeakReportMeter1.Enabled = true;
             grpPeakReportMeter2.Enabled = true;
             prgLoadDataOperation.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show("Export data to XLSX failed: " + e.Error.Message, "Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }
