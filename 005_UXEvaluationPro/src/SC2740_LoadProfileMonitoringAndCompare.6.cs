@@ -168,8 +168,8 @@ namespace UX_EvaluationPro
                 // This leaves one blank row between the data block and the peak report.
                 ii++;
                 // The peak report is written only when the channel list has a data source. In that
-                // case EditValue and dgcPeakReportMeter1.DataSource are dereferenced without a
-                // null check, so both must be set.
+                // case dgcPeakReportMeter1.DataSource is dereferenced without a null check, so it
+                // must be set.
                 if (lkuPeakChannelListMeter1.Properties.DataSource != null)
                 {
                     DataTable dtblPeakReport = dgcPeakReportMeter1.DataSource as DataTable;
@@ -179,7 +179,7 @@ namespace UX_EvaluationPro
 
                     worksheet.Cells[ii, 0].Value = this.lblPeakChannelSelectionMeter1.Text;
                     // The selected peak channel is written next to its label in column 1.
-                    worksheet.Cells[ii, 1].Value = this.lkuPeakChannelListMeter1.EditValue.ToString();
+                    worksheet.Cells[ii, 1].Value = Convert.ToString(this.lkuPeakChannelListMeter1.EditValue);
                     ii++;
                     jj = 0;
                     for (int j = 0; j < dgvPeakReportMeter1.Columns.Count; j++)
@@ -345,7 +345,7 @@ namespace UX_EvaluationPro
                     ii++;
 
                     worksheet.Cells[ii, 0].Value = this.lblPeakChannelSelectionMeter2.Text;
-                    worksheet.Cells[ii, 1].Value = this.lkuPeakChannelListMeter2.EditValue.ToString();
+                    worksheet.Cells[ii, 1].Value = Convert.ToString(this.lkuPeakChannelListMeter2.EditValue);
                     ii++;
                     jj = 0;
                     for (int j = 0; j < dgvPeakReportMeter2.Columns.Count; j++)
