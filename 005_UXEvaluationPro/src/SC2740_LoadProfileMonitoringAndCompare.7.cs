@@ -26,11 +26,16 @@ namespace UX_EvaluationPro
     {
         /// <summary>
         /// Builds one CSV holding meter 1 and then meter 2. Each meter gets the grid of its
-        /// currently selected data tab, followed by its peak report. The export runs on a
-        /// BackgroundWorker thread and reads the form controls from there.
+        /// currently selected data tab, followed by its peak report.
         /// </summary>
         private void BgwgExportCSV_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The grids, tabs and lookups belong to the UI thread, so the export runs there.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new DoWorkEventHandler(BgwgExportCSV_DoWork), sender, e);
+                return;
+            }
             // When no file path was chosen, nothing is built or written.
             if (filePathCSV != "")
             {
