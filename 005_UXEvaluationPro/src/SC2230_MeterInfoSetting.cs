@@ -581,9 +581,8 @@ namespace UX_EvaluationPro
                     SaveResult = Save_EditOperation(drEdit);
                     if (SaveResult)
                     {
-                        // Grid updates are suspended only above MaxSelectedOrEditedRows. Smaller
-                        // batches refresh row by row.
-                        if (drEdit.Length > MaxSelectedOrEditedRows)
+                        // Grid updates are suspended while the worker changes the bound rows.
+                        if (drEdit.Length > 0)
                         {
                             this.Invoke((MethodInvoker)delegate()
                             {
@@ -602,7 +601,7 @@ namespace UX_EvaluationPro
 
                         DtbSource.AcceptChanges();
 
-                        if (drEdit.Length > MaxSelectedOrEditedRows)
+                        if (drEdit.Length > 0)
                         {
                             this.Invoke((MethodInvoker)delegate()
                             {
