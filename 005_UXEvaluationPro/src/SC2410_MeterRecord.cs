@@ -1141,6 +1141,7 @@ namespace UX_EvaluationPro
             progressControlImportExportSave.ButtonStopText = SC2000_Main.MainSC.Langauge.GetLang("progress_control_stop_button", SC2000_Main.MainSC.CountryCode);
             progressControlImportExportSave.Show();
             bwgExport = new BackgroundWorker();
+            bwgExport.WorkerSupportsCancellation = true;
             bwgExport.DoWork += BwgExport_DoWork;
             bwgExport.RunWorkerCompleted += BwgExport_RunWorkerCompleted;
             bwgExport.RunWorkerAsync();
