@@ -38,7 +38,7 @@ public class DataFilesTests
     /// Types text into a cell as a user does: the cell is focused, a key opens its editor, the text is
     /// entered and the editor closed. Gives the cell's value afterwards.
     /// </summary>
-    static object Type(GridControl grid, int rowHandle, string field, string text)
+    internal static object Type(GridControl grid, int rowHandle, string field, string text)
     {
         var view = (GridView)grid.MainView;
         DataGridView cells = grid.Controls.OfType<DataGridView>().Single();

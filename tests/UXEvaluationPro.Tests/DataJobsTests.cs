@@ -87,6 +87,67 @@ public class DataJobsTests
         Assert.Equal(new[] { true, false, true, false, true }, result);
     }
 
+    [Theory]
+    [InlineData("are")]
+    [InlineData("grp")]
+    [InlineData("hhu")]
+    public void ASortedAndFilteredListSavesAndRemovesTheRowTheUserWorkedOn(string list)
+    {
+        // The body crosses into the program's domain: it captures nothing.
+        string[] result = ProgramDomain.Run(list == "are" ? (Func<string[]>)(() => EditAndRemoveFirstShown("are")) : list == "grp" ? (Func<string[]>)(() => EditAndRemoveFirstShown("grp")) : () => EditAndRemoveFirstShown("hhu"));
+        Assert.Equal(result[0] + "a= " + result[0] + "b=d", result[1]);
+        Assert.Equal(result[0] + "a=", result[2]);
+    }
+
+    /// <summary>
+    /// Two new areas, groups or HHUs on their screen, the list found by their name and sorted newest first: the row shown
+    /// first, the newer one, is given a detail in Edit and saved, then removed. Returns the name, the rows as saved, and
+    /// the rows left after the removal.
+    /// </summary>
+    static string[] EditAndRemoveFirstShown(string prefix)
+    {
+        AfterLogin();
+        var db = new DBCommunication();
+        string name = NewName();
+        Func<DataTable> rows = prefix == "are" ? db.GetAreaList : prefix == "grp" ? db.GetGroupList : (Func<DataTable>)db.GetHHUList;
+        Func<DataRow[], bool> insert = prefix == "are" ? db.InsertArea : prefix == "grp" ? db.InsertGroup : (Func<DataRow[], bool>)db.InsertHHU;
+        Func<int, bool> delete = prefix == "are" ? db.DeleteArea : prefix == "grp" ? db.DeleteGroup : (Func<int, bool>)db.DeleteHHU;
+        Control screen = prefix == "are" ? new SC2210_AreaDefine() : prefix == "grp" ? new SC2220_AreaGroup() : (Control)new SC2240_HHUSetting();
+        string grid = prefix == "are" ? "dgcAreaDefine" : prefix == "grp" ? "dgcAreaGroup" : "dgcHHUSetting";
+        Func<string> stored = () => string.Join(" ", rows().Select(prefix + "_name LIKE '" + name + "%'", prefix + "_name").Select(r => r[prefix + "_name"] + "=" + r[prefix + "_detail"]));
+        foreach (string suffix in new[] { "a", "b" })
+        {
+            DataRow row = rows().NewRow();
+            row[prefix + "_name"] = name + suffix;
+            insert(new[] { row });
+        }
+        try
+        {
+            Hosted(screen);
+            GridControl control = Find<GridControl>(screen, grid);
+            var view = (GridView)control.MainView;
+            view.Columns.ColumnByFieldName("no").SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+            view.ApplyFindFilter(name);
+            Application.DoEvents();
+            Click(screen, "btnEdit");
+            DataFilesTests.Type(control, 0, prefix + "_detail", "d");
+            Click(screen, "btnSave");
+            string saved = stored();
+            view.ApplyFindFilter(name);
+            Application.DoEvents();
+            view.FocusedRowHandle = 0;
+            Click(screen, "btnRemove");
+            return Done(new[] { name, saved, stored() });
+        }
+        finally
+        {
+            foreach (DataRow row in rows().Select(prefix + "_name LIKE '" + name + "%'"))
+            {
+                delete(Convert.ToInt32(row[prefix + "_id"]));
+            }
+        }
+    }
+
     [Fact]
     public void MetersImportedFromAnXlsxAreSavedWithTheFirstAreaGroupAndHHU()
     {
