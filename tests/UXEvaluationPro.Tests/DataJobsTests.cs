@@ -540,4 +540,33 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
         });
         Assert.Equal(result[1], result[0]);
     }
+
+    [Fact]
+    public void SelectAllOnCustomReadingInfoTicksEveryMeter()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            var db = new DBCommunication();
+            DataTable rows = db.GetMeterListForMultipleReadingScreen();
+            DataRow meter = rows.NewRow();
+            meter["meter_name"] = name;
+            meter["template_select"] = 4;
+            rows.Rows.Add(meter);
+            db.InsertMultipleRead(new[] { meter });
+            var screen = Hosted(new SC2750_MultipleCustomReadingInfo());
+            WaitFor(() => Find<GridControl>(screen, "dgcMeterList").DataSource != null);
+            try
+            {
+                Find<CheckEdit>(screen, "chkSelectAll").Checked = true;
+                return Done(new[] { string.Join(" ", Data(screen, "dgcMeterList").Rows.Cast<DataRow>().Select(r => r["select"]).Distinct()) });
+            }
+            finally
+            {
+                db.CustomQuery("DELETE FROM multipleread WHERE meter_name = '" + name + "'");
+            }
+        });
+        Assert.Equal("1", result[0]);
+    }
 }
