@@ -344,6 +344,33 @@ public class DataJobsTests
         }
     }
 
+    [Fact]
+    public void TOUBillingShowsTheInvoiceNumberIssuedInTheSelectedPeriod()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName();
+            var db = new DBCommunication();
+            DataRow meter = db.GetMeterListMeterReadingForBillingScreenReading().NewRow();
+            foreach (var v in new Dictionary<string, object> { { "select", 0 }, { "select_lp", 0 }, { "meter_name", name }, { "meter_serial", name + "S" }, { "meter_ct", "1" } })
+            {
+                meter[v.Key] = v.Value;
+            }
+            db.InsertMeterReadingForBilling(new[] { meter });
+            // The number an issue in this month gave, with the year as GenerateInvoiceNumber writes it.
+            string number = "INV" + DateTime.Now.ToString("yyyyMM", new System.Globalization.CultureInfo("en-US")) + "0001";
+            DataRow issued = db.GetMeterListTOUBillingScreen().Select("meter_name = '" + name + "'").Single();
+            issued["inv_run_no_temp"] = number;
+            db.UpdateInvoiceRunningNumberOfTOUBillingScreen(new[] { issued });
+            var screen = Hosted(new SC3030_TOUBilling());
+            string shown = Data(screen, "dgcMeterList").Select("meter_name = '" + name + "'").Single()["invoice_running_no"].ToString();
+            db.DeleteCustomerInfo(Convert.ToInt32(issued["id"]));
+            return Done(new[] { number, shown });
+        });
+        Assert.Equal(result[0], result[1]);
+    }
+
     // A meter for the billing read: the screen's own link defaults (client 5, level 3, its password),
     // serial, project name, energy registers in Wh with scaler 0, and the last billing date.
     const string BillingMeter = @"physical 7789
