@@ -543,6 +543,34 @@ object 1 0.0.0.1.2.255 2 dt:2026-11-01T00:00:00
     }
 
     [Fact]
+    public void MultipleDataExportKeepsAMeterNameWithACommaInOneField()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin();
+            string name = NewName() + ", Main St";
+            var db = new DBCommunication();
+            DataTable rows = db.GetMeterListForMultipleReadingScreen();
+            DataRow meter = rows.NewRow();
+            meter["meter_name"] = name;
+            meter["template_select"] = 1;
+            rows.Rows.Add(meter);
+            db.InsertMultipleRead(new[] { meter });
+            string file = Path.Combine(Dir, "multiple.csv");
+            Directory.CreateDirectory(Dir);
+            File.Delete(file);
+            var screen = Hosted(new SC2720_MultipleDataAndGraph());
+            Dialogs.File("Save As", file, "Save");
+            Click(screen, "btnExport");
+            WaitFor(() => Shown.Count == 1);
+            db.CustomQuery("DELETE FROM multipleread WHERE meter_name = '" + name + "'");
+            return Done(new[] { string.Join("|", Shown), Message("3023"), File.ReadLines(file).Single(l => l.Contains(name.Substring(0, 11))), name });
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Contains(",\"" + result[3] + "\",", result[2]);
+    }
+
+    [Fact]
     public void CustomReadingInfoListsOnlyTheMetersOfACustomTemplate()
     {
         string[] result = ProgramDomain.Run(() =>
