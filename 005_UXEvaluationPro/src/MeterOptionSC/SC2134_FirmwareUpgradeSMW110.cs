@@ -544,7 +544,7 @@ namespace UX_EvaluationPro.MeterOptionSC
 
             try
             {
-                using (BinaryReader reader = new BinaryReader(File.Open(FirwareFilePath, FileMode.Open)))
+                using (BinaryReader reader = new BinaryReader(File.Open(FirwareFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     // The whole file is read into memory, even though only bytes 6 to 8 are used.
                     byte_arr = reader.ReadBytes(Convert.ToInt32(reader.BaseStream.Length));
