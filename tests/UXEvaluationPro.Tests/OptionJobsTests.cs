@@ -168,21 +168,30 @@ object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
         return Find<TextEdit>(tab, "txtVersion").Text + " " + Find<TextEdit>(tab, "txtLastActivation").Text;
     }
 
-    [Fact]
-    public void FirmwareIsUpgradedFromTheChosenImageAndTheNewVersionRead()
+    // Also with the image held open by another program (for reading), as a viewer or copier may.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void FirmwareIsUpgradedFromTheChosenImageAndTheNewVersionRead(bool heldOpen)
     {
-        string[] result = ProgramDomain.Run(() =>
-        {
-            using (var standIn = new MeterStandInProcess(FirmwareMeter))
-            {
-                var tab = FirmwareTab(standIn.Port, 5, out string before);
-                Click(tab, "btnUpgradeFirmware");
-                WaitFor(() => Shown.Contains(Message("3005")), 60);
-                return new[] { before, Version(tab), string.Join("|", Shown), Messages("4008", "3005") };
-            }
-        });
+        string[] result = ProgramDomain.Run(heldOpen ? (Func<string[]>)(() => Upgrade(true)) : () => Upgrade(false));
         Assert.Equal(new[] { "3.4.0 02/01/2024 03:04:05", "3.5.0 02/01/2024 03:04:05" }, result.Take(2));
         Assert.Equal(result[3], result[2]);
+    }
+
+    static string[] Upgrade(bool heldOpen)
+    {
+        using (var standIn = new MeterStandInProcess(FirmwareMeter))
+        {
+            var tab = FirmwareTab(standIn.Port, 5, out string before);
+            string image = Find<TextEdit>(tab, "txtFirmwareFile").Text;
+            using (heldOpen ? System.IO.File.Open(image, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read) : null)
+            {
+                Click(tab, "btnUpgradeFirmware");
+                WaitFor(() => Shown.Contains(Message("3005")), 60);
+            }
+            return new[] { before, Version(tab), string.Join("|", Shown), Messages("4008", "3005") };
+        }
     }
 
     [Fact]
