@@ -210,6 +210,37 @@ object 1 0.0.96.56.7.255 2 {u8:0 os:180102030405}
         Assert.Equal(result[2], result[1]);
     }
 
+    // The SX4 screen reads the image's version when it is chosen and again before the upgrade.
+    [Fact]
+    public void AnSX4FirmwareIsUpgradedFromAnImageThatAnotherProgramHoldsOpen()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:2
+object 18 0.0.44.0.1.255 2 u32:64 5 b:0 6 e:0
+object 1 1.0.0.2.0.255 2 os:030400
+object 1 0.0.96.2.13.255 2 dt:2024-01-02T03:04:05
+"))
+            {
+                string image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uxep-firmware-sx4.bin");
+                byte[] data = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
+                data[6] = 3; data[7] = 5; data[8] = 0;
+                System.IO.File.WriteAllBytes(image, data);
+                var tab = Tab<SC2134_FirmwareUpgradeSX4>(SC2000_Main.MeterModel.SX4, standIn.Port);
+                using (System.IO.File.Open(image, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+                {
+                    Dialogs.File("Browse Firmware file", image, "Open");
+                    Click(tab, "btnBrowseImageFile");
+                    Click(tab, "btnUpgradeFirmware");
+                    WaitFor(() => Shown.Count > 1, 60);
+                }
+                return new[] { Version(tab), string.Join("|", Shown), Messages("4008", "3005") };
+            }
+        });
+        Assert.Equal("3.5.0 02/01/2024 03:04:05", result[0]);
+        Assert.Equal(result[2], result[1]);
+    }
+
     [Fact]
     public void EventsMeteringDataAndAlarmsAreClearedByTheMetersScripts()
     {
