@@ -267,6 +267,26 @@ object 1 0.0.97.98.0.255 2 u32:255
         Assert.Equal(result[3], result[2]);
     }
 
+    // The SX4 meter refuses the first of the two alarm clears: that is told, and the clear stops there.
+    [Fact]
+    public void AnSX4AlarmClearThatTheMeterRefusesStopsAtTheRefusal()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            using (var standIn = new MeterStandInProcess(Identity + @"object 1 0.0.96.1.3.255 2 u8:0
+object 9 0.0.10.129.0.255 2 [ {u16:4 [ {e:1 u16:1 os:0000616200FF i8:2 u32:0} ]} ]
+object 1 0.0.97.98.0.255 2 u32:255
+"))
+            {
+                var tab = Tab<SC2135_ClearDataSX4>(SC2000_Main.MeterModel.SX4, standIn.Port);
+                Click(tab, "btnClearAlarmData");
+                return new[] { Read(1, "0.0.97.98.0.255").DisplayValue, string.Join("|", Shown), Messages("4010", "2013") };
+            }
+        });
+        Assert.Equal("255", result[0]);
+        Assert.Equal(result[2], result[1]);
+    }
+
     [Fact]
     public void TheRelayIsDisconnectedAndReconnectedAsItsStateAllows()
     {
