@@ -260,6 +260,24 @@ object 1 1.0.199.128.128.255 2 vs:PROJECT-A
         Assert.Equal("1 0", result[2]);
     }
 
+    // A change over TCP with the port box left empty asks for the values, and the dialog stays usable.
+    [Fact]
+    public void TheRS485ProtocolDialogAsksForAnEmptyTCPPort()
+    {
+        string[] result = ProgramDomain.RunAsProgram(() =>
+        {
+            LogIn("SMW110", 3);
+            var dialog = new ChangeRS485Protocol();
+            dialog.Show();
+            Field<TextEdit>(dialog, "txtRS485TCPPort").Text = "";
+            Field<RadioButton>(dialog, "radioChangeRTUtoDLMS").Checked = true;
+            Field<SimpleButton>(dialog, "btnChangeRS485").PerformClick();
+            return new[] { string.Join("|", Shown), Message("1001"), Field<SimpleButton>(dialog, "btnChangeRS485").Enabled.ToString() };
+        });
+        Assert.Equal(result[1], result[0]);
+        Assert.Equal("True", result[2]);
+    }
+
     [Fact]
     public void AnMFGStructureWithAnElementTypeItCannotWriteIsNotSent()
     {
