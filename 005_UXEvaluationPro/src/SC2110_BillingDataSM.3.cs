@@ -723,7 +723,7 @@ namespace UX_EvaluationPro
                         initExportPath = ExportCsvPath + "\\";
                     }
 
-                    sfdExportFile.InitialDirectory = String.Format(initExportPath);
+                    sfdExportFile.InitialDirectory = initExportPath;
                     sfdExportFile.RestoreDirectory = true;
 
                     sfdExportFile.FileName = DtbSelectedReport.Rows[0]["reportname"].ToString();
@@ -773,7 +773,7 @@ namespace UX_EvaluationPro
                         initExportPath = ExportCsvPath + "\\";
                     }
 
-                    sfdExportFile.InitialDirectory = String.Format(initExportPath);
+                    sfdExportFile.InitialDirectory = initExportPath;
                     sfdExportFile.RestoreDirectory = true;
 
                     sfdExportFile.FileName = "SingleFile_" + DateTime.Now.ToString("yyyyMMddHHmmss",new CultureInfo("en-US"));

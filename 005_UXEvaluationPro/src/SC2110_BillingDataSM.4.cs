@@ -79,7 +79,7 @@ namespace UX_EvaluationPro
                         defaultPath = ExportCsvPath + "\\";
                     }
 
-                    sfd.InitialDirectory = string.Format(defaultPath);
+                    sfd.InitialDirectory = defaultPath;
                     sfd.RestoreDirectory = true;
                     // The report name is only a suggested file name. The user can change it in the
                     // dialog.
@@ -121,7 +121,7 @@ namespace UX_EvaluationPro
                         defaultPath = ExportCsvPath + "\\";
                     }
 
-                    sfd.InitialDirectory = string.Format(defaultPath);
+                    sfd.InitialDirectory = defaultPath;
                     sfd.RestoreDirectory = true;
                     // Fixed en-US culture keeps the timestamp digits Gregorian whatever the PC's
                     // regional calendar is, for example SingleFile_20240131093005.
@@ -224,7 +224,7 @@ namespace UX_EvaluationPro
 
             string fileNamePlaceHolder = string.Format(@"billing_{0}_{1:yyyyMMddHHmmss}", equipmentID, _PcDateTime);
 
-            sfd.InitialDirectory = string.Format(defaultPath);
+            sfd.InitialDirectory = defaultPath;
             sfd.RestoreDirectory = true;
             sfd.FileName = string.Format("{0}.xlsx", fileNamePlaceHolder);
             if (sfd.ShowDialog() == DialogResult.OK)

@@ -513,7 +513,7 @@ namespace UX_EvaluationPro
                 {
                     DefaultPath = ExportCsvPath + "\\";
                 }
-                dlgExport.InitialDirectory = string.Format(DefaultPath);
+                dlgExport.InitialDirectory = DefaultPath;
                 dlgExport.RestoreDirectory = true;
                 // The timestamp in the suggested name keeps repeated exports from proposing the
                 // same file.
@@ -571,7 +571,7 @@ namespace UX_EvaluationPro
                     {
                         DefaultPath = ExportCsvPath + "\\";
                     }
-                    dlgExport.InitialDirectory = string.Format(DefaultPath);
+                    dlgExport.InitialDirectory = DefaultPath;
                     dlgExport.RestoreDirectory = true;
                     dlgExport.FileName = SelectedRows[0]["billing_report_name"].ToString();
                     if (dlgExport.ShowDialog() == DialogResult.OK)
@@ -645,7 +645,7 @@ namespace UX_EvaluationPro
                         {
                             DefaultPath = ExportCsvPath + "\\";
                         }
-                        dlgExport.InitialDirectory = string.Format(DefaultPath);
+                        dlgExport.InitialDirectory = DefaultPath;
                         dlgExport.RestoreDirectory = true;
                         // The file name gets a timestamp formatted with en-US so its digits do not
                         // depend on the machine culture.

@@ -74,7 +74,7 @@ namespace UX_EvaluationPro
             // suggest the same file name.
             ReportXlsxFileNamePre = string.Format(@"billing_{0}_{1:yyyyMMddHHmmss}", CLCC, PcDateTime);
 
-            ReportSFD.InitialDirectory = string.Format(ReportXlsxPath);
+            ReportSFD.InitialDirectory = ReportXlsxPath;
             // Restores the process's current directory after the dialog closes, so picking a
             // folder does not affect later relative paths.
             ReportSFD.RestoreDirectory = true;
