@@ -37,9 +37,9 @@ namespace UX_EvaluationPro
                 BillingProfileItem = BillingTemplate.ItemList.Where(Item => Item.Group.Contains("Billing Profile")).FirstOrDefault();
                 ReferenceVoltageItem = BillingTemplate.ItemList.Where(Item => Item.Group.Contains("Reference Voltage")).FirstOrDefault();
                 // The first meter entry whose phase/wire contains the template's phase/wire
-                // decides support; an "N" status disables the whole page before the table is
-                // built.
-                if (EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                // decides support; no such entry, or an "N" status, disables the whole page
+                // before the table is built.
+                if (EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                 {
                     SetGUIState("DISABLE_ALL");
                     return;

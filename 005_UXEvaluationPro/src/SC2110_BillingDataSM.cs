@@ -337,10 +337,9 @@ namespace UX_EvaluationPro
 
                 ReferenceVoltageItem = BillingTemplate.ItemList.Where(Item => Item.Group.Contains("Reference Voltage")).FirstOrDefault();
 
-                // The Scale Read item must exist and have a support entry for the template's
-                // phase/wire. Otherwise FirstOrDefault returns null and this line throws. An "N"
-                // status hides the whole screen.
-                if (EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                // The Scale Read item must exist. No support entry for the template's phase/wire,
+                // or an "N" status, hides the whole screen.
+                if (EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                 {
                     SetGUIState("DISABLE_ALL");
                     return;
