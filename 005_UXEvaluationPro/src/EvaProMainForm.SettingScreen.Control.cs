@@ -462,7 +462,7 @@ namespace UX_EvaluationPro
 
             // The export runs only when the read ended in TEMPLATE_LOADED; a stop or a failure has
             // already set its own GUI state and message on the worker thread.
-            if (SettingTemplateSpecial != null && ReadWriteStateResult == "TEMPLATE_LOADED")
+            if (e.Error == null && SettingTemplateSpecial != null && ReadWriteStateResult == "TEMPLATE_LOADED")
             {
                 ExportSpacialCSVReport();
             }
