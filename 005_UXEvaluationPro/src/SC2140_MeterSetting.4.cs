@@ -15,6 +15,7 @@ using DevExpress.XtraSpreadsheet.Commands.Internal;
 using static MEATH.DLMSMeter;
 using DevExpress.XtraCharts.Native;
 using System.Reflection;
+using System.Globalization;
 
 namespace UX_EvaluationPro
 {
@@ -776,8 +777,8 @@ namespace UX_EvaluationPro
                 {
                     // Quoting '/' makes the separator a literal slash whatever the current
                     // culture's date separator is, so the stored text keeps one fixed layout.
-                    SettingTemplate.MeterDateTime = SC2000_Main.Meter.Service.MeterDateTime.ToString("dd'/'MM'/'yyyy HH:mm:ss");
-                    SettingTemplate.PCDateTime = DateTime.Now.ToString("dd'/'MM'/'yyyy HH:mm:ss");
+                    SettingTemplate.MeterDateTime = SC2000_Main.Meter.Service.MeterDateTime.ToString("dd'/'MM'/'yyyy HH:mm:ss", new CultureInfo("en-US"));
+                    SettingTemplate.PCDateTime = DateTime.Now.ToString("dd'/'MM'/'yyyy HH:mm:ss", new CultureInfo("en-US"));
                     MeterDateTimeResult = SettingTemplate.MeterDateTime;
                     PcDateTimeResult = SettingTemplate.PCDateTime;
                 }

@@ -1367,8 +1367,8 @@ namespace UX_EvaluationPro
                 // values.
                 if (SC2000_Main.Meter.Service.GetMeterDateTime())
                 {
-                    SettingTemplate.MeterDateTime = SC2000_Main.Meter.Service.MeterDateTime.ToString("dd'/'MM'/'yyyy HH:mm:ss");
-                    SettingTemplate.PCDateTime = DateTime.Now.ToString("dd'/'MM'/'yyyy HH:mm:ss");
+                    SettingTemplate.MeterDateTime = SC2000_Main.Meter.Service.MeterDateTime.ToString("dd'/'MM'/'yyyy HH:mm:ss", new CultureInfo("en-US"));
+                    SettingTemplate.PCDateTime = DateTime.Now.ToString("dd'/'MM'/'yyyy HH:mm:ss", new CultureInfo("en-US"));
 
                     MeterDateTimeResult = SettingTemplate.MeterDateTime;
                     PcDateTimeResult = SettingTemplate.PCDateTime;
