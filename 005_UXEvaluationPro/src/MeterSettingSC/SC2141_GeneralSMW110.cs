@@ -745,7 +745,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 {
                     if (dr["value"].ToString() != String.Empty)
                     {
-                        TemplateItem item = this.GeneralItemList.Where(i => (i.Obis == dr["obis"].ToString())).FirstOrDefault();
+                        TemplateItem item = this.GeneralItemList.Where(i => (i.Obis == dr["obis"].ToString()) && (i.Name == dr["name"].ToString())).FirstOrDefault();
                         switch (item.InterfaceClass)
                         {
                             case 1:
