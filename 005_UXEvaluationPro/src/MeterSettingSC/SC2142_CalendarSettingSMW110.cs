@@ -222,6 +222,14 @@ namespace UX_EvaluationPro.MeterSettingSC
         {
             if (this.CalendarItemList != null)
             {
+                TemplateItem ActivityCalendarItem = this.CalendarItemList.Where(Item => (Item.InterfaceClass == 20) && (Item.Obis == "0.0.13.0.0.255")).FirstOrDefault();
+                // Nothing is written back unless the page was loaded, which needs attribute 5 of
+                // the activity calendar to be accessible at the current level.
+                if (!CheckAccessRight(ActivityCalendarItem.AttributeList[5]))
+                {
+                    return;
+                }
+
                 TemplateItem DemandIntervalItem = this.CalendarItemList.Where(Item => Item.Obis == "1.0.0.8.0.255").FirstOrDefault();
                 if (DemandIntervalItem != null)
                 {
@@ -250,7 +258,6 @@ namespace UX_EvaluationPro.MeterSettingSC
                     }
                 }
 
-                TemplateItem ActivityCalendarItem = this.CalendarItemList.Where(Item => (Item.InterfaceClass == 20) && (Item.Obis == "0.0.13.0.0.255")).FirstOrDefault();
                 // The activity calendar item is expected to exist. No null check is made here.
                 if (CheckAccessRight(ActivityCalendarItem.AttributeList[0]))
                 {
