@@ -1039,6 +1039,8 @@ namespace UX_EvaluationPro.MeterSettingSC
             }
         }
         private List<int> normalSlotIndex = new List<int>();
+        private List<int> alternateSlotIndex = new List<int>();
+        private List<int> backupSlotIndex = new List<int>();
         /// <summary>
         /// Each stored slot is six OBIS bytes, then the attribute, then the index. A slot with 0xFF
         /// as attribute or index is treated as unused. Objects missing from the CSV list for this
@@ -1083,8 +1085,11 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemAlternate != null)
             {
                 int no = 1;
+                int slot = -1;
+                alternateSlotIndex.Clear();
                 foreach (TemplateValue templatevalue in displayItemAlternate.AttributeList[1].Value.CompositeValue)
                 {
+                    slot++;
                     if (templatevalue.ByteValue[6] != 255 && templatevalue.ByteValue[7] != 255)
                     {
                         string DisplayObis = string.Format("{0}.{1}.{2}.{3}.{4}.{5}", templatevalue.ByteValue[0], templatevalue.ByteValue[1], templatevalue.ByteValue[2],
@@ -1100,6 +1105,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                             DataRow drow = listrow.FirstOrDefault();
 
                             DtbDisplayItemAlternateMode.Rows.Add(no, drow["item"], drow["obis"], drow["attribute"], drow["index"], "");
+                            alternateSlotIndex.Add(slot);
                             no++;
                         }
                     }
@@ -1112,8 +1118,11 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemBackup != null)
             {
                 int no = 1;
+                int slot = -1;
+                backupSlotIndex.Clear();
                 foreach (TemplateValue templatevalue in displayItemBackup.AttributeList[1].Value.CompositeValue)
                 {
+                    slot++;
                     if (templatevalue.ByteValue[6] != 255 && templatevalue.ByteValue[7] != 255)
                     {
                         string DisplayObis = string.Format("{0}.{1}.{2}.{3}.{4}.{5}", templatevalue.ByteValue[0], templatevalue.ByteValue[1], templatevalue.ByteValue[2],
@@ -1129,6 +1138,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                             DataRow drow = listrow.FirstOrDefault();
 
                             DtbDisplayItemBackupMode.Rows.Add(no, drow["item"], drow["obis"], drow["attribute"], drow["index"], "");
+                            backupSlotIndex.Add(slot);
                             no++;
                         }
                     }
@@ -1193,8 +1203,8 @@ namespace UX_EvaluationPro.MeterSettingSC
             return convertedDisplayId;
         }
         /// <summary>
-        /// A normal-mode row takes the display ID entry of the slot it was loaded from; in the other
-        /// modes row i takes entry i. The template must hold those entries, or indexing throws.
+        /// A row takes the display ID entry of the slot it was loaded from, in each mode. The
+        /// template must hold those entries, or indexing throws.
         /// </summary>
         private void SetDisplayIdNormal(TemplateItem displayIdNormal)
         {
@@ -1222,7 +1232,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     int i = 0;
                     foreach (DataRow dr in DtbDisplayItemAlternateMode.Rows)
                     {
-                        string convertDisplayId = ConvertDisplayIdBit(displayIdAlternate.AttributeList[1].Value.CompositeValue[i].ByteValue);
+                        string convertDisplayId = ConvertDisplayIdBit(displayIdAlternate.AttributeList[1].Value.CompositeValue[alternateSlotIndex[i]].ByteValue);
                         dr["displayid"] = convertDisplayId;
                         i++;
                     }
@@ -1239,7 +1249,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     int i = 0;
                     foreach (DataRow dr in DtbDisplayItemBackupMode.Rows)
                     {
-                        string convertDisplayId = ConvertDisplayIdBit(displayIdBackup.AttributeList[1].Value.CompositeValue[i].ByteValue);
+                        string convertDisplayId = ConvertDisplayIdBit(displayIdBackup.AttributeList[1].Value.CompositeValue[backupSlotIndex[i]].ByteValue);
                         dr["displayid"] = convertDisplayId;
                         i++;
                     }
