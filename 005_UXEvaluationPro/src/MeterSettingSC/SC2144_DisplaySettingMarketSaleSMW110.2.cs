@@ -791,6 +791,8 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemNormal != null)
             {
                 int i = 1;
+                int SourceIndex = 0;
+                NormalItemSourceIndex.Clear();
                 foreach (TemplateValue value in displayItemNormal.AttributeList[1].Value.CompositeValue)
                 {
                     // A slot is skipped when its attribute byte or its index byte is 0xFF, which
@@ -818,9 +820,11 @@ namespace UX_EvaluationPro.MeterSettingSC
                             // display ID. The table is not cleared here, so calling this twice
                             // duplicates the rows.
                             DtbDisplayItemNormalMode.Rows.Add(i, dtr["item"], dtr["obis"], dtr["attribute"], dtr["index"], "");
+                            NormalItemSourceIndex.Add(SourceIndex);
                             i++;
                         }
                     }
+                    SourceIndex++;
                 }
             }
         }

@@ -25,6 +25,9 @@ namespace UX_EvaluationPro.MeterSettingSC
 
         // Position in the alternate capture list of the entry behind each alternate-mode row.
         private List<int> AlternateItemSourceIndex = new List<int>();
+        // The same for the normal-mode and backup-mode rows.
+        private List<int> NormalItemSourceIndex = new List<int>();
+        private List<int> BackupItemSourceIndex = new List<int>();
 
         /// <summary>
         /// Fills the alternate-mode grid from the template's capture list, numbering the rows from
@@ -80,6 +83,8 @@ namespace UX_EvaluationPro.MeterSettingSC
             if (displayItemBackup != null)
             {
                 int CurrentIndex = 1;
+                int SourceIndex = 0;
+                BackupItemSourceIndex.Clear();
                 foreach (TemplateValue val in displayItemBackup.AttributeList[1].Value.CompositeValue)
                 {
                     if ((val.ByteValue[6] != 255) && (val.ByteValue[7] != 255))
@@ -96,9 +101,11 @@ namespace UX_EvaluationPro.MeterSettingSC
                         {
                             DataRow ExistingRow = Query_Result.FirstOrDefault();
                             DtbDisplayItemBackupMode.Rows.Add(CurrentIndex, ExistingRow["item"], ExistingRow["obis"], ExistingRow["attribute"], ExistingRow["index"], "");
+                            BackupItemSourceIndex.Add(SourceIndex);
                             CurrentIndex++;
                         }
                     }
+                    SourceIndex++;
                 }
             }//End if displayItemBackup != null
         }
@@ -173,9 +180,9 @@ namespace UX_EvaluationPro.MeterSettingSC
         }
 
         /// <summary>
-        /// Writes decoded display IDs into the normal-mode rows by position: row N takes composite
-        /// entry N. This must run after the rows are filled. If there are more rows than entries,
-        /// the indexer throws. Any extra entries are ignored.
+        /// Writes decoded display IDs into the normal-mode rows: each row takes the composite entry
+        /// at the position recorded for it by SetDisplayItemNormal. This must run after the rows are
+        /// filled. Any extra entries are ignored.
         /// </summary>
         private void SetDisplayIdNormal(TemplateItem displayIdNormal)
         {
@@ -184,7 +191,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int Index = 0;
                 foreach (DataRow DtbRow in DtbDisplayItemNormalMode.Rows)
                 {
-                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdNormal.AttributeList[1].Value.CompositeValue[Index].ByteValue);
+                    int SourceIndex = (Index < NormalItemSourceIndex.Count) ? NormalItemSourceIndex[Index] : Index;
+                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdNormal.AttributeList[1].Value.CompositeValue[SourceIndex].ByteValue);
                     DtbRow["displayid"] = strDisplayIdDigit;
                     Index++;
                 }
@@ -217,7 +225,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         }
 
         /// <summary>
-        /// Same positional pairing as SetDisplayIdNormal, but for the backup-mode rows.
+        /// Same pairing as SetDisplayIdNormal, but for the backup-mode rows.
         /// </summary>
         private void SetDisplayIdBackup(TemplateItem displayIdBackup)
         {
@@ -226,7 +234,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int Index = 0;
                 foreach (DataRow DtbRow in DtbDisplayItemBackupMode.Rows)
                 {
-                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdBackup.AttributeList[1].Value.CompositeValue[Index].ByteValue);
+                    int SourceIndex = (Index < BackupItemSourceIndex.Count) ? BackupItemSourceIndex[Index] : Index;
+                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdBackup.AttributeList[1].Value.CompositeValue[SourceIndex].ByteValue);
                     DtbRow["displayid"] = strDisplayIdDigit;
                     Index++;
                 }
