@@ -332,8 +332,9 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                 // Whether the template supports display settings is taken from the scrolling-time
                 // item's support status for the current phase-wire type. "N" there unloads the
-                // whole screen, not just scrolling time.
-                if (scrollingtime.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                // whole screen, not just scrolling time, and so does a missing entry.
+                var supportScrolling = scrollingtime.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault();
+                if (supportScrolling == null || supportScrolling.SupportStatus.Contains("N"))
                 {
                     SetGUIState("DISPLAY_ITEM_UNLOAD");
                 }
