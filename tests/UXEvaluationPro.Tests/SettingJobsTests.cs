@@ -196,6 +196,30 @@ object 1 0.0.96.50.0.255 2 u16:7
         Assert.Equal(new[] { result[1], result[1], "True" }, result);
     }
 
+    [Fact]
+    public void AnImpulseConstantShownWithItsFixedScalarIsProgrammedUnchanged()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SX4);
+            using (var standIn = new MeterStandInProcess(SX4Table + "object 3 1.0.0.3.0.255 2 u32:1 3 {i8:0 e:255}\n"))
+            {
+                // The template holds the values of an earlier read, as one saved from the screen does.
+                Func<TemplateItem> constant = () => Item("General", 3, "1.0.0.3.0.255", 3, "R/W");
+                TemplateItem item = constant();
+                SC2000_Main.Meter.Communication.SetInitializeParameterForTCP("127.0.0.1", standIn.Port, 1, 3, "12345678");
+                ReadBack(item);
+                return ReadEditProgram(standIn, Template("1P2W", GeneralItems().Concat(new[] { item }).ToArray()), screen =>
+                {
+                    DataTable general = (DataTable)Find<DevExpress.XtraGrid.GridControl>(screen, "dgcGeneralSetting").DataSource;
+                    return general.Select("obis = '1.0.0.3.0.255'").Single()["value"].ToString();
+                }, constant(), 2, "3019", "3020");
+            }
+        });
+        // Shown as 1 x 10^3 imp/kWh, and the meter keeps its 1.
+        Assert.Equal(new[] { "1000", "1", result[3], result[3] }, result);
+    }
+
     // A profile generic whose capture objects (attribute 3) the level may write.
     static TemplateItem Profile(string screen, string obis)
     {
