@@ -179,6 +179,29 @@ public class SMW110SettingTests
             "10", "0000010000FF0201 0100010800FF0200 0100200700FF0200", "1" }, result);
     }
 
+    [Fact]
+    public void DisplayIdsReadOnTheUtilityTabStayWithTheirItemsAfterAnUnlistedOne()
+    {
+        string[] result = ProgramDomain.Run(() =>
+        {
+            AfterLogin(SC2000_Main.MeterModel.SMW110);
+            SC2000_Main.vDisplaySetting = true;
+            SMTemplate template = Template(DisplayItems());
+            template.MultiProcessItemList[0].MeterSettingDisplaySetting = true;
+            TemplateItem ids = Item("Display Setting", 1, "0.0.96.50.3.255", 2);
+            // The normal list starts with an object the item list doesn't hold (voltage L2), then date and energy, ids 1234, 5678, 1111.
+            string before = "object 1 0.0.21.0.0.255\n  2 [ os:0100150700FF0200 os:0000010000FF0201 os:0100010800FF0200 ]\n"
+                + "object 1 0.0.96.50.3.255\n  2 [ os:81828384 os:85868788 os:81818181 ]\n";
+            string[] run = ReadEditProgram(template, screen =>
+            {
+                var tab = Tab<SC2144_DisplaySettingUtilitySMW110>(screen);
+                return string.Join(",", ((DataTable)Find<DevExpress.XtraGrid.GridControl>(tab, "dgcDisplayItem").DataSource).Rows.Cast<DataRow>().Select(r => r["item"] + " " + r["displayid"]));
+            }, new[] { ids }, before, "3019", "3020");
+            return run.Concat(new[] { string.Join(" ", ids.AttributeList[1].Value.CompositeValue.Select(v => v.DisplayValue)) }).ToArray();
+        });
+        Assert.Equal(new[] { "Date 5678,Active energy import 1111", result[2], result[2], "85868788 81818181 FFFFFFFF" }, result);
+    }
+
     // A day schedule as read back: start time bytes and script selector, slot by slot.
     static string Schedule(TemplateValue day) =>
         string.Join(" ", day.CompositeValue[1].CompositeValue.Select(s => s.CompositeValue[0].DisplayValue + "/" + s.CompositeValue[2].DisplayValue));
