@@ -219,6 +219,40 @@ public class SMW110SettingTests
         Assert.Equal("0000FFFF/1 071EFFFF/3 FFFFFFFF/65535", result[3]);
     }
 
+    // Both models' calendar tabs at a level that may not see the passive calendar: the tab stays unloaded, and
+    // programming leaves the meter's passive day profiles as they were.
+    [Theory]
+    [InlineData(SC2000_Main.MeterModel.SMW110)]
+    [InlineData(SC2000_Main.MeterModel.SX4)]
+    public void APassiveCalendarHiddenFromTheLevelIsProgrammedUnchanged(SC2000_Main.MeterModel model)
+    {
+        string[] result = ProgramDomain.Run(model == SC2000_Main.MeterModel.SX4 ? (Func<string[]>)(() => HiddenCalendar(true)) : () => HiddenCalendar(false));
+        Assert.Equal(new[] { "False", result[2], result[2], "00000000/1 FFFFFFFF/65535 FFFFFFFF/65535" }, result);
+    }
+
+    static string[] HiddenCalendar(bool sx4)
+    {
+        AfterLogin(SC2000_Main.MeterModel.SMW110);
+        SC2000_Main.MeterModels = sx4 ? SC2000_Main.MeterModel.SX4 : SC2000_Main.MeterModel.SMW110;
+        SC2000_Main.vCalendarSetting = true;
+        string screenName = sx4 ? "Calendar SX4" : "Calendar";
+        Func<TemplateItem[]> items = () =>
+        {
+            TemplateItem calendar = Item(screenName, 20, "0.0.13.0.0.255", 10);
+            calendar.AttributeList[5].AccessLn3 = "N";
+            return new[] { calendar, Item(screenName, 11, "0.0.11.0.0.255", 2), Item(screenName, 11, "0.0.11.0.1.255", 2),
+                Item(screenName, 3, "1.0.0.8.0.255", 3), Item(screenName, 1, "1.0.0.8.128.255", 2) };
+        };
+        SMTemplate template = Template(items());
+        template.MeterPhaseWire = sx4 ? "1P2W" : "3P4W";
+        template.MultiProcessItemList[0].MeterSettingCalendar = true;
+        TemplateItem back = items()[0];
+        string[] run = ReadEditProgram(template, screen =>
+            (sx4 ? (Control)Tab<SC2142_CalendarSettingSX4>(screen) : Tab<SC2142_CalendarSettingSMW110>(screen)).Enabled.ToString(),
+            new[] { back }, sx4 ? "object 1 0.0.96.1.3.255 2 u8:0\n" : "", "3019", "3020");
+        return run.Concat(new[] { Schedule(back.AttributeList[8].Value.CompositeValue[0]) }).ToArray();
+    }
+
     static string[] Calendar(bool sx4)
     {
         AfterLogin(SC2000_Main.MeterModel.SMW110);
