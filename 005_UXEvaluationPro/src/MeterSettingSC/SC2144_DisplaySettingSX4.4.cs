@@ -16,7 +16,9 @@ namespace UX_EvaluationPro.MeterSettingSC
         /// </summary>
         public void UpdateDisplaySettingList()
         {
-            if (DisplaySettingItemList == null)
+            // A template without the scrolling item leaves the panel unloaded, with nothing to
+            // write back.
+            if (DisplaySettingItemList == null || FindDisplayItem("0.0.96.50.0.255") == null)
             {
                 return;
             }
