@@ -31,10 +31,9 @@ namespace UX_EvaluationPro
                 BillingProfileItem = BillingTemplate.ItemList.Where(Item => Item.Group.Contains("Billing Profile")).FirstOrDefault();
                 ReferenceVoltageItem = BillingTemplate.ItemList.Where(Item => Item.Group.Contains("Reference Voltage")).FirstOrDefault();
 
-                // FirstOrDefault returns null when no support entry matches the meter's
-                // phase/wire, and this line then throws. The scale item with an "N" status
-                // disables the whole screen.
-                if ((EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault()).SupportStatus.Contains("N"))
+                // No support entry matching the meter's phase/wire, or the scale item with an "N"
+                // status, disables the whole screen.
+                if (EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                 {
                     SetGUIState("DISABLE_ALL");
                 }
@@ -237,7 +236,7 @@ namespace UX_EvaluationPro
                 BillingProfileItem = BillingTemplate.ItemList.Where(Item => Item.Group.Contains("Billing Profile")).FirstOrDefault();
                 ReferenceVoltageItem = BillingTemplate.ItemList.Where(Item => Item.Group.Contains("Reference Voltage")).FirstOrDefault();
 
-                if ((EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault()).SupportStatus.Contains("N"))
+                if (EneDmdScaleItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(BillingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                 {
                     SetGUIState("DISABLE_ALL");
                 }

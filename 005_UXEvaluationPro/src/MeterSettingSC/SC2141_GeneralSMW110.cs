@@ -144,7 +144,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 {
                     if (item.Active && item.Obis != "0.0.1.0.0.255")
                     {
-                        if (!item.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                        if (item.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") == false)
                         {
                             String strValue = String.Empty;
                             String strUnit = String.Empty;

@@ -158,10 +158,10 @@ namespace UX_EvaluationPro.MeterSettingSC
                             continue;
                         }
                         // The support entry is the one whose MeterPhaseWire contains the
-                        // template's phase-wire text. An item whose SupportStatus contains "N" for
-                        // this meter type is left out.
+                        // template's phase-wire text. An item with no such entry, or whose
+                        // SupportStatus contains "N" for this meter type, is left out.
                         SupportMeter tmpSupportMeter = item.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault();
-                        if (tmpSupportMeter.SupportStatus.Contains("N"))
+                        if (tmpSupportMeter == null || tmpSupportMeter.SupportStatus.Contains("N"))
                         {
                             continue;
                         }

@@ -156,9 +156,9 @@ namespace UX_EvaluationPro.MeterSettingSC
                 TemplateItem ActivityCalendarItem = this.CalendarItemList.Where(Item => Item.InterfaceClass == 20 && Item.Obis == "0.0.13.0.0.255").FirstOrDefault();
                 TemplateItem ActiveSpecialDayItem = this.CalendarItemList.Where(Item => Item.InterfaceClass == 11 && Item.Obis == "0.0.11.0.0.255").FirstOrDefault();
                 TemplateItem PassiveSpecialDayItem = this.CalendarItemList.Where(Item => Item.InterfaceClass == 11 && Item.Obis == "0.0.11.0.1.255").FirstOrDefault();
-                // The calendar is usable only if the entry matching the template's meter
-                // phase/wire has no "N" in its support status.
-                if (ActivityCalendarItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                // The calendar is usable only if there is an entry matching the template's meter
+                // phase/wire and it has no "N" in its support status.
+                if (ActivityCalendarItem.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                 {
                     this.SetGUIState("CALENDAR_ITEM_UNLOAD");
                 }

@@ -213,9 +213,9 @@ namespace UX_EvaluationPro.MeterSettingSC
                 TemplateItem specialdaypas  = CalendarItemList.Where(Item => Item.InterfaceClass == (int)DLMSInterfaceClass.SPECIAL_DAYS_TABLE &&
                                                     Item.Obis == "0.0.11.0.1.255").FirstOrDefault();
 
-                // The activity calendar item lists which meter phase/wire types support it. A "N"
-                // status for the current template's phase/wire hides the whole page.
-                if (data.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault().SupportStatus.Contains("N"))
+                // The activity calendar item lists which meter phase/wire types support it. No
+                // entry, or a "N" status, for the current template's phase/wire hides the whole page.
+                if (data.SupportMeterList.Where(m => m.MeterPhaseWire.Contains(SC2140_MeterSetting.SettingTemplate.MeterPhaseWire)).FirstOrDefault()?.SupportStatus.Contains("N") ?? true)
                 {
                     SetGUIState("CALENDAR_ITEM_UNLOAD");
                     return;
