@@ -426,6 +426,7 @@ namespace VellaDor
         //LoadProfile Mockup Series
         public async Task<AMRresult> ReadLoadProfileSampleMockUpViaTcpIP_RS232(string hostname, int port, byte ClientID, string MeterPassword, string MeterSerial, DateTime StartDate, DateTime ToDate)
         {
+            TcpClient tcpClient = null;
             try
             {
                 AMRresult AMrResult = new AMRresult();
@@ -447,7 +448,7 @@ namespace VellaDor
                 SecureClient.ProposedConformance = Conformance.Action | Conformance.SelectiveAccess | Conformance.Set | Conformance.Get | Conformance.BlockTransferWithAction | Conformance.BlockTransferWithSetOrWrite | Conformance.BlockTransferWithGetOrRead;
                 SecureClient.Authentication = Authentication.Low;
 
-                TcpClient tcpClient = new TcpClient();
+                tcpClient = new TcpClient();
 
                 await tcpClient.ConnectAsync(hostname, port);
 
@@ -506,11 +507,16 @@ namespace VellaDor
                 AMrResult.ErrorMessage = ex.Message;
                 return AMrResult;
             }
+            finally
+            {
+                tcpClient?.Close();
+            }
         }
 
         //LoadProfile Normal
         public async Task<AMRresult> ReadLoadProfileViaTcpIP_RS232(string hostname, int port, byte ClientID, string MeterPassword, string MeterSerial, DateTime StartDate, DateTime ToDate)
         {
+            TcpClient tcpClient = null;
             try
             {
                 AMRresult AMrResult = new AMRresult();
@@ -532,7 +538,7 @@ namespace VellaDor
                 SecureClient.ProposedConformance = Conformance.Action | Conformance.SelectiveAccess | Conformance.Set | Conformance.Get | Conformance.BlockTransferWithAction | Conformance.BlockTransferWithSetOrWrite | Conformance.BlockTransferWithGetOrRead;
                 SecureClient.Authentication = Authentication.Low;
 
-                TcpClient tcpClient = new TcpClient();
+                tcpClient = new TcpClient();
 
                 await tcpClient.ConnectAsync(hostname, port);
 
@@ -606,6 +612,10 @@ namespace VellaDor
                 AMrResult.MeterSerial = MeterSerial;
                 AMrResult.ErrorMessage = ex.Message;
                 return AMrResult;
+            }
+            finally
+            {
+                tcpClient?.Close();
             }
         }
 
