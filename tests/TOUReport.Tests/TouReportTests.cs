@@ -64,6 +64,27 @@ public class TouReportTests : IDisposable
         }
     }
 
+    // A meter added in 005 has no model and no table yet: the list still drops the "Advance" one and
+    // shows the last reading of the meter after it, and the new meter's report has no records.
+    [Fact]
+    public void MeterWithNoModelOrTableKeepsTheListAndShowsNoRecords()
+    {
+        Sql("INSERT INTO ux_evaluation_pro.meter_value_info (meter_name, meter_serial) VALUES ('New', '" + serial + "B')");
+        MakeMeter();
+        using (TouReportMain form = OpenReport())
+        {
+            DataTable meters = (DataTable)Field(form, "DtbMeterList");
+            Assert.Equal("14/01/2026 00:15", meters.Select("meter_serial = '" + serial + "'").Single()["last_lp_record"]);
+            Assert.Empty(meters.Select("meter_serial = '" + serial + "A'"));
+
+            GridView view = (GridView)Field(form, "dgvMeterList");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => (string)view.GetDataRow(h)["meter_serial"] == serial + "B");
+            Message("No load-profile record.");
+            ((SimpleButton)Field(form, "btnShowReport")).PerformClick();
+            Assert.Null(((GridControl)Field(form, "dgcLoadProfile")).DataSource);
+        }
+    }
+
     // Export (folder dialog, worker, progress dialog) writes the meter's .xlsx with both sheets.
     [Fact]
     public void ExportWritesTheLoadProfileAndTouSheets()
@@ -102,6 +123,34 @@ public class TouReportTests : IDisposable
         {
             File.Delete(file);
             if (Directory.Exists(sub) && !Directory.EnumerateFileSystemEntries(sub).Any()) Directory.Delete(sub);
+        }
+    }
+
+    // A workbook that can't be written (here a folder holds its name, as a file kept open in Excel
+    // would on Windows) is reported instead of "Export completed.".
+    [Fact]
+    public void ExportReportsAWorkbookItCouldNotSave()
+    {
+        MakeMeter();
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        DateTime now = DateTime.Now;
+        string sub = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), now.ToString("'TOU_'yyyy_MM"));
+        string file = Path.Combine(sub, now.ToString("'['yyyy-MM-dd'] Meter '") + serial + "_" + serial + ".xlsx");
+        Directory.CreateDirectory(file);
+        try
+        {
+            using (TouReportMain form = OpenReport())
+            {
+                ((DataTable)Field(form, "DtbMeterList")).Select("meter_serial = '" + serial + "'").Single()["select"] = true;
+                Answer("OK");
+                Message("Save unsuccessful. [" + serial + "] Meter " + serial + ": ");
+                ((SimpleButton)Field(form, "btnExport")).PerformClick();
+            }
+        }
+        finally
+        {
+            Directory.Delete(file);
+            if (!Directory.EnumerateFileSystemEntries(sub).Any()) Directory.Delete(sub);
         }
     }
 
@@ -185,6 +234,11 @@ public class TouReportTests : IDisposable
             Dialogs.On("a dialog with " + text, f => button(f) != null, f => button(f).PerformClick());
         }
     }
+
+    // Presses OK on the message box whose text starts so.
+    private static void Message(string start) => Dialogs.On("a message " + start,
+        f => f.GetType().Name == "MessageBoxForm" && Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).StartsWith(start),
+        f => Buttons(f).First(x => x.Text == "OK").PerformClick());
 
     private static System.Collections.Generic.IEnumerable<Button> Buttons(Control c) =>
         c.Controls.Cast<Control>().SelectMany(x => x is Button b ? new[] { b } : Buttons(x));
