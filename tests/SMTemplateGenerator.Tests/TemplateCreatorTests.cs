@@ -146,6 +146,41 @@ namespace SMTemplateGenerator.Tests
             }
         }
 
+        // An octet string type above 255 keeps the value dialog open with a message; the next close takes the corrected one.
+        [Fact]
+        public void ValueViewKeepsOpenOnAnOctetStringTypeAbove255()
+        {
+            NewTemplate(3);
+            DoubleClickCatalogueRow("0.0.1.0.0.255");
+            SMTemplate.TemplateValue time = Template.ItemList[0].AttributeList[1].Value;
+
+            Dialogs.On("Attribute", f =>
+            {
+                Dialogs.On("Value", v =>
+                {
+                    TextEdit octet = Get<TextEdit>(v, "txbOctetStringType");
+                    octet.Text = "300";
+                    Dialogs.On("MessageBoxForm", m => Dialogs.Press(m, "OK"));
+                    try
+                    {
+                        FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                        Call(v, "ValueView_FormClosing", v, closing);
+                        Assert.True(closing.Cancel);
+                    }
+                    finally
+                    {
+                        octet.Text = "9";
+                    }
+                    v.Close();
+                });
+                ClickCell(f, "dgvAttributeList", 1, "col_value");
+                f.Close();
+            });
+            ClickCell(main, "dgvTemplateItemList", 0, "col_attribute");
+
+            Assert.Equal(9, time.OctetStringType);
+        }
+
         [Fact]
         public void MethodViewDoubleClickTogglesAccess()
         {
