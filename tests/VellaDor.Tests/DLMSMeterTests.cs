@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -104,6 +106,44 @@ namespace VellaDor.Tests
                 AMRresult result = await Meter(new List<string>()).ReadLoadProfileViaTcpIP_RS232("127.0.0.1", standIn.Port, 1, "87654321", Serial, day, day.AddDays(1));
                 Assert.False(result.ReadResult);
                 Assert.Null(result.LoadProfileData);
+            }
+        }
+
+        // A meter that doesn't answer the link request: each read gives up and closes its socket, so the
+        // meter's side sees the link end.
+        [Theory]
+        [InlineData("clock")]
+        [InlineData("sample")]
+        [InlineData("range")]
+        [InlineData("rs485")]
+        public async Task ReadsCloseTheLinkWhenTheMeterDoesNotAnswer(string read)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                DLMSMeter meter = Meter(new List<string>());
+                meter.WaitResponseTimeOut = 500;
+                DateTime day = new DateTime(2024, 1, 1);
+                Task done = read == "clock" ? meter.ReadClockViaTcpIP_RS232("127.0.0.1", port, 1, Password, Serial, day, day)
+                    : read == "sample" ? meter.ReadLoadProfileSampleMockUpViaTcpIP_RS232("127.0.0.1", port, 1, Password, Serial, day, day)
+                    : read == "range" ? meter.ReadLoadProfileViaTcpIP_RS232("127.0.0.1", port, 1, Password, Serial, day, day)
+                    : (Task)meter.ReadLoadProfileViaTcpIP_RS232_RS485("127.0.0.1", port, 1, Password, Serial, day, "RS485 TCP/IP", CancellationToken.None);
+                using (TcpClient link = await listener.AcceptTcpClientAsync())
+                {
+                    await done;
+                    link.ReceiveTimeout = 5000;
+                    NetworkStream stream = link.GetStream();
+                    byte[] buffer = new byte[512];
+                    while (stream.Read(buffer, 0, buffer.Length) > 0)
+                    {
+                    }
+                }
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
 
