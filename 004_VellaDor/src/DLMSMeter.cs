@@ -410,7 +410,7 @@ namespace VellaDor
                 OnShowMessage(MeterTime);
                 
                 //Return Value
-                return (reply.Error == 0) ? true : false;
+                return reply.Error == 0;
             }
             catch (Exception ex)
             {

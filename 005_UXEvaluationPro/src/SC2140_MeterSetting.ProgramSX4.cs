@@ -862,7 +862,7 @@ namespace UX_EvaluationPro
 
                     // Load profile writing needs confirmation. Declining aborts the run, so
                     // billing and the final clear actions are skipped too.
-                    bool isConfirm = SMEvaProMessageBox.ShowMessage("4033") == DialogResult.Yes ? true : false;
+                    bool isConfirm = SMEvaProMessageBox.ShowMessage("4033") == DialogResult.Yes;
 
                     if (isConfirm)
                     {
@@ -939,7 +939,7 @@ namespace UX_EvaluationPro
 
                     // Billing writing needs its own confirmation. Declining aborts before the
                     // final clear actions.
-                    bool isConfirm = SMEvaProMessageBox.ShowMessage("4034") == DialogResult.Yes ? true : false;
+                    bool isConfirm = SMEvaProMessageBox.ShowMessage("4034") == DialogResult.Yes;
 
                     if (isConfirm)
                     {

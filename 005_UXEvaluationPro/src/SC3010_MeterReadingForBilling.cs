@@ -1417,7 +1417,7 @@ namespace UX_EvaluationPro
         private void btnReadMeterByOpticalProbe_Click(object sender, EventArgs e)
         {
             // The chosen port must still exist at click time, since the list may be stale.
-            bool isContainComPort = SerialPort.GetPortNames().Contains(cboComportList.Text) ? true : false;
+            bool isContainComPort = SerialPort.GetPortNames().Contains(cboComportList.Text);
             if (!isContainComPort || cboComportList.Text == "")
             {
                 SMEvaProMessageBox.ShowMessage("2039");

@@ -184,9 +184,9 @@ namespace SMTemplateGenerator
                     item.SupportMeterList.Add(new SMTemplate.SupportMeter { MeterPhaseWire = "3P4W", SupportStatus = "N" });
                 }
 
-                is1p2w = (item.SupportMeterList[0].SupportStatus == "Y") ? true : false;
-                is3p3w = (item.SupportMeterList[1].SupportStatus == "Y") ? true : false;
-                is3p4w = (item.SupportMeterList[2].SupportStatus == "Y") ? true : false;
+                is1p2w = item.SupportMeterList[0].SupportStatus == "Y";
+                is3p3w = item.SupportMeterList[1].SupportStatus == "Y";
+                is3p4w = item.SupportMeterList[2].SupportStatus == "Y";
 
                 DataRow dr = DtbTemplateItemList.NewRow();
                 dr["itm_active"] = item.Active;

@@ -1004,7 +1004,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                         // A year of 0xFFFF marks an every-year day. That year, 65535, is then
                         // clamped to 2000 below so that a DateTime can still be built. Because
                         // 2000 is a leap year, 29/02 still works.
-                        bool t_everyYear = (TV.CompositeValue[1].ByteValue[0] == 0xFF && TV.CompositeValue[1].ByteValue[1] == 0xFF) ? true : false;
+                        bool t_everyYear = TV.CompositeValue[1].ByteValue[0] == 0xFF && TV.CompositeValue[1].ByteValue[1] == 0xFF;
                         int t_year = (TV.CompositeValue[1].ByteValue[0] << 8) | TV.CompositeValue[1].ByteValue[1];
                         // Years outside 2000 to 2099 are replaced so the constructor below does
                         // not throw. The month and day bytes must still be valid.
@@ -1053,7 +1053,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                     byte t_dayid = TV.CompositeValue[2].ByteValue[0];
                     if (t_dayid != 0xFF)
                     {
-                        bool t_everyYear = (TV.CompositeValue[1].ByteValue[0] == 0xFF && TV.CompositeValue[1].ByteValue[1] == 0xFF) ? true : false;
+                        bool t_everyYear = TV.CompositeValue[1].ByteValue[0] == 0xFF && TV.CompositeValue[1].ByteValue[1] == 0xFF;
                         int t_year = (TV.CompositeValue[1].ByteValue[0] << 8) | TV.CompositeValue[1].ByteValue[1];
                         if (t_year > 2099 || t_year < 2000)
                         {

@@ -112,7 +112,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                         // returned at least as many entries as there are rows.
                         for(int i = 0; i < DtbRelayControl.Rows.Count; i++)
                         {
-                            DtbRelayControl.Rows[i]["enabled"] = byteBit[i] == 1 ? true : false;
+                            DtbRelayControl.Rows[i]["enabled"] = byteBit[i] == 1;
                         }
                     }
                     else
