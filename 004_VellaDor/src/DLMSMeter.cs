@@ -1096,8 +1096,7 @@ namespace VellaDor
 
         private async Task<DataTable> PrepareLoadProfileDataAfterReading(GXReplyData reply)
         {
-            DataTable dt = await Task.FromResult<DataTable>(new DataTable());
-            return dt;
+            return await Task.FromResult<DataTable>(new DataTable());
         }
 
         private void SaveCommunicationLog()

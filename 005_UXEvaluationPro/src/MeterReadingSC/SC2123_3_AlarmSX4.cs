@@ -110,15 +110,13 @@ namespace UX_EvaluationPro.MeterReadingSC
         /// </summary>
         public int getRowsCount()
         {
-            int valueReturn = dgvAlarm.RowCount;
-            return valueReturn;
+            return dgvAlarm.RowCount;
         }
         public string getCellValue(int Row,string fieldNmae)
         {
 
             // Throws when the cell value is null. A DBNull value becomes an empty string.
-            string valueReturn = dgvAlarm.GetRowCellValue(Row, fieldNmae).ToString();
-            return valueReturn;
+            return dgvAlarm.GetRowCellValue(Row, fieldNmae).ToString();
         }
         public string getFiledName(int Column)
         {
@@ -129,13 +127,11 @@ namespace UX_EvaluationPro.MeterReadingSC
 
         public string GetColumnCaption(string Column)
         {
-            string value = dgvAlarm.Columns[Column].Caption;
-            return value;
+            return dgvAlarm.Columns[Column].Caption;
         }
         public string GetColumnCaption(int Column)
         {
-            string value = dgvAlarm.Columns[Column].Caption;
-            return value;
+            return dgvAlarm.Columns[Column].Caption;
         }
         public DevExpress.Spreadsheet.SpreadsheetHorizontalAlignment getColumnsHeaderAligment(int Column)
         {
