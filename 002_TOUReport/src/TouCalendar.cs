@@ -87,18 +87,18 @@ namespace TOU_Report
                 string dayTypeData = "";
                 int iLastSwitchTime = dayType.SwitchTimeList.Count;
                 // start of switch time index
-                for (int iSwtichTime = 0; iSwtichTime < iLastSwitchTime; iSwtichTime++)
+                for (int iSwitchTime = 0; iSwitchTime < iLastSwitchTime; iSwitchTime++)
                 {
                     //start of switch time list index
-                    SwitchTime switchTime = dayType.SwitchTimeList[iSwtichTime];
+                    SwitchTime switchTime = dayType.SwitchTimeList[iSwitchTime];
                     // lastRate outlives the loop, so for day types 2 and 3 the combo shows the
                     // rate of the last switch time.
                     lastRate = switchTime.Rate;
 
                     // set rate from next switch time if exist
                     SwitchTime nextSwitchTime = null;
-                    if (iSwtichTime + 1 < iLastSwitchTime)
-                        nextSwitchTime = dayType.SwitchTimeList[iSwtichTime + 1];
+                    if (iSwitchTime + 1 < iLastSwitchTime)
+                        nextSwitchTime = dayType.SwitchTimeList[iSwitchTime + 1];
 
                     // set rate text for set textbox display
                     string rateText = RATE_1;

@@ -75,7 +75,7 @@ namespace VellaDor
         public DLMSMeter()
         {
             InitMeterMFGYearList();
-            InitailLoadProfileCaptureObject();
+            InitialLoadProfileCaptureObject();
         }
 
         private void InitMeterMFGYearList()
@@ -230,7 +230,7 @@ namespace VellaDor
         /// row's item name becomes a column name. The name rules in ExtractLoadProfileData depend
         /// on these names containing Demand, Energy, Voltage, Current or PF.
         /// </summary>
-        private void InitailLoadProfileCaptureObject()
+        private void InitialLoadProfileCaptureObject()
         {
             DtLPCaptureObject = new DataTable("CaptureObject");
             DtLPCaptureObject.Columns.Add("No.");
@@ -1249,7 +1249,7 @@ namespace VellaDor
             return (reply.Error == (short)ErrorCode.Ok);
         }
 
-        private async Task<bool> ReadDLMSPacket(byte[] BtyeSendToMeter, TcpClient tcpClient, GXDLMSSecureClient SecureClient, GXReplyData ReplyFromMeter)
+        private async Task<bool> ReadDLMSPacket(byte[] ByteSendToMeter, TcpClient tcpClient, GXDLMSSecureClient SecureClient, GXReplyData ReplyFromMeter)
         {
             try
             {
@@ -1262,7 +1262,7 @@ namespace VellaDor
                 NetworkStream NetworkStreamGX = tcpClient.GetStream();
 
                 //Send Data To Meter
-                await NetworkStreamGX.WriteAsync(BtyeSendToMeter, 0, BtyeSendToMeter.Length);
+                await NetworkStreamGX.WriteAsync(ByteSendToMeter, 0, ByteSendToMeter.Length);
 
                 //Read Data From Meter
                 DateTime DateTimeRef = DateTime.Now;

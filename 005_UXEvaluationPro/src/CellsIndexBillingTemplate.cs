@@ -5,5 +5,5 @@ class CellsIndexBillingTemplate
 {
     public int RowIndex { get; set; }
 
-    public int ColunmIndex { get; set; }
+    public int ColumnIndex { get; set; }
 }

@@ -65,7 +65,7 @@ namespace UX_EvaluationPro
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            CancelOperaiton();
+            CancelOperation();
         }
 
         private void btnChangePassword_Click(object sender, EventArgs e)
@@ -135,7 +135,7 @@ namespace UX_EvaluationPro
         /// <summary>
         ///  This subroutine closes this window.
         /// </summary>
-        private void CancelOperaiton()
+        private void CancelOperation()
         {
             Close();
         }

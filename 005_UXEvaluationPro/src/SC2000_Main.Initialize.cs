@@ -397,7 +397,7 @@ namespace UX_EvaluationPro
 
             // Always runs, even when the tool is not in manufacturing mode. Only the port loading
             // and template setup below are skipped.
-            InitailComponentForMFG();
+            InitialComponentForMFG();
             if (DLMSMeter.DLMSCommunication.operate_as_mfg)
             {
                 // Convert.ToInt32 throws when the config value is missing or not a whole number,
@@ -406,7 +406,7 @@ namespace UX_EvaluationPro
                 LoadComportForMFG_Scaner();
                 LoadComportForMFG_RS485();
                 LoadComportForMFG_RS232();
-                InitailMFGTemplateSetting();
+                InitialMFGTemplateSetting();
             }
         }
 

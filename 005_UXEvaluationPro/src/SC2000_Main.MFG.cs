@@ -24,7 +24,7 @@ namespace UX_EvaluationPro
         #endregion
 
         #region Methods
-        private void InitailComponentForMFG()
+        private void InitialComponentForMFG()
         {
             this.prgMFGProcess.Visible = false;
             // The scanner controls appear only in MFG mode; the meter port and baud-rate controls
@@ -416,7 +416,7 @@ namespace UX_EvaluationPro
             // thread.
             ExistNewMeterSerial(null, null);
         }
-        private void InitailMFGTemplateSetting()
+        private void InitialMFGTemplateSetting()
         {
             string CsvFilePath = string.Empty;
             // Any model other than SX4 reads the SMW110 template file.

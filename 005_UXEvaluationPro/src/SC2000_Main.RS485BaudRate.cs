@@ -195,7 +195,7 @@ namespace UX_EvaluationPro
                                             // The value is the serial mod 200 and stays in the
                                             // range 1..200. A remainder of 0 maps to 200, so
                                             // 00000000400 writes 200 and 00000000401 writes 1.
-                                            // ReadMeterBuadRateModbusRTUOverRS485 uses the same
+                                            // ReadMeterBaudRateModbusRTUOverRS485 uses the same
                                             // mapping for the slave byte, so the written value and
                                             // the probe address agree.
                                             if ((ulong.Parse(MeterSerialNumberLongReadFromMeter) % 200) == 0)
@@ -597,7 +597,7 @@ namespace UX_EvaluationPro
         /// big-endian, and a CRC. Returns the 2 bytes at offset 9 of the reply, or 99 for bad
         /// input, an unopened port, a timeout or no CRC-valid reply.
         /// </summary>
-        private ushort ReadMeterBuadRateModbusLikeOverRS485(string MeterSerialNumber, ushort Register, ushort Qty)
+        private ushort ReadMeterBaudRateModbusLikeOverRS485(string MeterSerialNumber, ushort Register, ushort Qty)
         {
             if (MeterSerialNumber == null)
             {
@@ -743,7 +743,7 @@ namespace UX_EvaluationPro
         /// mod 200 mapped into 1..200 (800 gives 200, 801 gives 1). The value is read from offset 3
         /// of the reply.
         /// </summary>
-        private ushort ReadMeterBuadRateModbusRTUOverRS485(long MeterSerialNumber, ushort Register, ushort Qty)
+        private ushort ReadMeterBaudRateModbusRTUOverRS485(long MeterSerialNumber, ushort Register, ushort Qty)
         {
             if (MeterSerialNumber == 0)
             {
@@ -967,13 +967,13 @@ namespace UX_EvaluationPro
                     ushort BaudRateTemp = 255;
                     if (cboProtocol.Text == "MODBUS LIKE")
                     {
-                        BaudRateTemp=ReadMeterBuadRateModbusLikeOverRS485(MeterSerialNumber, 0x1002, 1);
+                        BaudRateTemp=ReadMeterBaudRateModbusLikeOverRS485(MeterSerialNumber, 0x1002, 1);
                     }
 
                     else
                     {
                          // The RTU path uses the whole serial. long.Parse throws on non-digits.
-                         BaudRateTemp = ReadMeterBuadRateModbusRTUOverRS485(long.Parse(txtMeterSerialNumber.Text.Replace(" ", "")), 0x1002, 1);
+                         BaudRateTemp = ReadMeterBaudRateModbusRTUOverRS485(long.Parse(txtMeterSerialNumber.Text.Replace(" ", "")), 0x1002, 1);
 
                     }
                     if (BaudRateTemp == 0)

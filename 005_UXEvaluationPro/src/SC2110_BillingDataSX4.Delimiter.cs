@@ -72,7 +72,7 @@ namespace UX_EvaluationPro
                         string peaInstantaneousForCTCB = this.GetStringValuefromCharArray(peaArray, 196, 202);
                         string peaSummurility = this.GetStringValuefromCharArray(peaArray, 203, 209);
                         string peaPresentMaxDemandReset = this.GetStringValuefromCharArray(peaArray, 210, 216);
-                        string peaAggergateMaxForCTCB = this.GetStringValuefromCharArray(peaArray, 217, 223);
+                        string peaAggregateMaxForCTCB = this.GetStringValuefromCharArray(peaArray, 217, 223);
                         // The numbered CTCB fields pair with the daily-max fields that follow
                         // them. Each pair takes 14 characters, for example 224..230 and 231..237.
                         string peaMaxActOutPSForCTCB2 = this.GetStringValuefromCharArray(peaArray, 224, 230);
@@ -168,7 +168,7 @@ namespace UX_EvaluationPro
                             sb.AppendFormat("\"{0}\"{1}", peaInstantaneousForCTCB, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaSummurility, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaPresentMaxDemandReset, delimiter);
-                            sb.AppendFormat("\"{0}\"{1}", peaAggergateMaxForCTCB, delimiter);
+                            sb.AppendFormat("\"{0}\"{1}", peaAggregateMaxForCTCB, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaMaxActOutPSForCTCB2, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaSummationFlag, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaLatestDateTimeCTCBCP, delimiter);
@@ -248,7 +248,7 @@ namespace UX_EvaluationPro
                             sb.AppendFormat("\"{0}\"{1}", peaInstantaneousForCTCB, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaSummurility, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaPresentMaxDemandReset, delimiter);
-                            sb.AppendFormat("\"{0}\"{1}", peaAggergateMaxForCTCB, delimiter);
+                            sb.AppendFormat("\"{0}\"{1}", peaAggregateMaxForCTCB, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaMaxActOutPSForCTCB2, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaSummationFlag, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaLatestDateTimeCTCBCP, delimiter);
@@ -327,7 +327,7 @@ namespace UX_EvaluationPro
                             sb.AppendFormat("\"{0}\"{1}", peaInstantaneousForCTCB, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaSummurility, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaPresentMaxDemandReset, delimiter);
-                            sb.AppendFormat("\"{0}\"{1}", peaAggergateMaxForCTCB, delimiter);
+                            sb.AppendFormat("\"{0}\"{1}", peaAggregateMaxForCTCB, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaMaxActOutPSForCTCB2, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaSummationFlag, delimiter);
                             sb.AppendFormat("\"{0}\"{1}", peaLatestDateTimeCTCBCP, delimiter);

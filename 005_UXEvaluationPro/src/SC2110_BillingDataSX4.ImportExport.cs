@@ -143,16 +143,16 @@ namespace UX_EvaluationPro
                 // The number of capture objects in attribute 2 of the billing profile sets how
                 // many comma fields each row must have. Only the first data line is checked
                 // against it.
-                int captureLenght = BillingProfileItem.AttributeList[2].Value.CompositeValue.Count;
-                string[] CheckcaptureLenght = strReport[HeadIndex].ToString().Split(',');
-                if (captureLenght != CheckcaptureLenght.Length)
+                int captureLength = BillingProfileItem.AttributeList[2].Value.CompositeValue.Count;
+                string[] CheckcaptureLength = strReport[HeadIndex].ToString().Split(',');
+                if (captureLength != CheckcaptureLength.Length)
                 {
                     SMEvaProMessageBox.ShowMessage("2018");
                     return;
                 }
                 string CaptureItem = string.Empty;
                 string CaptureItemObis = string.Empty;
-                for (int i = 0; i < captureLenght; i++)
+                for (int i = 0; i < captureLength; i++)
                 {
                     // Each capture object's second element is a 6-byte OBIS code, printed as
                     // dotted decimals. For example, bytes 1,0,1,8,0,255 give "1.0.1.8.0.255".
@@ -165,7 +165,7 @@ namespace UX_EvaluationPro
                     CaptureItemObis += CaptureObis;
                     // Names and OBIS codes are joined with commas in the same order as the row
                     // fields, so position i in all three lists refers to the same value.
-                    if (i != captureLenght - 1)
+                    if (i != captureLength - 1)
                     {
                         CaptureItem += ",";
                         CaptureItemObis += ",";

@@ -581,10 +581,10 @@ namespace UX_EvaluationPro
                             // phasor intervals of 15 to 60 and harmonic intervals of 40 to 90.
                             // They have no anchors, so any anchoring depends on how SetRegExp uses
                             // them.
-                            sscPQMDataSMW110.IntervalPhasorDetial = "15-60";
+                            sscPQMDataSMW110.IntervalPhasorDetail = "15-60";
                             sscPQMDataSMW110.SetRegExpIntervalPhasorInput("[1][5-9]|[2-5][0-9]|[6][0]");
                             sscPQMDataSMW110.PhassorInterValTime = "15";
-                            sscPQMDataSMW110.IntervalHarmonicDetial = "40-90";
+                            sscPQMDataSMW110.IntervalHarmonicDetail = "40-90";
                             sscPQMDataSMW110.SetRegExpIntervalHarmonicInput("[4-8][0-9]|[9][0]");
                             sscPQMDataSMW110.HarmonicsInterValTime = "40";
                         }

@@ -473,14 +473,14 @@ namespace UX_EvaluationPro
             SC2000_Main.Meter.Communication.HardWareVersion = "";
             if (SC2000_Main.MeterModels == SC2000_Main.MeterModel.SMW110)
             {
-                sscPQMDataSMW110.IntervalPhasorDetial = "15-60";
+                sscPQMDataSMW110.IntervalPhasorDetail = "15-60";
                 // The pattern accepts whole numbers 15 to 60: "[1][5-9]" covers 15 to 19,
                 // "[2-5][0-9]" covers 20 to 59, and "[6][0]" covers 60. The default 15 is the
                 // lower bound.
                 sscPQMDataSMW110.SetRegExpIntervalPhasorInput("[1][5-9]|[2-5][0-9]|[6][0]");
                 sscPQMDataSMW110.PhassorInterValTime = "15";
 
-                sscPQMDataSMW110.IntervalHarmonicDetial = "40-90";
+                sscPQMDataSMW110.IntervalHarmonicDetail = "40-90";
                 // The pattern accepts 40 to 90: "[4-8][0-9]" covers 40 to 89, and "[9][0]" covers
                 // 90. The default 40 is the lower bound.
                 sscPQMDataSMW110.SetRegExpIntervalHarmonicInput("[4-8][0-9]|[9][0]");

@@ -1495,10 +1495,10 @@ namespace UX_EvaluationPro
                 }
                 if (tbcSetting.TabPages.Contains(tbpRelayControlSMW110))
                 {
-                    var realyControl = SettingTemplate.ItemList.Where(i => i.Obis == "0.0.96.57.0.255" && i.Active).FirstOrDefault();
-                    if (realyControl != null)
+                    var relayControl = SettingTemplate.ItemList.Where(i => i.Obis == "0.0.96.57.0.255" && i.Active).FirstOrDefault();
+                    if (relayControl != null)
                     {
-                        if (CheckAccessRight(realyControl.AttributeList[0]))
+                        if (CheckAccessRight(relayControl.AttributeList[0]))
                         {
                             sheetName = SC2000_Main.MainSC.Langauge.GetLang("mst_relay_control", SC2000_Main.MainSC.CountryCode);
                             workbookEast.Worksheets.Add(sheetName);

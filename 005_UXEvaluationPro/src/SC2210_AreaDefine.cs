@@ -30,11 +30,11 @@ namespace UX_EvaluationPro
             InitializeComponent();
             // The config must be read before ConfigDataGridview, which applies its flags to the
             // remark columns.
-            InitailConfig();
+            InitialConfig();
             ConfigDataGridview();
         }
 
-        private void InitailConfig()
+        private void InitialConfig()
         {
             // 2016/01/29 อ่านข้อมูล config เพื่อมาใช้งานต่อ
             string FilePath = String.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, "HHUConfig.xml");

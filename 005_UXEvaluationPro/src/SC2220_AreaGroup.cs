@@ -37,11 +37,11 @@ namespace UX_EvaluationPro
         public SC2220_AreaGroup()
         {
             InitializeComponent();
-            InitailConfig();
+            InitialConfig();
             ConfigDataGridview();
         }
 
-        private void InitailConfig()
+        private void InitialConfig()
         {
             // HHUConfig.xml is read from the application base directory. A missing file, node or
             // non-boolean text throws here and stops the control from being built.

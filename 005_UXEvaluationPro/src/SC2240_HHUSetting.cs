@@ -26,13 +26,13 @@ namespace UX_EvaluationPro
         public SC2240_HHUSetting()
         {
             InitializeComponent();
-            InitailConfig();
+            InitialConfig();
             ConfigDataGridview();
         }
         #endregion
 
         #region Function
-        private void InitailConfig()
+        private void InitialConfig()
         {
             string XMLSourcePath = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, "HHUConfig.xml");
             XmlDocument _xmldocument = new XmlDocument();

@@ -33,9 +33,9 @@ namespace UX_EvaluationPro
         public SC2250_ExportHHU(LanguageSetting LangSet, string LangCode)
         {
             InitializeComponent();
-            // InitailConfig must run before ConfigDataGridview, because the column visibility
+            // InitialConfig must run before ConfigDataGridview, because the column visibility
             // reads flags that are set while loading the file.
-            InitailConfig();
+            InitialConfig();
             ConfigDataGridview();
             SetLang(LangSet, LangCode);
             // The backup progress control is visible in the designer, so it is hidden here until
@@ -45,7 +45,7 @@ namespace UX_EvaluationPro
 
         #region Initail config
 
-        private void InitailConfig()
+        private void InitialConfig()
         {
             // BaseDirectory ends with a path separator, so plain concatenation yields a valid path
             // next to the executable.

@@ -117,7 +117,7 @@ namespace UX_EvaluationPro
             AddCustomSummaryTotalUnit();
         }
 
-        private void InitailControlProperty()
+        private void InitialControlProperty()
         {
             HHUManagmentConfigPath = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, "HHUConfig.xml");
             XDoc = new XmlDocument();
@@ -167,7 +167,7 @@ namespace UX_EvaluationPro
 
         }
 
-        private void InitailSyntimeInfo()
+        private void InitialSyntimeInfo()
         {
             DtSynctimeInfo = new DataTable("SynctimeInfo");
             DtSynctimeInfo.Columns.Add("synctime_id", typeof(int));
@@ -1216,8 +1216,8 @@ namespace UX_EvaluationPro
 
         private void SC2410_MeterRecord_Load(object sender, EventArgs e)
         {
-            InitailControlProperty();
-            InitailSyntimeInfo();
+            InitialControlProperty();
+            InitialSyntimeInfo();
             LoadHistoryListInfo();
             //Get all value from DB and display in gridview
             LoadNewMeterList();

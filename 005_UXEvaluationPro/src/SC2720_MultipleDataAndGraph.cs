@@ -39,10 +39,10 @@ namespace UX_EvaluationPro
         public SC2720_MultipleDataAndGraph()
         {
             InitializeComponent();
-            InitailConfig();
+            InitialConfig();
         }
 
-        void InitailConfig()
+        void InitialConfig()
         {
             // Read once in the constructor. A missing file or node throws here, so the control
             // cannot be created without the config.

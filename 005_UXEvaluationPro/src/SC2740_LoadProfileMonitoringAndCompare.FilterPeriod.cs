@@ -632,7 +632,7 @@ namespace UX_EvaluationPro
             //Set Title and Data Graph View Type
             xyDiagram = new DevExpress.XtraCharts.XYDiagram();
 
-            if (RadioDialyChecked)
+            if (RadioDailyChecked)
             {
                 xyDiagram.AxisX.Title.Text = "(Hour(" + DateTimeFromShowGraph.ToString("dd'/'MM'/'yyyy", new System.Globalization.CultureInfo("en-US")) + "))";
                 chartTitle.Text = "Daily Load Profile Report" + Environment.NewLine + "[" + DateTimeFromShowGraph.Date.ToString("dd'/'MM'/'yyyy", new System.Globalization.CultureInfo("en-US")) + "]";
@@ -719,7 +719,7 @@ namespace UX_EvaluationPro
 
             //***
 
-            if (RadioDialyChecked == true)
+            if (RadioDailyChecked == true)
             {
                 // Only one report mode is expected to be checked. If more than one were set, the
                 // last matching block below would decide the argument.

@@ -55,7 +55,7 @@ namespace UX_EvaluationPro
             // The radio flags are checked in order daily, weekly, monthly, yearly, period, and the
             // first one that is set wins. If none is set, the method returns false and leaves both
             // outputs untouched.
-            if (RadioDialyChecked == true)
+            if (RadioDailyChecked == true)
             {
                 ArrayList DateSelectList = new ArrayList();
                 // The "en-US" culture and quoted slashes fix the text to dd/MM/yyyy whatever the

@@ -289,7 +289,7 @@ namespace UX_EvaluationPro
                 "PEAFlagStatus"
             };
 
-            if (RadioDialyChecked)
+            if (RadioDailyChecked)
             {
                 if (CheckDataExistMeter1)
                 {

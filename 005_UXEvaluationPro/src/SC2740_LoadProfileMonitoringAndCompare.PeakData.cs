@@ -148,7 +148,7 @@ namespace UX_EvaluationPro
                 dtTargetFilter.Rows.Add(Row.ItemArray);
             }
 
-            if (RadioDialyChecked)
+            if (RadioDailyChecked)
             {
                 // Daily view orders the tied peaks by date and, within a date, by latest time
                 // first; other views order by latest date first.
@@ -208,7 +208,7 @@ namespace UX_EvaluationPro
 
                 // Only the date, the time and the chosen channel stay visible; every other channel
                 // column is hidden.
-                if (RadioDialyChecked)
+                if (RadioDailyChecked)
                 {
                     for (int i = 0; i < dtTarget.Columns.Count; i++)
                     {

@@ -38,7 +38,7 @@ namespace UX_EvaluationPro
         private DataTable LoadProfile_All_Item_List;
 
         private BackgroundWorker BwgFillterDataGraph;
-        private bool RadioDialyChecked;
+        private bool RadioDailyChecked;
         private bool RadioWeeklyChecked;
         private bool RadioMonthlyChecked;
         private bool RadioYearlyChecked;
@@ -168,16 +168,16 @@ namespace UX_EvaluationPro
         public SC2740_LoadProfileMonitoringAndCompare()
         {
             InitializeComponent();
-            InitailConfiguration();
+            InitialConfiguration();
         }
         #endregion
 
-        #region InitailConfiguration
+        #region InitialConfiguration
         /// <summary>
         /// Reads the load profile settings from MeterReading.xml next to the executable. If the
         /// file is missing, a message is shown and the whole process ends.
         /// </summary>
-        private void InitailConfiguration()
+        private void InitialConfiguration()
         {
             System.Xml.XmlDocument configDocument = new System.Xml.XmlDocument();
             // A null resolver keeps Load from fetching external DTDs or entities named in the
@@ -620,7 +620,7 @@ namespace UX_EvaluationPro
 
             // The radio buttons and dates are copied into fields here because the background
             // worker must not read WinForms controls off the UI thread.
-            RadioDialyChecked = radioButtonDaily.Checked;
+            RadioDailyChecked = radioButtonDaily.Checked;
             RadioWeeklyChecked = radioButtonWeekly.Checked;
             RadioMonthlyChecked = radioButtonMonthly.Checked;
             RadioYearlyChecked = radioButtonYearly.Checked;

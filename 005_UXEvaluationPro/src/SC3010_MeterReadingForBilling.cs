@@ -150,7 +150,7 @@ namespace UX_EvaluationPro
         public SC3010_MeterReadingForBilling()
         {
             InitializeComponent();
-            InitailConfig();
+            InitialConfig();
             InitialialComportList();
             PrepareMeterCommuPortInfo();
             InitialDateTimeReadLoadProfile();
@@ -162,7 +162,7 @@ namespace UX_EvaluationPro
         /// The app config must hold an integer maxConcurrentJobsReadLoadProfileMultiple. A missing
         /// or invalid value throws from the constructor.
         /// </summary>
-        private void InitailConfig()
+        private void InitialConfig()
         {
             MultipleReadingConfigPath = string.Format("{0}{1}",
                 AppDomain.CurrentDomain.BaseDirectory, "MultipleMeterConfig.xml");

@@ -97,56 +97,56 @@ namespace UX_EvaluationPro
                     if (ci != null)
                     {
                         string xcompany_name = dr["company_name"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xcompany_name;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xcompany_name;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#company_address");
                     if (ci != null)
                     {
                         string xcompany_address = dr["company_address"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xcompany_address;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xcompany_address;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#company_others");
                     if (ci != null)
                     {
                         string xcompany_others = dr["company_others"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xcompany_others;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xcompany_others;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#invoice_number");
                     if (ci != null)
                     {
                         string xinvoice_running_no = dr["invoice_running_no"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xinvoice_running_no;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xinvoice_running_no;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#customer_name");
                     if (ci != null)
                     {
                         string xcust_name = dr["cust_name"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xcust_name;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xcust_name;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#customer_address");
                     if (ci != null)
                     {
                         string xcust_address = dr["cust_address"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xcust_address;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xcust_address;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#contract_number");
                     if (ci != null)
                     {
                         string xcust_contract_id = dr["cust_contract_id"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xcust_contract_id;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xcust_contract_id;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#meter_serial_number");
                     if (ci != null)
                     {
                         string xmeter_serial = dr["meter_serial"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xmeter_serial;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xmeter_serial;
                     }
 
                     #region " Due Date "
@@ -155,7 +155,7 @@ namespace UX_EvaluationPro
                     if (ci != null)
                     {
                         string xdpkDueDate = dpkDueDate.Text;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xdpkDueDate;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xdpkDueDate;
                     }
 
                     #endregion " Due Date "
@@ -172,7 +172,7 @@ namespace UX_EvaluationPro
                         string ReadMeterDate = ((DateTime)dr["meter_billing_date"]).ToString(@"dd'/'MM'/'yyyy", dpkDueDate.Properties.Mask.Culture);
 
                         string xReadMeterDate = ReadMeterDate;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xReadMeterDate;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xReadMeterDate;
                     }
 
                     #endregion "Replace Meter Date"
@@ -183,14 +183,14 @@ namespace UX_EvaluationPro
                     if (ci != null)
                     {
                         string xcurrent_unit = dr["current_unit"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xcurrent_unit;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xcurrent_unit;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#previous_unit");
                     if (ci != null)
                     {
                         string xdrprevious_unit = dr["previous_unit"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xdrprevious_unit;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xdrprevious_unit;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#ct");
@@ -201,7 +201,7 @@ namespace UX_EvaluationPro
                         // block turns that into a false result for the whole bill.
                         double ctvalue = Convert.ToDouble(dr["meter_ct"].ToString());
                         double xctvalue = ctvalue;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xctvalue;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xctvalue;
                     }
 
                     #endregion " Current and Previous Unit "
@@ -210,28 +210,28 @@ namespace UX_EvaluationPro
                     if (ci != null)
                     {
                         string xdr = dr["energy_unit_total"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xdr;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xdr;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#on_peak_energy_unit");
                     if (ci != null)
                     {
                         string xdr = dr["peak_energy_unit_total"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xdr;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xdr;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#off_peak_energy_unit");
                     if (ci != null)
                     {
                         string xdr = dr["offpeak_energy_unit_total"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xdr;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xdr;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#holiday_energy_unit");
                     if (ci != null)
                     {
                         string xdr = dr["holiday_energy_unit_total"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xdr;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xdr;
                     }
 
                     #region " Energy unit and price "
@@ -241,7 +241,7 @@ namespace UX_EvaluationPro
                     {
                         double xnum = Convert.ToDouble(dr["peak_energy_price"].ToString());
                         double xround = xnum;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#off_peak_energy_price");
@@ -249,7 +249,7 @@ namespace UX_EvaluationPro
                     {
                         double xnum = Convert.ToDouble(dr["offpeak_energy_price"].ToString());
                         double xround = xnum;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#holiday_energy_price");
@@ -257,7 +257,7 @@ namespace UX_EvaluationPro
                     {
                         double xnum = Convert.ToDouble(dr["holiday_energy_price"].ToString());
                         double xround = xnum;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     #endregion " Energy unit and price "
@@ -268,21 +268,21 @@ namespace UX_EvaluationPro
                     if (ci != null)
                     {
                         string xReadMeterDate = dr["peak_demand_unit_total"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xReadMeterDate;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xReadMeterDate;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#off_peak_demand_unit");
                     if (ci != null)
                     {
                         string xoffpeak_demand_unit_total = dr["offpeak_demand_unit_total"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xoffpeak_demand_unit_total;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xoffpeak_demand_unit_total;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#holiday_demand_unit");
                     if (ci != null)
                     {
                         string xholiday_demand_unit_total = dr["holiday_demand_unit_total"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xholiday_demand_unit_total;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xholiday_demand_unit_total;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#on_peak_demand_price");
@@ -290,7 +290,7 @@ namespace UX_EvaluationPro
                     {
                         double xpeak_demand_price = Convert.ToDouble(dr["peak_demand_price"].ToString());
                         double xround = xpeak_demand_price;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     #endregion " Demand unit and price "
@@ -300,7 +300,7 @@ namespace UX_EvaluationPro
                     {
                         double num = Convert.ToDouble(dr["monthly_service_charge"].ToString());
                         double xround = num;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#ft_price");
@@ -309,7 +309,7 @@ namespace UX_EvaluationPro
                         // แก้ไขไม่ให้ ROUND เพราะต้องให้ round ออกที่ small total price เท่านั้น
                         double num = Convert.ToDouble(dr["ft_price"].ToString());
                         double xround = num;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#discount");
@@ -317,7 +317,7 @@ namespace UX_EvaluationPro
                     {
                         double num = Convert.ToDouble(dr["discount_percent"].ToString());
                         double xround = num;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#vat");
@@ -325,14 +325,14 @@ namespace UX_EvaluationPro
                     {
                         double num = Convert.ToDouble(dr["vat_percent"].ToString());
                         double xround = num;
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xround;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xround;
                     }
 
                     ci = FindCellsIndexFromrefString(TOURateForm, "#remark");
                     if (ci != null)
                     {
                         string xremark = dr["remark"].ToString();
-                        TOURateForm.Cells[ci.RowIndex, ci.ColunmIndex].Value = xremark;
+                        TOURateForm.Cells[ci.RowIndex, ci.ColumnIndex].Value = xremark;
                     }
 
                     #region " Page Setup "
@@ -399,7 +399,7 @@ namespace UX_EvaluationPro
                     // formula result never matches.
                     if (worksheet[rowIndex, colIndex].Value.TextValue == findString)
                     {
-                        ci = new CellsIndexBillingTemplate() { RowIndex = rowIndex, ColunmIndex = colIndex };
+                        ci = new CellsIndexBillingTemplate() { RowIndex = rowIndex, ColumnIndex = colIndex };
                         return ci;
                     }
                 }

@@ -161,7 +161,7 @@ namespace UX_EvaluationPro
         public SC3030_TOUBilling()
         {
             InitializeComponent();
-            InitailConfig();
+            InitialConfig();
             this.InitDateTime();
             // Sets the static reference used by other screens to call into this instance. The most
             // recently constructed control replaces it.
@@ -171,7 +171,7 @@ namespace UX_EvaluationPro
         SpreadsheetControl spc;
         IWorkbook WorkbookTOUBilling;
         Worksheet TOURateForm;
-        private void InitailConfig()
+        private void InitialConfig()
         {
             // The config file must sit in the application base directory. A missing node throws a
             // NullReferenceException, and a value other than true or false throws on bool.Parse.

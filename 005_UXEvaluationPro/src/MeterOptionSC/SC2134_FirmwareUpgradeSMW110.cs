@@ -37,7 +37,7 @@ namespace UX_EvaluationPro.MeterOptionSC
         public SC2134_FirmwareUpgradeSMW110()
         {
             InitializeComponent();
-            InitFrimwareUpgradeItem();
+            InitFirmwareUpgradeItem();
         }
 
         #endregion
@@ -77,7 +77,7 @@ namespace UX_EvaluationPro.MeterOptionSC
         /// <summary>
         /// Initialize Item for firmware upgrade
         /// </summary>
-        private void InitFrimwareUpgradeItem()
+        private void InitFirmwareUpgradeItem()
         {
             // Each item is found by its OBIS code in the shared template. When the code is absent
             // the item is null, and the read operation returns without doing anything.

@@ -32,7 +32,7 @@ namespace UX_EvaluationPro.MeterOptionSC
 		public SC2134_FirmwareUpgradeSX4()
 		{
 			InitializeComponent();
-			InitFrimwareUpgradeItem();
+			InitFirmwareUpgradeItem();
 		}
 
 		private void btnReadCurrentFirmware_Click(object sender, EventArgs e)
@@ -62,7 +62,7 @@ namespace UX_EvaluationPro.MeterOptionSC
 			BrowseImageFileOperation();
 		}
 
-		private void InitFrimwareUpgradeItem()
+		private void InitFirmwareUpgradeItem()
 		{
 			// Items are found by OBIS code in the shared template; FirstOrDefault gives null when
 			// a code is absent.
@@ -568,8 +568,8 @@ namespace UX_EvaluationPro.MeterOptionSC
 
                 using (System.IO.StreamWriter file = new System.IO.StreamWriter(baseURL + yearMonth + fileName, true))
                 {
-                    string frimwareStatus = string.Format("{0},{1},{2},{3}", "Date and Time", "Meter Serial Number", "Firmware Version", "Upgrade Result");
-                    file.WriteLine(frimwareStatus);
+                    string firmwareStatus = string.Format("{0},{1},{2},{3}", "Date and Time", "Meter Serial Number", "Firmware Version", "Upgrade Result");
+                    file.WriteLine(firmwareStatus);
                 }
             }
 
@@ -577,8 +577,8 @@ namespace UX_EvaluationPro.MeterOptionSC
             {
                 // Each row has four comma-separated fields with no quoting, so the serial number
                 // and version must not contain commas.
-                string frimwareStatus = string.Format("{0},{1},{2},{3}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", culinfo), MeterSerialNumberStr, firmwareVersionStr, UpgradeResultStr);
-                file.WriteLine(frimwareStatus);
+                string firmwareStatus = string.Format("{0},{1},{2},{3}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", culinfo), MeterSerialNumberStr, firmwareVersionStr, UpgradeResultStr);
+                file.WriteLine(firmwareStatus);
             }
         }
 	}

@@ -47,7 +47,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         /// <summary>
         /// Phasor detail for reuse
         /// </summary>
-        private string  _PhasorDetial;
+        private string  _PhasorDetail;
 
         /// <summary>
         /// Line style
@@ -60,7 +60,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
         }
 
-        public MEATHARROWPHASOR(Color ArrowColor, int DecreaseArrowFromCircleBorder, int ArrowWidth, LineCap StartArrowLineCap, LineCap EndArrowLineCap, DashStyle LineDashStyle,float ArrowAngle, string ArrowLabel, string PhasorDetial)
+        public MEATHARROWPHASOR(Color ArrowColor, int DecreaseArrowFromCircleBorder, int ArrowWidth, LineCap StartArrowLineCap, LineCap EndArrowLineCap, DashStyle LineDashStyle,float ArrowAngle, string ArrowLabel, string PhasorDetail)
         {
             _ArrowColor = ArrowColor;
             _DecreaseArrowFromCircleBorder = DecreaseArrowFromCircleBorder;
@@ -69,7 +69,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             _EndArrowLineCap = EndArrowLineCap;
             _ArrowAngle = ArrowAngle;
             _ArrowLabel = ArrowLabel;
-            _PhasorDetial = PhasorDetial;
+            _PhasorDetail = PhasorDetail;
             _LineDashStyle=LineDashStyle;
         }
 
@@ -77,7 +77,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         /// Gives the current phasor's absolute angle by adding its angle to the voltage reference,
         /// e.g. 350 + 30 = 380, which % 360 turns into 20.
         /// </summary>
-        public MEATHARROWPHASOR(Color ArrowColor, int DecreaseArrowFromCircleBorder, int ArrowWidth, LineCap StartArrowLineCap, LineCap EndArrowLineCap, DashStyle LineDashStyle, float VoltageAngleRef, float CurrentAngle, string ArrowLabel, string PhasorDetial)
+        public MEATHARROWPHASOR(Color ArrowColor, int DecreaseArrowFromCircleBorder, int ArrowWidth, LineCap StartArrowLineCap, LineCap EndArrowLineCap, DashStyle LineDashStyle, float VoltageAngleRef, float CurrentAngle, string ArrowLabel, string PhasorDetail)
         {
             _ArrowColor = ArrowColor;
             _DecreaseArrowFromCircleBorder = DecreaseArrowFromCircleBorder;
@@ -88,7 +88,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             // -30 + 10 gives -20, not 340.
             _ArrowAngle = (VoltageAngleRef + CurrentAngle) % 360;
             _ArrowLabel = ArrowLabel;
-            _PhasorDetial = PhasorDetial;
+            _PhasorDetail = PhasorDetail;
             _LineDashStyle = LineDashStyle;
         }
 
@@ -147,8 +147,8 @@ namespace UX_EvaluationPro.MeterReadingSC
 
         public string PhasorDetail
         {
-            get { return _PhasorDetial; }
-            set { _PhasorDetial = value; }
+            get { return _PhasorDetail; }
+            set { _PhasorDetail = value; }
         }
     }
 }

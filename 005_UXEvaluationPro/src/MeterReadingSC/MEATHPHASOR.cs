@@ -20,7 +20,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         private float CirCleLineWidth;
         private float ArrowOrigin_X;
         private float ArrowOrigin_Y;
-        private int Label_Detial_Origin_X = 320;
+        private int Label_Detail_Origin_X = 320;
         private int Label_Detail_Origin_Y = 70;
         /// <summary>
         /// Static, so every instance shares one bitmap and Graphics; building a second control
@@ -63,7 +63,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 // diameter, radius and line width they read; 298 - 2*30 gives diameter 238 and
                 // radius 119.
                 DrawCirCle_Phasor(Color.Black, 5, 30);
-                DrawAngleDetial();
+                DrawAngleDetail();
                 for (int i = 0; i < FenvitiaArrowPhasorS.Count; i++)
                 {
                     DrawArrow_Phasor(FenvitiaArrowPhasorS[i].ArrowColor, FenvitiaArrowPhasorS[i].DecreaseArrowFromCircleBorder,
@@ -82,7 +82,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             else
             {
                 DrawCirCle_Phasor(Color.Black, 5, 30);
-                DrawAngleDetial();
+                DrawAngleDetail();
                 DrawAngleLabel();
             }
             PhasorGraphObj.DrawImage(PhasorGraph, 0, 0, Rectangle.Empty, GraphicsUnit.Pixel);
@@ -107,7 +107,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             // The 10x10 colour square sits 15 pixels left of the label text and 5 pixels lower to
             // line up with it.
-            Rectangle Rect = new Rectangle(Label_Detial_Origin_X - 15, Label_Detail_Origin_Y + 5, 10, 10);
+            Rectangle Rect = new Rectangle(Label_Detail_Origin_X - 15, Label_Detail_Origin_Y + 5, 10, 10);
             SolidBrush Brush = new SolidBrush(SymbolColor);
             PhasorGraphObj.FillRectangle(Brush, Rect);
             Label Label = new Label();
@@ -117,13 +117,13 @@ namespace UX_EvaluationPro.MeterReadingSC
             Label.Font = new Font("Tahoma", 8);
             Label.Size = new Size(200, 20);
             Label.FlatStyle = FlatStyle.System;
-            Label.Location = new Point(Label_Detial_Origin_X, Label_Detail_Origin_Y);
+            Label.Location = new Point(Label_Detail_Origin_X, Label_Detail_Origin_Y);
             // Each call adds a new Label to Controls; calling again adds more labels rather than
             // replacing the old ones.
             this.Controls.Add(Label);
             Label_Detail_Origin_Y += 30;
         }
-        private void DrawAngleDetial()
+        private void DrawAngleDetail()
         {
             for (int Angle = 0; Angle < 360; Angle = Angle + 30)
             {

@@ -580,7 +580,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 //Graph load on Background system.
                 DemandEnergyOrPQM = cboLoadProfile.SelectedIndex;
 
-                RadioDialyChecked = radio_Button_Daily;
+                RadioDailyChecked = radio_Button_Daily;
                 RadioWeeklyChecked = radio_Button_Weekly;
                 RadioMonthlyChecked = radio_Button_Monthly;
                 RadioYearlyChecked = radio_Button_Yearly;

@@ -71,8 +71,8 @@ namespace UX_EvaluationPro.MeterReadingSC
 
             sb.AppendLine("\"" + MeterPhaseWire + "\"" + delimiter + "\"" + MeterPhaseWireValue + "\"");
 
-            sb.AppendLine("\"" + ReferenceFrequnecy + "\"" + delimiter + "\"" + ReferenceFrequnecyValue + "\"" + delimiter +
-                          "\"" + ReferenceFrequnecyUnit + "\"");
+            sb.AppendLine("\"" + ReferenceFrequency + "\"" + delimiter + "\"" + ReferenceFrequencyValue + "\"" + delimiter +
+                          "\"" + ReferenceFrequencyUnit + "\"");
 
             sb.AppendLine("\"" + MeterConstant + "\"" + delimiter + "\"" + MeterConstantValue + "\"" + delimiter +
                           "\"" + MeterConstantUnit + "\"");

@@ -305,9 +305,9 @@ namespace UX_EvaluationPro.MeterReadingSC
                 RowsGetValue = DtbMeterData.Select("obis='1.0.0.6.2.255'");
                 if (RowsGetValue.Length > 0)
                 {
-                    ReferenceFrequnecy = RowsGetValue[0]["item"].ToString();
-                    ReferenceFrequnecyValue = RowsGetValue[0]["value"].ToString();
-                    ReferenceFrequnecyUnit = RowsGetValue[0]["unit"].ToString();
+                    ReferenceFrequency = RowsGetValue[0]["item"].ToString();
+                    ReferenceFrequencyValue = RowsGetValue[0]["value"].ToString();
+                    ReferenceFrequencyUnit = RowsGetValue[0]["unit"].ToString();
                 }
                 RowsGetValue = DtbMeterData.Select("obis='1.0.0.3.0.255'");
                 if (RowsGetValue.Length > 0)

@@ -286,7 +286,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             this.xtraTabGraphData .Controls.Clear();
             LoadProfileDataGrid_GraphData = new SC2220_3_LoadProfileDataGridSMW110();
             LoadProfileDataGrid_GraphData.MouseOverShowPopup();
-            if (RadioDialyChecked)
+            if (RadioDailyChecked)
             {
                 if (RadioGraphTypeLoadProfile)
                 {

@@ -530,7 +530,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         private DataTable Filter_Data_for_Load_Duration(DataTable sourceTable, DateTime selectDate, int InterVal)
         {
             DataTable fillterTableDEPQDemand = new DataTable();
-            if (RadioDialyChecked)
+            if (RadioDailyChecked)
             {
                 fillterTableDEPQDemand = Filter_Data_Day_DemandEnergy(sourceTable, selectDate, InterVal);
             }

@@ -39,7 +39,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 case 0:
                     if (RadioGraphTypeLoadProfile)
                     {
-                        if (RadioDialyChecked)
+                        if (RadioDailyChecked)
                         {
                             ArrayList ListofDataToCheckExistDtb = new ArrayList();
                             // The literal quotes around the slashes keep '/' from being replaced
@@ -194,7 +194,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                         // Load duration uses Filter_Data_for_Load_Duration for each range, so it
                         // receives only the From date. The range checks above it differ only in
                         // which days must exist.
-                        if (RadioDialyChecked)
+                        if (RadioDailyChecked)
                         {
                             ArrayList ListofDataToCheckExistDtb = new ArrayList();
                             ListofDataToCheckExistDtb.Add(DateTimeFromShowGraph.Date.ToString("dd'/'MM'/'yyyy", new System.Globalization.CultureInfo("en-US")));
@@ -326,7 +326,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 case 1:
                     // The PQM table has no load duration branch, and each range maps straight to
                     // its PQM filter.
-                    if (RadioDialyChecked)
+                    if (RadioDailyChecked)
                     {
                         ArrayList ListofDataToCheckExistDtb = new ArrayList();
                         ListofDataToCheckExistDtb.Add(DateTimeFromShowGraph.Date.ToString("dd'/'MM'/'yyyy", new System.Globalization.CultureInfo("en-US")));
@@ -497,7 +497,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                         // date strings are plotted in row order and not as a continuous axis.
                         SERIE.ArgumentScaleType = ScaleType.Qualitative;
 
-                        if (RadioDialyChecked)
+                        if (RadioDailyChecked)
                         {
                             // A daily load profile plots against time of day, while daily load
                             // duration plots against the date column.
@@ -711,9 +711,9 @@ namespace UX_EvaluationPro.MeterReadingSC
             MeterPhaseWire = dtbBasicInfo.Rows[3][1].ToString();
             MeterPhaseWireValue = dtbBasicInfo.Rows[3][3].ToString();
 
-            ReferenceFrequnecy = dtbBasicInfo.Rows[4][1].ToString();
-            ReferenceFrequnecyValue = dtbBasicInfo.Rows[4][3].ToString();
-            ReferenceFrequnecyUnit = dtbBasicInfo.Rows[4][4].ToString();
+            ReferenceFrequency = dtbBasicInfo.Rows[4][1].ToString();
+            ReferenceFrequencyValue = dtbBasicInfo.Rows[4][3].ToString();
+            ReferenceFrequencyUnit = dtbBasicInfo.Rows[4][4].ToString();
 
             MeterConstant = dtbBasicInfo.Rows[5][1].ToString();
             MeterConstantValue = dtbBasicInfo.Rows[5][3].ToString();

@@ -22,7 +22,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             this.xyDiagram = new XYDiagram();
             if (RadioGraphTypeLoadProfile)
             {
-                if (RadioDialyChecked == true)
+                if (RadioDailyChecked == true)
                 {
                     this.xyDiagram.AxisX.Title.Text = "(Hour(" + DateTimeFromShowGraph.ToString("dd'/'MM'/'yyyy", new CultureInfo("en-US")) + "))";
                     this.chartTitle.Text = "Daily Load Profile Report" + Environment.NewLine +
@@ -73,7 +73,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             }
             else if (RadioGraphTypeLoadDuration)
             {
-                if (RadioDialyChecked == true)
+                if (RadioDailyChecked == true)
                 {
                     this.xyDiagram.AxisX.Title.Text = "(Order of Day)";
                     this.chartTitle.Text = "Daily Load Duration Report" + Environment.NewLine +

@@ -464,9 +464,9 @@ namespace UX_EvaluationPro.MeterReadingSC
                         // Throws if a column name has no matching ObjectName in the item list; a
                         // category outside the four handled gets no column in either table.
                         DataRow profileItemRow = LoadProfile_All_Item_List.Select("ObjectName = '" + checkedColumn + "'")[0];
-                        string laodProfileCateg = profileItemRow["LoadProfileType"].ToString();
+                        string loadProfileCateg = profileItemRow["LoadProfileType"].ToString();
 
-                        switch (laodProfileCateg)
+                        switch (loadProfileCateg)
                         {
                             case "Demand":
                                 _DtbDemandEnergy.Columns.Add(LoadProfile_Data.Columns[i].Caption, typeof(decimal));

@@ -648,7 +648,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         private BackgroundWorker bgwgExportCSV;
         private BackgroundWorker bgwgExportXLSX;
 
-        private bool RadioDialyChecked;
+        private bool RadioDailyChecked;
         private bool RadioWeeklyChecked;
         private bool RadioMonthlyChecked;
         private bool RadioYearlyChecked;
@@ -674,9 +674,9 @@ namespace UX_EvaluationPro.MeterReadingSC
         private string ReferenceVoltageUnit;
         private string MeterPhaseWire;
         private string MeterPhaseWireValue;
-        private string ReferenceFrequnecy;
-        private string ReferenceFrequnecyValue;
-        private string ReferenceFrequnecyUnit;
+        private string ReferenceFrequency;
+        private string ReferenceFrequencyValue;
+        private string ReferenceFrequencyUnit;
         private string MeterConstant;
         private string MeterConstantValue;
         private string MeterConstantUnit;

@@ -659,7 +659,7 @@ namespace UX_EvaluationPro.MeterReadingSC
 
             // A load-profile graph sorts newest first and hides only EntryNo. Other graph types
             // sort oldest first and also hide the time and flag columns.
-            if (RadioDialyChecked) // Daily
+            if (RadioDailyChecked) // Daily
             {
                 if(RadioGraphTypeLoadProfile)
                 {

@@ -50,7 +50,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             CSV.AppendLine("\"" + ReferenceVoltage + "\"" + delimiter + "\"" + ReferenceVoltageValue + "\"" + delimiter + "\"" + ReferenceVoltageUnit + "\"");
             // The phase/wire row has no unit, so it has one field fewer than the rows around it.
             CSV.AppendLine("\"" + MeterPhaseWire + "\"" + delimiter + "\"" + MeterPhaseWireValue + "\"");
-            CSV.AppendLine("\"" + ReferenceFrequnecy + "\"" + delimiter + "\"" + ReferenceFrequnecyValue + "\"" + delimiter + "\"" + ReferenceFrequnecyUnit + "\"");
+            CSV.AppendLine("\"" + ReferenceFrequency + "\"" + delimiter + "\"" + ReferenceFrequencyValue + "\"" + delimiter + "\"" + ReferenceFrequencyUnit + "\"");
             CSV.AppendLine("\"" + MeterConstant + "\"" + delimiter + "\"" + MeterConstantValue + "\"" + delimiter + "\"" + MeterConstantUnit + "\"");
             // The meter and customer rows also have no unit field.
             CSV.AppendLine("\"" + MeterId + "\"" + delimiter + "\"" + MeterIdValue + "\"");

@@ -325,9 +325,9 @@ namespace UX_EvaluationPro.MeterReadingSC
 				array = dtbMeterDataSorted.Select("obis='1.0.0.6.2.255'");
 				if (array.Length != 0)
 				{
-					this.ReferenceFrequnecy = array[0]["item"].ToString();
-					this.ReferenceFrequnecyValue = array[0]["value"].ToString();
-					this.ReferenceFrequnecyUnit = array[0]["unit"].ToString();
+					this.ReferenceFrequency = array[0]["item"].ToString();
+					this.ReferenceFrequencyValue = array[0]["value"].ToString();
+					this.ReferenceFrequencyUnit = array[0]["unit"].ToString();
 				}
 				array = dtbMeterDataSorted.Select("obis='1.0.0.3.0.255'");
 				if (array.Length != 0)

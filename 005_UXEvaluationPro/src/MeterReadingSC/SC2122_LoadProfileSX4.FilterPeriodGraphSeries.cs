@@ -487,7 +487,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             xyDiagram = new XYDiagram();
             if (RadioGraphTypeLoadProfile == true)//Load Profile
             {
-                if (RadioDialyChecked == true)
+                if (RadioDailyChecked == true)
                 {
                     // The date is fixed to en-US dd/MM/yyyy so titles look the same on any machine
                     // culture.
@@ -544,7 +544,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             else
                 if (RadioGraphTypeLoadDuration == true)//Graph Load Duration
                 {
-                    if (RadioDialyChecked == true)
+                    if (RadioDailyChecked == true)
                     {
                         xyDiagram.AxisX.Title.Text = "(Order of Day" + ")";
                         chartTitle.Text = "Daily Load Duration Report" + System.Environment.NewLine + "[" + DateTimeFromShowGraph.Date.ToString("dd'/'MM'/'yyyy", new CultureInfo("en-US")) + "]";

@@ -45,7 +45,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                     // Otherwise every range goes through the load-duration filters below.
                     if (RadioGraphTypeLoadProfile)
                     {
-                        if (RadioDialyChecked)
+                        if (RadioDailyChecked)
                         {
                             ArrayList arrDateFilterInLoadDurationDaily = new ArrayList();
                             // Every range lists its days as "dd/MM/yyyy" strings. The slashes are
@@ -189,7 +189,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                         // Load-duration mode. The week, month and year branches pass only the From
                         // date to Filter_Data_for_Load_Duration. The day list is used only for the
                         // existence check.
-                        if (RadioDialyChecked)
+                        if (RadioDailyChecked)
                         {
                             ArrayList arrDateFilterInLoadDurationDaily = new ArrayList();
                             arrDateFilterInLoadDurationDaily.Add(DateTimeFromShowGraph.Date.ToString("dd'/'MM'/'yyyy", new CultureInfo("en-US")));
@@ -315,7 +315,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 // Secondary data follows the same range rules as the primary load-profile path,
                 // using the PQM filters and _DtbPQMFillMissingData.
                 case 1: //Show Secondary Data in PQM grid
-                    if (RadioDialyChecked)
+                    if (RadioDailyChecked)
                     {
                         ArrayList arrDateFilterInLoadDurationDaily = new ArrayList();
                         arrDateFilterInLoadDurationDaily.Add(DateTimeFromShowGraph.Date.ToString("dd'/'MM'/'yyyy", new CultureInfo("en-US")));
@@ -480,7 +480,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                         SERIE.ArgumentScaleType = DevExpress.XtraCharts.ScaleType.Qualitative;
                         // A daily load profile plots against time. Interval load profiles plot
                         // against date plus time. All other cases plot against date.
-                        if (RadioDialyChecked)
+                        if (RadioDailyChecked)
                         {
                             if (RadioGraphTypeLoadProfile)
                             {
@@ -629,9 +629,9 @@ namespace UX_EvaluationPro.MeterReadingSC
             MeterPhaseWire = dtbBasicInfo.Rows[3][1].ToString();
             MeterPhaseWireValue = dtbBasicInfo.Rows[3][3].ToString();
 
-            ReferenceFrequnecy = dtbBasicInfo.Rows[4][1].ToString();
-            ReferenceFrequnecyValue = dtbBasicInfo.Rows[4][3].ToString();
-            ReferenceFrequnecyUnit = dtbBasicInfo.Rows[4][4].ToString();
+            ReferenceFrequency = dtbBasicInfo.Rows[4][1].ToString();
+            ReferenceFrequencyValue = dtbBasicInfo.Rows[4][3].ToString();
+            ReferenceFrequencyUnit = dtbBasicInfo.Rows[4][4].ToString();
 
             MeterConstant = dtbBasicInfo.Rows[5][1].ToString();
             MeterConstantValue = dtbBasicInfo.Rows[5][3].ToString();

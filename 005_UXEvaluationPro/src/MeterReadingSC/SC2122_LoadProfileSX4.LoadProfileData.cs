@@ -197,7 +197,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             LoadProfile_Data = new DataTable("LoadProfileData");
             LoadProfile_Data.Columns.Add("EntryNo.", typeof(int));
-            int t_enrty = Start_Entry;
+            int t_entry = Start_Entry;
             // Column 0 is "EntryNo.", so capture object i is stored in column i + 1.
             int col_i = 1; // for add "EntryNo." 
             TemplateValue tv_lp_data = LoadProfileTemplate.AttributeList[2].Value;
@@ -246,7 +246,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                         case 4:
                             continue;
                         case 1:
-                            _dr[0] = t_enrty;
+                            _dr[0] = t_entry;
                             // A class 1 value is read as a byte and converted to a flag text using
                             // its OBIS code.
                             _dr[i + col_i] = ByteValue1toFlag(byte.Parse(td.DisplayValue), currentItem.Obis);
@@ -270,7 +270,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                                 decimal _power1 = (decimal)Math.Pow(10, _value);
                                 returnValue = _number * _power1;
                                 temp_str = returnValue.ToString();
-                                _dr[0] = t_enrty;
+                                _dr[0] = t_entry;
                                 _dr[i + col_i] = temp_str;
                             }
                             break;
@@ -286,7 +286,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                                 decimal _power2 = (decimal)Math.Pow(10, _value);
                                 returnValue = _number * _power2;
                                 temp_str = returnValue.ToString();
-                                _dr[0] = t_enrty;
+                                _dr[0] = t_entry;
                                 _dr[i + col_i] = temp_str;
                                 continue;
                             }
@@ -296,7 +296,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                             // the machine culture. The single space and the slashes are what the
                             // split below depends on.
                             temp_str = SC2120_MeterReading.ByteValue12ToDateTime(td.ByteValue).ToString("dd'/'MM'/'yyyy HH:mm:ss", new CultureInfo("en-US"));
-                            _dr[0] = t_enrty;
+                            _dr[0] = t_entry;
                             _dr[i + col_i] = temp_str;
                             continue;
                         default:
@@ -305,7 +305,7 @@ namespace UX_EvaluationPro.MeterReadingSC
                 }
                 // Entries count up from Start_Entry in template order, even when a record produced
                 // no values.
-                t_enrty += 1;
+                t_entry += 1;
                 // ItemArray copies the values, so the row created by NewRow is never attached
                 // itself.
                 LoadProfile_Data.Rows.Add(_dr.ItemArray);
@@ -613,20 +613,20 @@ namespace UX_EvaluationPro.MeterReadingSC
                 // record range read, numbering is shifted so the oldest row keeps its original
                 // EntryNo. For example, with 10 rows and an oldest EntryNo of 51, the rows become
                 // 60 down to 51.
-                int _enrty_num = 1;
+                int _entry_num = 1;
                 if (_DtbDemandEnergyFillMissingData.Rows.Count > 0)
                 {
-                    _enrty_num = _DtbDemandEnergyFillMissingData.Rows.Count;
+                    _entry_num = _DtbDemandEnergyFillMissingData.Rows.Count;
                     if (cboReadProfileConditionIndex.SelectedIndex == 1)
                     {
                         // This uses the last row of the source table, so it assumes the oldest
                         // source row is also the last row.
-                        _enrty_num += int.Parse(_DtbDemandEnergy.Rows[_DtbDemandEnergy.Rows.Count - 1]["EntryNo."].ToString()) - 1;
+                        _entry_num += int.Parse(_DtbDemandEnergy.Rows[_DtbDemandEnergy.Rows.Count - 1]["EntryNo."].ToString()) - 1;
                     }
                     foreach (DataRow dr in _DtbDemandEnergyFillMissingData.Rows)
                     {
-                        dr["EntryNo."] = _enrty_num;
-                        _enrty_num--;
+                        dr["EntryNo."] = _entry_num;
+                        _entry_num--;
                     }
                 }
                 _DtbDemandEnergyFillMissingData.AcceptChanges();
@@ -817,20 +817,20 @@ namespace UX_EvaluationPro.MeterReadingSC
 
 
 
-                int _enrty_num = 1;
+                int _entry_num = 1;
                 if (_DtbPQMFillMissingData.Rows.Count > 0)
                 {
-                    _enrty_num = _DtbPQMFillMissingData.Rows.Count;
+                    _entry_num = _DtbPQMFillMissingData.Rows.Count;
                     if (cboReadProfileConditionIndex.SelectedIndex == 1)
                     {
                         // Same offset rule as the demand/energy numbering, based on the last row
                         // of the PQM source.
-                        _enrty_num += int.Parse(_DtbPQM.Rows[_DtbPQM.Rows.Count - 1]["EntryNo."].ToString()) - 1;
+                        _entry_num += int.Parse(_DtbPQM.Rows[_DtbPQM.Rows.Count - 1]["EntryNo."].ToString()) - 1;
                     }
                     foreach (DataRow dr in _DtbPQMFillMissingData.Rows)
                     {
-                        dr["EntryNo."] = _enrty_num;
-                        _enrty_num--;
+                        dr["EntryNo."] = _entry_num;
+                        _entry_num--;
                     }
                 }
                 _DtbPQMFillMissingData.AcceptChanges();
@@ -935,7 +935,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             if (checkBoxShowGraph.Checked)
             {
                 DemandEnergyOrInstantanous = cboLoadProfile.SelectedIndex;
-                RadioDialyChecked = this.radio_Button_Daily;
+                RadioDailyChecked = this.radio_Button_Daily;
                 RadioWeeklyChecked = this.radio_Button_Weekly;
                 RadioMonthlyChecked = this.radio_Button_Monthly;
                 RadioYearlyChecked = this.radio_Button_Yearly;

@@ -318,8 +318,8 @@ namespace UX_EvaluationPro.MeterReadingSC
                         
                         break;
                     default:
-                        DataRow[] drObjcetName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
-                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjcetName[0]["Daily"].ToString() + ")";
+                        DataRow[] drObjectName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
+                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjectName[0]["Daily"].ToString() + ")";
                         break;
                 }
             }
@@ -434,8 +434,8 @@ namespace UX_EvaluationPro.MeterReadingSC
                     case "PEAFlagStatus":
                         break;
                     default:
-                        DataRow[] drObjcetName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
-                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjcetName[0]["Daily"].ToString() + ")";
+                        DataRow[] drObjectName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
+                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjectName[0]["Daily"].ToString() + ")";
                         break;
                 }
             }
@@ -535,8 +535,8 @@ namespace UX_EvaluationPro.MeterReadingSC
 
                         break;
                     default:
-                        DataRow[] drObjcetName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
-                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjcetName[0]["Daily"].ToString() + ")";
+                        DataRow[] drObjectName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
+                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjectName[0]["Daily"].ToString() + ")";
                         break;
                 }
             }
@@ -679,10 +679,10 @@ namespace UX_EvaluationPro.MeterReadingSC
                     case "PEAFlagStatus":
                         break;
                     default:
-                        DataRow[] drObjcetName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
+                        DataRow[] drObjectName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
                         // Weekly rows show the weekly operator under each caption, not the daily
                         // one.
-                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjcetName[0]["Weekly"].ToString() + ")";
+                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjectName[0]["Weekly"].ToString() + ")";
                         break;
                 }
             }
@@ -780,8 +780,8 @@ namespace UX_EvaluationPro.MeterReadingSC
 
                         break;
                     default:
-                        DataRow[] drObjcetName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
-                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjcetName[0]["Daily"].ToString() + ")";
+                        DataRow[] drObjectName = LoadProfile_All_Item_List.Select("ObjectName = '" + dc.Caption + "'");
+                        dc.Caption = dc.Caption + Environment.NewLine + "(" + drObjectName[0]["Daily"].ToString() + ")";
                         break;
                 }
             }
@@ -837,7 +837,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             DataTable Data = new DataTable();
 
-            if (RadioDialyChecked)
+            if (RadioDailyChecked)
                 Data = Filter_Data_Day_DemandEnergy(sourceTable, selectDate, InterVal);
             else if (RadioWeeklyChecked)
                 Data = Filter_Data_Week_DemandEnergy(sourceTable, selectDate, InterVal);

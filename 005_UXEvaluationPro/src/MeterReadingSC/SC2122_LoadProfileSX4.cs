@@ -86,7 +86,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         private BackgroundWorker BwgFillterDataGraph;
         //---------Button=>RadioButton Control INI---------------------
         //Duration Control
-        private bool RadioDialyChecked;
+        private bool RadioDailyChecked;
         private bool RadioWeeklyChecked;
         private bool RadioMonthlyChecked;
         private bool RadioYearlyChecked;
@@ -118,9 +118,9 @@ namespace UX_EvaluationPro.MeterReadingSC
         private string ReferenceVoltageUnit = string.Empty;
         private string MeterPhaseWire = string.Empty;
         private string MeterPhaseWireValue = string.Empty;
-        private string ReferenceFrequnecy = string.Empty;
-        private string ReferenceFrequnecyValue = string.Empty;
-        private string ReferenceFrequnecyUnit = string.Empty;
+        private string ReferenceFrequency = string.Empty;
+        private string ReferenceFrequencyValue = string.Empty;
+        private string ReferenceFrequencyUnit = string.Empty;
         private string MeterConstant = string.Empty;
         private string MeterConstantValue = string.Empty;
         private string MeterConstantUnit = string.Empty;
@@ -152,8 +152,8 @@ namespace UX_EvaluationPro.MeterReadingSC
             {
                 // Index 1 of the unit combo box is the Wh/varh choice; every other index,
                 // including -1 with nothing selected, reports kWh/kvarh.
-                int tmepUnit = cboUnitPrimary.SelectedIndex;
-                if (tmepUnit == 1)
+                int tempUnit = cboUnitPrimary.SelectedIndex;
+                if (tempUnit == 1)
                     return "Wh/varh";
                 else
                     return "kWh/kvarh";

@@ -77,11 +77,11 @@ namespace UX_EvaluationPro.MeterReadingSC
             return dgvEventLog.RowCount;
         }
 
-        public string getCellValue(int Row, string fieldNmae)
+        public string getCellValue(int Row, string fieldName)
         {
-            // Row is a row index of the view, and fieldNmae is a column FieldName such as
+            // Row is a row index of the view, and fieldName is a column FieldName such as
             // "field_log_no". A DBNull cell comes back as an empty string.
-            return this.dgvEventLog.GetRowCellValue(Row, fieldNmae).ToString();
+            return this.dgvEventLog.GetRowCellValue(Row, fieldName).ToString();
         }
 
         /// <summary>

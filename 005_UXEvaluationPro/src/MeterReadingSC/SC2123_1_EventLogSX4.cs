@@ -134,13 +134,13 @@ namespace UX_EvaluationPro.MeterReadingSC
         /// CellValue
         /// </summary>
         /// <param name="Row">Row Number</param>
-        /// <param name="fieldNmae">field Name</param>
+        /// <param name="fieldName">field Name</param>
         /// <returns> Cell Value</returns>
-        public string getCellValue(int Row, string fieldNmae)
+        public string getCellValue(int Row, string fieldName)
         {
             // Row must be a valid row handle whose cell holds a value, because calling ToString on
             // a null result throws.
-            return this.dgvEventLog.GetRowCellValue(Row, fieldNmae).ToString();
+            return this.dgvEventLog.GetRowCellValue(Row, fieldName).ToString();
         }
         /// <summary>
         /// Get Filed Name

@@ -87,12 +87,12 @@ namespace UX_EvaluationPro.MeterReadingSC
         /// <summary>
         /// 取得Rows指定欄位的值
         /// </summary>
-        public string getCellValue(int Row, string fieldNmae)
+        public string getCellValue(int Row, string fieldName)
         {
             string s;
             // Row is a view row handle. The cell's object is converted with its own ToString, so a
             // date comes out in that type's default format.
-            s = this.dgvCounterNewest.GetRowCellValue(Row, fieldNmae).ToString();
+            s = this.dgvCounterNewest.GetRowCellValue(Row, fieldName).ToString();
             return s;
         }
 

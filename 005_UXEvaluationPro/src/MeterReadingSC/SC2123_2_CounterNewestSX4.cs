@@ -76,11 +76,11 @@ namespace UX_EvaluationPro.MeterReadingSC
             return dgvCounterNewest.RowCount;
         } // getRowsCount
 
-        public string getCellValue(int Row, String fieldNmae)
+        public string getCellValue(int Row, String fieldName)
         {
             // A DBNull cell gives an empty string, but a row or field with no value returns null
             // and ToString throws.
-            return dgvCounterNewest.GetRowCellValue(Row, fieldNmae).ToString();
+            return dgvCounterNewest.GetRowCellValue(Row, fieldName).ToString();
         } // getCellValue
 
         public string getFiledName(int Column)

@@ -78,8 +78,8 @@ namespace UX_EvaluationPro.MeterReadingSC
         /// <summary>
         /// Row is a grid row handle, not necessarily the index in the DataTable.
         /// </summary>
-        public String getCellValue(int Row, string fieldNmae) {
-            return this.dgvAlarm.GetRowCellValue(Row, fieldNmae).ToString();
+        public String getCellValue(int Row, string fieldName) {
+            return this.dgvAlarm.GetRowCellValue(Row, fieldName).ToString();
         }
 
         public String getFiledName(int Column) {

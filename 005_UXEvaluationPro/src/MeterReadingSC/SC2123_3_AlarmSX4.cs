@@ -112,11 +112,11 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             return dgvAlarm.RowCount;
         }
-        public string getCellValue(int Row,string fieldNmae)
+        public string getCellValue(int Row,string fieldName)
         {
 
             // Throws when the cell value is null. A DBNull value becomes an empty string.
-            return dgvAlarm.GetRowCellValue(Row, fieldNmae).ToString();
+            return dgvAlarm.GetRowCellValue(Row, fieldName).ToString();
         }
         public string getFiledName(int Column)
         {

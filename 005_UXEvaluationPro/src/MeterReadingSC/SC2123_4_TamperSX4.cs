@@ -91,11 +91,11 @@ namespace UX_EvaluationPro.MeterReadingSC
             return dgvTamper.RowCount;
         } // getRowsCount
 
-        public string getCellValue(int Row, String fieldNmae)
+        public string getCellValue(int Row, String fieldName)
         {
             // A DBNull cell gives an empty string, but a row or field with no value returns null
             // and ToString throws.
-            return dgvTamper.GetRowCellValue(Row, fieldNmae).ToString();
+            return dgvTamper.GetRowCellValue(Row, fieldName).ToString();
         } // getCellValue
 
         public string getFiledName(int Column)

@@ -116,7 +116,7 @@ namespace UX_EvaluationPro.MeterReadingSC
  
             return TempColumn;
         }
-        public string IntervalPhasorDetial
+        public string IntervalPhasorDetail
         {
             set
             {
@@ -127,7 +127,7 @@ namespace UX_EvaluationPro.MeterReadingSC
         {
             this.textEditPhasorInterval.Properties.Mask.EditMask = RegExp;
         }
-        public string IntervalHarmonicDetial
+        public string IntervalHarmonicDetail
         {
             set
             {

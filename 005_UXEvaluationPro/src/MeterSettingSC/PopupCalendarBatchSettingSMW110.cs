@@ -64,7 +64,7 @@ namespace UX_EvaluationPro.MeterSettingSC
         public PopupCalendarBatchSettingSMW110(List<TemplateItem> CalendarItems)
         {
             InitializeComponent();
-            InitailConfig();
+            InitialConfig();
 
             PrepareMeterCommuPortInfo();
             CalendarItem = CalendarItems;
@@ -79,7 +79,7 @@ namespace UX_EvaluationPro.MeterSettingSC
 
         #region Configuration
 
-        private void InitailConfig()
+        private void InitialConfig()
         {
             // The config file is read from the application directory. A missing file or node, or a
             // non-numeric value, makes the constructor throw.

@@ -306,7 +306,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                   };
                   compositeValue.CompositeValue.Add(value1);
 
-                  TemplateValue vaule2 = new TemplateValue()
+                  TemplateValue value2 = new TemplateValue()
                   {
                      DataType = (int)DataType.OctetString,
                      DataLength = (int)DataLength.OctetString,
@@ -315,8 +315,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                   string[] obis = row["obis"].ToString().Split('.');
                   // The OBIS text must be six dot-separated values from 0 to 255; anything else
                   // makes Convert.ToByte throw.
-                  vaule2.ByteValue = new byte[] { Convert.ToByte(obis[0]), Convert.ToByte(obis[1]), Convert.ToByte(obis[2]), Convert.ToByte(obis[3]), Convert.ToByte(obis[4]), Convert.ToByte(obis[5]) };
-                  compositeValue.CompositeValue.Add(vaule2);
+                  value2.ByteValue = new byte[] { Convert.ToByte(obis[0]), Convert.ToByte(obis[1]), Convert.ToByte(obis[2]), Convert.ToByte(obis[3]), Convert.ToByte(obis[4]), Convert.ToByte(obis[5]) };
+                  compositeValue.CompositeValue.Add(value2);
 
                   TemplateValue value3 = new TemplateValue()
                   {
