@@ -741,7 +741,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 }
                 // Only rows writable at the current level are written back. Empty values are
                 // skipped, so a value cannot be cleared through the grid.
-                if (dr[strAccess].ToString().Contains("R/W"))
+                if (strAccess != string.Empty && dr[strAccess].ToString().Contains("R/W"))
                 {
                     if (dr["value"].ToString() != String.Empty)
                     {
@@ -875,7 +875,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             // "R/W" at the current level.
             if (dgvGeneralSetting.FocusedColumn != col_enabled)
             {
-                if (row[strAccess].ToString().Contains("R/W"))
+                if (strAccess != string.Empty && row[strAccess].ToString().Contains("R/W"))
                 {
                     e.Cancel = false;
                 }
@@ -931,7 +931,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 }
                 // Writable value cells are drawn in the window colour, and read-only value cells
                 // in a lighter control colour.
-                if (dgvGeneralSetting.GetDataRow(e.RowHandle)[strAccess].ToString().Contains("R/W"))
+                if (strAccess != string.Empty && dgvGeneralSetting.GetDataRow(e.RowHandle)[strAccess].ToString().Contains("R/W"))
                 {
                     e.Appearance.BackColor = Color.FromName("Window");
                 }

@@ -1042,7 +1042,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             // when the current level's access contains "R/W".
             if (dgvGeneralSetting.FocusedColumn != col_enabled)
             {
-                if (ItemRow[s_accesss].ToString().Contains("R/W"))
+                if (s_accesss != string.Empty && ItemRow[s_accesss].ToString().Contains("R/W"))
                 {
                     e.Cancel = false;
                 }
@@ -1105,7 +1105,7 @@ namespace UX_EvaluationPro.MeterSettingSC
 
                 // Writable value cells are painted in the window colour and read-only ones in
                 // ControlLight, using the same R/W test as the editor check.
-                if (dgvGeneralSetting.GetDataRow(e.RowHandle)[s_accesss].ToString().Contains("R/W"))
+                if (s_accesss != string.Empty && dgvGeneralSetting.GetDataRow(e.RowHandle)[s_accesss].ToString().Contains("R/W"))
                 {
                     e.Appearance.BackColor = System.Drawing.Color.FromName("Window");
                 }
