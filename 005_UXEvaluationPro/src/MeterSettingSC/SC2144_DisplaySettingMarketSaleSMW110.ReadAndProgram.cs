@@ -191,8 +191,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int Index = 0;
                 foreach (DataRow DtbRow in DtbDisplayItemNormalMode.Rows)
                 {
-                    int SourceIndex = (Index < NormalItemSourceIndex.Count) ? NormalItemSourceIndex[Index] : Index;
-                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdNormal.AttributeList[1].Value.CompositeValue[SourceIndex].ByteValue);
+                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdNormal.AttributeList[1].Value.CompositeValue[NormalItemSourceIndex[Index]].ByteValue);
                     DtbRow["displayid"] = strDisplayIdDigit;
                     Index++;
                 }
@@ -215,8 +214,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int Index = 0;
                 foreach (DataRow DtbRow in DtbDisplayItemAlternateMode.Rows)
                 {
-                    int SourceIndex = (Index < AlternateItemSourceIndex.Count) ? AlternateItemSourceIndex[Index] : Index;
-                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdAlternate.AttributeList[1].Value.CompositeValue[SourceIndex].ByteValue);
+                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdAlternate.AttributeList[1].Value.CompositeValue[AlternateItemSourceIndex[Index]].ByteValue);
                     DtbRow["displayid"] = strDisplayIdDigit;
                     Index++;
                 }
@@ -234,8 +232,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int Index = 0;
                 foreach (DataRow DtbRow in DtbDisplayItemBackupMode.Rows)
                 {
-                    int SourceIndex = (Index < BackupItemSourceIndex.Count) ? BackupItemSourceIndex[Index] : Index;
-                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdBackup.AttributeList[1].Value.CompositeValue[SourceIndex].ByteValue);
+                    string strDisplayIdDigit = ConvertDisplayIdBit(displayIdBackup.AttributeList[1].Value.CompositeValue[BackupItemSourceIndex[Index]].ByteValue);
                     DtbRow["displayid"] = strDisplayIdDigit;
                     Index++;
                 }

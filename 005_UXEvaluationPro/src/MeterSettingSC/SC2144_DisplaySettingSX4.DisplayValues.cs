@@ -14,8 +14,12 @@ namespace UX_EvaluationPro.MeterSettingSC
 {
     public partial class SC2144_DisplaySettingSX4 : UserControl
     {
-        // Stored slot index of each loaded mode-list row, used to pick the matching display ID.
-        private readonly Dictionary<DataRow, int> displaySlotIndexes = new Dictionary<DataRow, int>();
+        // Stored slot index of each loaded mode-list row, in row order, used to pick the matching
+        // display ID.
+        private readonly List<int> normalSlotIndex = new List<int>();
+        private readonly List<int> alternateSlotIndex = new List<int>();
+        private readonly List<int> backupSlotIndex = new List<int>();
+        private readonly List<int> neutralMissingSlotIndex = new List<int>();
 
         #region Operation Function
         /// <summary>
@@ -230,6 +234,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             {
                 int number = 1;
                 int slot = -1;
+                normalSlotIndex.Clear();
                 foreach (TemplateValue compositeValue in displayItemNormal.AttributeList[1].Value.CompositeValue)
                 {
                     slot++;
@@ -251,8 +256,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         {
                             // When the item list holds duplicates, the first match is used.
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            DataRow addedRow = this.DtbDisplayItemNormalMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
-                            displaySlotIndexes[addedRow] = slot;
+                            this.DtbDisplayItemNormalMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            normalSlotIndex.Add(slot);
                             number++;
                         }
                     }
@@ -266,6 +271,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             {
                 int number = 1;
                 int slot = -1;
+                alternateSlotIndex.Clear();
                 foreach (TemplateValue compositeValue in displayItemAlternate.AttributeList[1].Value.CompositeValue)
                 {
                     slot++;
@@ -285,8 +291,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         if (displayItemRows.Count() > 0)
                         {
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            DataRow addedRow = this.DtbDisplayItemAlternateMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
-                            displaySlotIndexes[addedRow] = slot;
+                            this.DtbDisplayItemAlternateMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            alternateSlotIndex.Add(slot);
                             number++;
                         }
                     }
@@ -300,6 +306,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             {
                 int number = 1;
                 int slot = -1;
+                backupSlotIndex.Clear();
                 foreach (TemplateValue compositeValue in displayItemBackup.AttributeList[1].Value.CompositeValue)
                 {
                     slot++;
@@ -319,8 +326,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         if (displayItemRows.Count() > 0)
                         {
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            DataRow addedRow = this.DtbDisplayItemBackupMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
-                            displaySlotIndexes[addedRow] = slot;
+                            this.DtbDisplayItemBackupMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            backupSlotIndex.Add(slot);
                             number++;
                         }
                     }
@@ -334,6 +341,7 @@ namespace UX_EvaluationPro.MeterSettingSC
             {
                 int number = 1;
                 int slot = -1;
+                neutralMissingSlotIndex.Clear();
                 foreach (TemplateValue compositeValue in displayItemNeutralMissing.AttributeList[1].Value.CompositeValue)
                 {
                     slot++;
@@ -353,8 +361,8 @@ namespace UX_EvaluationPro.MeterSettingSC
                         if (displayItemRows.Count() > 0)
                         {
                             DataRow displayItemRow = displayItemRows.FirstOrDefault();
-                            DataRow addedRow = this.DtbDisplayItemNeutralMissingMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
-                            displaySlotIndexes[addedRow] = slot;
+                            this.DtbDisplayItemNeutralMissingMode.Rows.Add(number, displayItemRow["item"], displayItemRow["obis"], displayItemRow["attribute"], displayItemRow["index"], string.Empty);
+                            neutralMissingSlotIndex.Add(slot);
                             number++;
                         }
                     }
@@ -431,10 +439,9 @@ namespace UX_EvaluationPro.MeterSettingSC
             return result;
         }
         /// <summary>
-        /// Gives each row of the normal list the display ID stored in the same slot as its item; a
-        /// row without a recorded slot takes the i-th entry. It expects at least as many entries as
-        /// rows; otherwise the indexer throws. It must run after SetDisplayItemNormal has filled
-        /// the rows.
+        /// Gives each row of the normal list the display ID stored in the same slot as its item.
+        /// The template must hold that entry; otherwise the indexer throws. It must run after
+        /// SetDisplayItemNormal has filled the rows and recorded their slots.
         /// </summary>
         private void SetDisplayIdNormal(TemplateItem displayIdNormal)
         {
@@ -443,8 +450,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemNormalMode.Rows)
                 {
-                    int slot;
-                    string value = this.ConvertByteToStringDisplay(displayIdNormal.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
+                    string value = this.ConvertByteToStringDisplay(displayIdNormal.AttributeList[1].Value.CompositeValue[normalSlotIndex[i]].ByteValue);
                     row["displayid"] = value;
 
                     i++;
@@ -460,8 +466,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemAlternateMode.Rows)
                 {
-                    int slot;
-                    string value = this.ConvertByteToStringDisplay(displayIdAlternate.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
+                    string value = this.ConvertByteToStringDisplay(displayIdAlternate.AttributeList[1].Value.CompositeValue[alternateSlotIndex[i]].ByteValue);
                     row["displayid"] = value;
 
                     i++;
@@ -479,8 +484,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemBackupMode.Rows)
                 {
-                    int slot;
-                    string value = this.ConvertByteToStringDisplay(displayIdBackup.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
+                    string value = this.ConvertByteToStringDisplay(displayIdBackup.AttributeList[1].Value.CompositeValue[backupSlotIndex[i]].ByteValue);
                     row["displayid"] = value;
 
                     i++;
@@ -496,8 +500,7 @@ namespace UX_EvaluationPro.MeterSettingSC
                 int i = 0;
                 foreach (DataRow row in DtbDisplayItemNeutralMissingMode.Rows)
                 {
-                    int slot;
-                    string value = this.ConvertByteToStringDisplay(displayIdNeutralMissing.AttributeList[1].Value.CompositeValue[displaySlotIndexes.TryGetValue(row, out slot) ? slot : i].ByteValue);
+                    string value = this.ConvertByteToStringDisplay(displayIdNeutralMissing.AttributeList[1].Value.CompositeValue[neutralMissingSlotIndex[i]].ByteValue);
                     row["displayid"] = value;
 
                     i++;
