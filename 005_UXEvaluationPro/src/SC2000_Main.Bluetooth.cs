@@ -200,7 +200,7 @@ namespace UX_EvaluationPro
 
 
             // Checks the level that this method is about to apply.
-            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+            if (LevelToConnectWith() == 4)
             {
                 SetSecurityParameter();
             }
@@ -295,7 +295,7 @@ namespace UX_EvaluationPro
             #region Bluetooth Paring
             CommunicationType = "Bluetooth";
 
-            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+            if (LevelToConnectWith() == 4)
             {
                 SetSecurityParameter();
             }

@@ -20,6 +20,15 @@ namespace UX_EvaluationPro
     public partial class SC2000_Main : Form
     {
         /// <summary>
+        /// The level that a connect is about to apply: the temporary level when a temporary test
+        /// connect is ticked, else the logged-in user's level.
+        /// </summary>
+        private byte LevelToConnectWith()
+        {
+            return checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel();
+        }
+
+        /// <summary>
         /// Sets up the meter link for the SX4 family from the chosen communication type, then
         /// writes the link settings to the exe config. Types not listed here ("CUSTOM", the RS485
         /// types) fall through the switch and do nothing.
@@ -42,7 +51,7 @@ namespace UX_EvaluationPro
                             CommunicationType = comboBoxEditCommunication.Text;
                             // This tests the level that the branch below is about to apply, so the
                             // security parameters are set only for a level-4 connect.
-                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                            if (LevelToConnectWith() == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -108,7 +117,7 @@ namespace UX_EvaluationPro
                         {
                             BaudRate = "19200";
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                            if (LevelToConnectWith() == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -155,7 +164,7 @@ namespace UX_EvaluationPro
                     {
                         BaudRate = "19200";
                         CommunicationType = comboBoxEditCommunication.Text;
-                        if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                        if (LevelToConnectWith() == 4)
                         {
                             SetSecurityParameter();
                         }
@@ -232,7 +241,7 @@ namespace UX_EvaluationPro
                         {
                             BaudRate = "9600";
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                            if (LevelToConnectWith() == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -283,7 +292,7 @@ namespace UX_EvaluationPro
                         {
                             BaudRate = "19200";
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                            if (LevelToConnectWith() == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -332,7 +341,7 @@ namespace UX_EvaluationPro
                     {
                         BaudRate = "19200";
                         CommunicationType = comboBoxEditCommunication.Text;
-                        if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                        if (LevelToConnectWith() == 4)
                         {
                             SetSecurityParameter();
                         }
@@ -385,7 +394,7 @@ namespace UX_EvaluationPro
                             // uint.Parse below throws if the stored baudrate is missing or not a
                             // number.
                             BaudRate = configuration.AppSettings.Settings["baudrate"].Value;
-                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                            if (LevelToConnectWith() == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -435,7 +444,7 @@ namespace UX_EvaluationPro
                             cboRS485BuadRate.Text = "19200";
                             BaudRate = cboRS485BuadRate.Text;
                             CommunicationType = comboBoxEditCommunication.Text;
-                            if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                            if (LevelToConnectWith() == 4)
                             {
                                 SetSecurityParameter();
                             }
@@ -490,7 +499,7 @@ namespace UX_EvaluationPro
                 case "RS485 TCP/IP":
                     {
                         CommunicationType = comboBoxEditCommunication.Text;
-                        if ((checkBoxTemporaryTestConnect.Checked ? byte.Parse(comboBoxEditLevelTemporary.Text.ToString()) : UserInformation.AuthorizeLevel()) == 4)
+                        if (LevelToConnectWith() == 4)
                         {
                             SetSecurityParameter();
                         }
