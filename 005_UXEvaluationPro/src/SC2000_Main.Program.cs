@@ -305,23 +305,13 @@ namespace UX_EvaluationPro
                     }
                     AllCommunicationLog.AppendLine("Image activate");
                     bool result = SMWCheckMeter.Service.ImageActivation(SMWCheckMeter, itemTemplate);
-                    if (result)
+                    // Activation is tried at most three times: once above, then up to two retries
+                    // while it fails. Only the result of the last attempt decides PASS or FAIL.
+                    if (!result)
                     {
-                        SMWCheckMeter.Communication.Disconnect();
-                        AllCommunicationLog.AppendLine("Image activate OK");
-                        AllCommunicationLog.AppendLine("PASS");
-                        if (AMR)
-                        {
-                            endJobTime = DateTime.Now;
-                            SaveJobResult(string.Format(@"{0}\AMR{1}\{2}\{3}\{4}\Report_Level{6}{1}_{3}_{5}.csv", AppDomain.CurrentDomain.BaseDirectory, "upgrade", DateTime.Now.ToString("yyyyMM", new CultureInfo("en-US")), "TEST", "Report", startJobTime.ToString("yyyyMMdd", new CultureInfo("en-US")), MAX_process), MAX_process.ToString(), "upgrade", startJobTime.ToString("yyyy-MM-dd HH:mm:ss", new CultureInfo("en-US")), endJobTime.ToString("yyyy-MM-dd HH:mm:ss", new CultureInfo("en-US")), "PASS", "");
-                            SaveAllLog(string.Format(@"{0}\All_Log\{1}\{2}.txt", AppDomain.CurrentDomain.BaseDirectory, "upgrade", DateTime.Now.ToString("yyyyMMHHmmss", new CultureInfo("en-US"))), AllCommunicationLog.ToString());
-                        }
-                        return;
+                        AllCommunicationLog.AppendLine("Retry Image activate 1");
+                        result = SMWCheckMeter.Service.ImageActivation(SMWCheckMeter, itemTemplate);
                     }
-                    // Activation is tried at most three times: once above, then two retries. Only
-                    // the result of the last attempt decides PASS or FAIL.
-                    AllCommunicationLog.AppendLine("Retry Image activate 1");
-                    result = SMWCheckMeter.Service.ImageActivation(SMWCheckMeter, itemTemplate);
                     if (!result) {
                         AllCommunicationLog.AppendLine("Retry Image activate 2");
                         result = SMWCheckMeter.Service.ImageActivation(SMWCheckMeter, itemTemplate);
