@@ -244,32 +244,12 @@ namespace UX_EvaluationPro.MultiProcessSC
                         // Only the date parts are compared, so times on the end date up to 23:59
                         // still produce rows. The loop needs a matched cboRunningEvery value to
                         // advance. That combo box is read-only and lists exactly the six cases
-                        // below.
+                        // of NextRunTime.
                         while (dateEditRunningTo.DateTime.Date >= dateTime.Date)
                         {
                             NoJob = DtbAddedJob.Rows.Count + 1;
                             //calculate Job per day
-                            switch (cboRunningEvery.EditValue.ToString())
-                            {
-                                case "1 Minute":
-                                    dateTime = dateTime.AddMinutes(1);
-                                    break;
-                                case "15 Minute":
-                                    dateTime = dateTime.AddMinutes(15);
-                                    break;
-                                case "30 Minute":
-                                    dateTime = dateTime.AddMinutes(30);
-                                    break;
-                                case "60 Minute":
-                                    dateTime = dateTime.AddMinutes(60);
-                                    break;
-                                case "1 Day":
-                                    dateTime = dateTime.AddDays(1);
-                                    break;
-                                case "1 Month":
-                                    dateTime = dateTime.AddMonths(1);
-                                    break;
-                            }
+                            dateTime = NextRunTime(dateTime);
                             DtbAddedJob.Rows.Add(NoJob, "0", strJobName, strJobType, strFullFilePath, pathFile, dateTime, true, CheckStatus, null, null, null, meterName, meterGroup, ipAddress, port, remark1, remark2, remark3);
                             
                         }
@@ -305,30 +285,33 @@ namespace UX_EvaluationPro.MultiProcessSC
             long count = 0;
             while (dateEditRunningTo.DateTime.Date >= dateTime.Date)
             {
-                switch (cboRunningEvery.EditValue.ToString())
-                {
-                    case "1 Minute":
-                        dateTime = dateTime.AddMinutes(1);
-                        break;
-                    case "15 Minute":
-                        dateTime = dateTime.AddMinutes(15);
-                        break;
-                    case "30 Minute":
-                        dateTime = dateTime.AddMinutes(30);
-                        break;
-                    case "60 Minute":
-                        dateTime = dateTime.AddMinutes(60);
-                        break;
-                    case "1 Day":
-                        dateTime = dateTime.AddDays(1);
-                        break;
-                    case "1 Month":
-                        dateTime = dateTime.AddMonths(1);
-                        break;
-                }
+                dateTime = NextRunTime(dateTime);
                 count++;
             }
             return count;
+        }
+
+        /// <summary>
+        /// The next run time of an interval job: one "Running every" step after the given time.
+        /// </summary>
+        private DateTime NextRunTime(DateTime dateTime)
+        {
+            switch (cboRunningEvery.EditValue.ToString())
+            {
+                case "1 Minute":
+                    return dateTime.AddMinutes(1);
+                case "15 Minute":
+                    return dateTime.AddMinutes(15);
+                case "30 Minute":
+                    return dateTime.AddMinutes(30);
+                case "60 Minute":
+                    return dateTime.AddMinutes(60);
+                case "1 Day":
+                    return dateTime.AddDays(1);
+                case "1 Month":
+                    return dateTime.AddMonths(1);
+            }
+            return dateTime;
         }
 
         private bool CheckInputAdd()
