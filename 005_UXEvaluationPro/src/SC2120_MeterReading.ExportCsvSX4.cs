@@ -657,7 +657,11 @@ namespace UX_EvaluationPro
             File.WriteAllText(filePath, csvContent.ToString(), Encoding.UTF8);
         }
 
-        private static string CsvField(string value)
+        /// <summary>
+        /// A CSV field as written: quoted, with its quotes doubled, when it holds a comma, a quote
+        /// or a line break.
+        /// </summary>
+        internal static string CsvField(string value)
         {
             if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) return value;
             return "\"" + value.Replace("\"", "\"\"") + "\"";

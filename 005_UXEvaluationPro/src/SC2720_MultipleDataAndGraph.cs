@@ -445,8 +445,7 @@ namespace UX_EvaluationPro
                 sb.AppendLine(string.Join(",", columnNames));
                 foreach (DataRow row in DataTableToExport.Rows)
                 {
-                    IEnumerable<string> fields = row.ItemArray.Select(field => field.ToString())
-                        .Select(s => s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s);
+                    IEnumerable<string> fields = row.ItemArray.Select(field => SC2120_MeterReading.CsvField(field.ToString()));
                     sb.AppendLine(string.Join(",", fields));
                 }
                 // WriteAllText overwrites an existing file of the same name. The save dialog is
