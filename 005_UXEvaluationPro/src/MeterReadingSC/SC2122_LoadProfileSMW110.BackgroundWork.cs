@@ -550,14 +550,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             {
                 SC2000_Main.WriteLog(e.Error.Message);
                 MessageBox.Show(e.Error.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                if (SC2120_MeterReading.ReadingTemp != null)
-                {
-                    SC2120_MeterReading.SetGuiState("DEFAULT");
-                }
-                else
-                {
-                    SC2120_MeterReading.SetGuiState("TEMPLATE_UNLOAD");
-                }
+                SC2120_MeterReading.SetGuiState(SC2120_MeterReading.ReadingTemp != null ? "DEFAULT" : "TEMPLATE_UNLOAD");
                 return;
             }
 
