@@ -89,11 +89,9 @@ namespace UX_EvaluationPro.MeterReadingSC
         /// </summary>
         public string getCellValue(int Row, string fieldName)
         {
-            string s;
             // Row is a view row handle. The cell's object is converted with its own ToString, so a
             // date comes out in that type's default format.
-            s = this.dgvCounterNewest.GetRowCellValue(Row, fieldName).ToString();
-            return s;
+            return this.dgvCounterNewest.GetRowCellValue(Row, fieldName).ToString();
         }
 
         /// <summary>
