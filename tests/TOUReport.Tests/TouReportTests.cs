@@ -237,7 +237,7 @@ public class TouReportTests : IDisposable
 
     // Presses OK on the message box whose text starts so.
     private static void Message(string start) => Dialogs.On("a message " + start,
-        f => f.GetType().Name == "MessageBoxForm" && Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).StartsWith(start),
+        f => f.GetType().Name == "MessageBoxForm" && Dialogs.MessageText(f).StartsWith(start),
         f => Buttons(f).First(x => x.Text == "OK").PerformClick());
 
     private static System.Collections.Generic.IEnumerable<Button> Buttons(Control c) =>

@@ -70,6 +70,9 @@ static class Dialogs
 
     internal static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Descendants(k)));
 
+    // The text of Mono's message box form.
+    internal static string MessageText(Form f) => Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+
     /// <summary>What went wrong since it was last asked (a dialog still awaited included), or null; then forgets it.</summary>
     public static string Noted()
     {
@@ -131,7 +134,7 @@ static class Dialogs
             else if (shown != null && !Answered.Contains(f) && f.GetType().Name == "MessageBoxForm")
             {
                 Answered.Add(f);
-                shown.Add(Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)));
+                shown.Add(MessageText(f));
                 f.DialogResult = answer;
             }
             else if (now - Up[f] > TimeSpan.FromSeconds(Seconds))
