@@ -329,7 +329,8 @@ namespace UX_EvaluationPro
                 try
                 {
                     startInfo.FileName = ConfigFilePath;
-                    startInfo.Arguments = "-u root -pDB_PASSWORD_PLACEHOLDER -h localhost --port 53309  --databases ux_evaluation_pro -r \"" + ExportFilePath + "\"";
+                    startInfo.Arguments = "-u root -h localhost --port 53309  --databases ux_evaluation_pro -r \"" + ExportFilePath + "\"";
+                    startInfo.EnvironmentVariables["MYSQL_PWD"] = "DB_PASSWORD_PLACEHOLDER";
                     process.StartInfo = startInfo;
                     process.Start();
                     process.WaitForExit();
@@ -373,7 +374,8 @@ namespace UX_EvaluationPro
                     startInfo.FileName = Path.Combine(ConfigFolderPath, "mysql.exe");
                     startInfo.WorkingDirectory = ConfigFolderPath;
                     startInfo.RedirectStandardInput = true;
-                    startInfo.Arguments = "-u root -pDB_PASSWORD_PLACEHOLDER -h localhost --port 53309 --database ux_evaluation_pro";
+                    startInfo.Arguments = "-u root -h localhost --port 53309 --database ux_evaluation_pro";
+                    startInfo.EnvironmentVariables["MYSQL_PWD"] = "DB_PASSWORD_PLACEHOLDER";
 
                     process.StartInfo = startInfo;
                     // The process is started before the dump is copied into its standard input.

@@ -50,7 +50,8 @@ namespace UX_EvaluationPro
                     // The -r option makes the dump tool write the file itself rather than stdout,
                     // so stdout needs no redirect. The path is quoted because the save dialog
                     // allows spaces.
-                    startInfo.Arguments = "-u root -pYOUR_DB_PASSWORD -h localhost --port 53309  --databases ux_evaluation_pro -r \"" + ExportFilePath + "\"";
+                    startInfo.Arguments = "-u root -h localhost --port 53309  --databases ux_evaluation_pro -r \"" + ExportFilePath + "\"";
+                    startInfo.EnvironmentVariables["MYSQL_PWD"] = "YOUR_DB_PASSWORD";
 
                     process.StartInfo = startInfo;
                     process.Start();
@@ -100,7 +101,8 @@ namespace UX_EvaluationPro
                     startInfo.FileName = executeFilePath + "mysql.exe";
                     startInfo.WorkingDirectory = executeFilePath;
                     startInfo.RedirectStandardInput = true;
-                    startInfo.Arguments = "-u root -pYOUR_DB_PASSWORD -h localhost --port 53309 --database ux_evaluation_pro";
+                    startInfo.Arguments = "-u root -h localhost --port 53309 --database ux_evaluation_pro";
+                    startInfo.EnvironmentVariables["MYSQL_PWD"] = "YOUR_DB_PASSWORD";
 
                     process.StartInfo = startInfo;
                     process.Start();
