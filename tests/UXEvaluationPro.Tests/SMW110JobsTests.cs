@@ -131,18 +131,19 @@ public class SMW110JobsTests
                 return new[] { string.Join("|", Shown), Row((DataTable)Find<GridControl>(meterData, "dgcMeterData").DataSource, "1.0.1.8.0.255"),
                     Rows(loadProfile.EnegyDemandAllData).Split('|')[0], string.Join("|", chart.GetAllSeries().Cast<DevExpress.XtraCharts.Series>().Select(x => x.Name + ":" + x.Points.Count)),
                     Rows(events.EventLog_Dtb_AllData), Rows(events.Alarm_Dtb_AllData), Rows(events.CounterNewestDate_Dtb_AllData).Split('|')[0],
-                    string.Join(",", voltages.Rows[6].ItemArray), Rows(Find<GridControl>(previous, "dgcPreviousData1")).Split('|')[1], Rows(programInfo.dtbProgramInfoLog) };
+                    string.Join(",", voltages.Rows[6].ItemArray), Rows(Find<GridControl>(previous, "dgcPreviousData1")).Split('|')[1], Rows(programInfo.dtbProgramInfoLog),
+                    events.EvenLogDataGrid.GetColumnCaption("field_lastest_event_name") };
             }
         });
         // Values as the meter's table holds them: energy in Wh (the load profile's shown in kWh), voltages scaled
-        // (-1), events named from EventReadingConfig.csv, Previous 1 the newest closed billing period.
+        // (-1), events named from EventReadingConfig.csv, Previous 1 the newest closed billing period, the latest event name column headed by its own text.
         Assert.Equal(new[] { "Reading completed.", "True,7,Active Energy Import,1.0.1.8.0.255,1234567,Wh,,Present Energy Register",
             "4,02/01/2024,01:00:00,1234,2,2", "Active energy import (Sum):96|Active energy export (Sum):96|Active demand import (Max):96",
             "Voltage Related,2,01/01/2024 12:00:00,1,Voltage swell,265.000,231.000,230.000,|Voltage Related,1,01/01/2024 10:00:00,1,Voltage sag,180.000,230.000,231.000,|"
             + "Power Failure Related,1,01/01/2024 11:30:00,1,Power failure,0.000,0.000,0.000,420",
             "01/01/2024 11:30:00,Power Failure Related,Power failure,2|01/01/2024 10:00:00,Voltage Related,Voltage sag,1",
             "Voltage Related,Voltage sag,1,01/01/2024 10:00:00,Y,Y,Y", "Instant. Voltage (V),230.1,229.8,230.5,,",
-            "2,Active energy import,1.0.1.8.0.255,1100000,,Y,Y,Y,6", "23/12/01 09:30:00,installer|24/01/01 00:05:00,tester" }, result);
+            "2,Active energy import,1.0.1.8.0.255,1100000,,Y,Y,Y,6", "23/12/01 09:30:00,installer|24/01/01 00:05:00,tester", "Latest Event Name" }, result);
     }
 
     [Fact]

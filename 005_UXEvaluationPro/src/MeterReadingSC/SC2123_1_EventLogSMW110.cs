@@ -42,7 +42,7 @@ namespace UX_EvaluationPro.MeterReadingSC
             col_log_no.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_no_gridview_column", SC2000_Main.MainSC.CountryCode);
             col_date_time.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_date_time_gridview_column", SC2000_Main.MainSC.CountryCode);
             col_latest_event_count.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_latest_event_count_gridview_column", SC2000_Main.MainSC.CountryCode);
-            col_lastest_event_name.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_latest_event_time_gridview_column", SC2000_Main.MainSC.CountryCode);
+            col_lastest_event_name.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_latest_event_name_gridview_column", SC2000_Main.MainSC.CountryCode);
             col_phase_a.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_phase_a_gridview_column", SC2000_Main.MainSC.CountryCode);
             col_phase_b.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_phase_b_gridview_column", SC2000_Main.MainSC.CountryCode);
             col_phase_c.Caption = SC2000_Main.MainSC.Langauge.GetLang("srd_event_data_fillter_event_log_phase_c_gridview_column", SC2000_Main.MainSC.CountryCode);
