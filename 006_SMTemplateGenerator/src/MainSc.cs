@@ -404,9 +404,9 @@ namespace SMTemplateGenerator
                     }
             }
 
-            // A duplicate OBIS only triggers a warning; the item is still added. Move, delete and
-            // cell-edit lookups match on OBIS with FirstOrDefault, so with duplicates they pick
-            // the first match.
+            // A duplicate OBIS only triggers a warning; the item is still added. The wiring cell
+            // edit matches on OBIS with FirstOrDefault, so with duplicates it picks the first
+            // match.
             if (Template.ItemList.Where(i => i.Obis == Item.Obis).Count() > 0)
             {
                 MessageBox.Show(this, "Warning!! This OBIS Code is already added", "SM Template Creator", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -628,9 +628,9 @@ namespace SMTemplateGenerator
             string Obis = DtbTemplateItemList.Rows[idx]["itm_obis"].ToString();
             string Name = DtbTemplateItemList.Rows[idx]["itm_name"].ToString();
             string Group = DtbTemplateItemList.Rows[idx]["itm_group"].ToString();
-            // Looks the item up by OBIS, name and group together, so items that share an OBIS can
-            // still be told apart. If nothing matches, Item is null.
-            var Item = Template.ItemList.Where(i => i.Obis == Obis && i.Name == Name && i.Group == Group).FirstOrDefault();
+            // The item is taken by the row's index, as rows and items stay in the same order, so
+            // a name or group edited in the grid and not yet saved still finds it.
+            var Item = Template.ItemList[idx];
             AttributeView frm = new AttributeView(ref Item);
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();
@@ -642,7 +642,7 @@ namespace SMTemplateGenerator
             string Obis = DtbTemplateItemList.Rows[idx]["itm_obis"].ToString();
             string Name = DtbTemplateItemList.Rows[idx]["itm_name"].ToString();
             string Group = DtbTemplateItemList.Rows[idx]["itm_group"].ToString();
-            var Item = Template.ItemList.Where(i => i.Obis == Obis && i.Name == Name && i.Group == Group).FirstOrDefault();
+            var Item = Template.ItemList[idx];
             MethodView frm = new MethodView(ref Item);
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();
@@ -977,18 +977,18 @@ namespace SMTemplateGenerator
 
         private void btnMoveUp_Click(object sender, EventArgs e)
         {
-            // Moving only happens if the grid can take focus, which also keeps the focused row
-            // handle meaningful.
-            if (dgcTemplateItemList.Focus())
+            // Moving only happens if there are rows and the grid can take focus, which also keeps
+            // the focused row handle meaningful.
+            if (DtbTemplateItemList.Rows.Count > 0 && dgcTemplateItemList.Focus())
             {
                 int idx = dgvTemplateItemList.GetDataSourceRowIndex(dgvTemplateItemList.FocusedRowHandle);
 
                 DataRow dr = DtbTemplateItemList.NewRow();
                 dr.ItemArray = DtbTemplateItemList.Rows[idx].ItemArray;
 
-                // The item is found by OBIS but removed by index, so with duplicate OBIS codes a
-                // different object may be reinserted than the one removed.
-                var item = Template.ItemList.Where(i => i.Obis == DtbTemplateItemList.Rows[idx]["itm_obis"].ToString()).FirstOrDefault();
+                // The item is taken by index, as it is removed, so the same object is reinserted
+                // even when another item shares its OBIS code.
+                var item = Template.ItemList[idx];
 
                 if (idx > 0)
                 {
@@ -1019,14 +1019,14 @@ namespace SMTemplateGenerator
 
         private void btnMoveDown_Click(object sender, EventArgs e)
         {
-            if (dgcTemplateItemList.Focus())
+            if (DtbTemplateItemList.Rows.Count > 0 && dgcTemplateItemList.Focus())
             {
                 int idx = dgvTemplateItemList.GetDataSourceRowIndex(dgvTemplateItemList.FocusedRowHandle);
 
                 DataRow dr = DtbTemplateItemList.NewRow();
                 dr.ItemArray = DtbTemplateItemList.Rows[idx].ItemArray;
 
-                var item = Template.ItemList.Where(i => i.Obis == DtbTemplateItemList.Rows[idx]["itm_obis"].ToString()).FirstOrDefault();
+                var item = Template.ItemList[idx];
 
                 if (idx < DtbTemplateItemList.Rows.Count - 1)
                 {
@@ -1068,7 +1068,7 @@ namespace SMTemplateGenerator
                     DataRow dr = DtbTemplateItemList.NewRow();
                     dr.ItemArray = DtbTemplateItemList.Rows[idx].ItemArray;
 
-                    var item = Template.ItemList.Where(i => i.Obis == DtbTemplateItemList.Rows[idx]["itm_obis"].ToString()).FirstOrDefault();
+                    var item = Template.ItemList[idx];
 
                     if (e.KeyCode == Keys.Up)
                     {

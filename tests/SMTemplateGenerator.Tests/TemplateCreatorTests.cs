@@ -287,6 +287,32 @@ namespace SMTemplateGenerator.Tests
             Assert.Equal(1, view.FocusedRowHandle);
         }
 
+        // Move and view take the focused row's own item: on an empty list nothing moves, a repeated OBIS
+        // moves the repeat, and a name edited in the grid but not yet saved still opens its attributes.
+        [Fact]
+        public void MoveAndViewTakeTheFocusedRowsOwnItem()
+        {
+            NewTemplate(3);
+            Get<SimpleButton>(main, "btnMoveUp").PerformClick();
+            Get<SimpleButton>(main, "btnMoveDown").PerformClick();
+            Assert.Empty(Template.ItemList);
+
+            DoubleClickCatalogueRow("0.0.1.0.0.255");
+            DoubleClickCatalogueRow("0.0.10.0.1.255");
+            Dialogs.On("MessageBoxForm", m => Dialogs.Press(m, "OK"));
+            DoubleClickCatalogueRow("0.0.1.0.0.255");
+            SMTemplate.TemplateItem first = Template.ItemList[0], repeat = Template.ItemList[2];
+            Get<GridView>(main, "dgvTemplateItemList").FocusedRowHandle = 2;
+            Get<SimpleButton>(main, "btnMoveUp").PerformClick();
+            Assert.Equal(new[] { first, repeat }, Template.ItemList.Take(2));
+
+            Get<DataTable>(main, "DtbTemplateItemList").Rows[1]["itm_name"] = "Clock 2";
+            string shown = null;
+            Dialogs.On("Attribute", f => { shown = Get<LabelControl>(f, "lblItemInfo").Text; f.Close(); });
+            ClickCell(main, "dgvTemplateItemList", 1, "col_attribute");
+            Assert.Equal("[IC8]Clock(0.0.1.0.0.255)", shown);
+        }
+
         // Each "all" box sits on its column's header, where a click reaches it, and the click ticks or unticks the whole column.
         [Fact]
         public void HeaderCheckBoxOnItsColumnTicksTheWholeColumn()
