@@ -323,6 +323,10 @@ namespace SMTemplateGenerator
         {
             if (Template == null) { return; }
 
+            // Edits made in the grid are copied into the template first, because the list is
+            // rebuilt from the template below.
+            UpdateTemplateItemList();
+
             SMTemplate.TemplateItem Item = new SMTemplate.TemplateItem();
             // The data-source index, not the row handle, is used so the row still resolves
             // correctly while the find filter or a sort is active.
@@ -404,9 +408,7 @@ namespace SMTemplateGenerator
                     }
             }
 
-            // A duplicate OBIS only triggers a warning; the item is still added. The wiring cell
-            // edit matches on OBIS with FirstOrDefault, so with duplicates it picks the first
-            // match.
+            // A duplicate OBIS only triggers a warning; the item is still added.
             if (Template.ItemList.Where(i => i.Obis == Item.Obis).Count() > 0)
             {
                 MessageBox.Show(this, "Warning!! This OBIS Code is already added", "SM Template Creator", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -422,6 +424,8 @@ namespace SMTemplateGenerator
         private void AddAllObjectItemToTemplateItemList()
         {
             if (Template == null) { return; }
+
+            UpdateTemplateItemList();
 
             // One Item variable is shared across the loop. A row with an unlisted class id adds
             // the previous row's object again.
@@ -676,9 +680,8 @@ namespace SMTemplateGenerator
             {
                 int idx = dgvTemplateItemList.GetDataSourceRowIndex(e.RowHandle);
                 string obis = DtbTemplateItemList.Rows[idx]["itm_obis"].ToString();
-                // Matches on OBIS alone, so with duplicate OBIS codes the edit goes to the first
-                // matching item, not necessarily the edited row.
-                var item = Template.ItemList.Where(i => i.Obis == obis).FirstOrDefault();
+                // Taken by index, so with duplicate OBIS codes the edit still goes to the edited row.
+                var item = Template.ItemList[idx];
 
                 switch (e.Column.Name)
                 {

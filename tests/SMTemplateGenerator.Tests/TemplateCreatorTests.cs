@@ -288,9 +288,10 @@ namespace SMTemplateGenerator.Tests
         }
 
         // Move and view take the focused row's own item: on an empty list nothing moves, a repeated OBIS
-        // moves the repeat, and a name edited in the grid but not yet saved still opens its attributes.
+        // moves the repeat, and a name edited in the grid but not yet saved still opens its attributes
+        // and is kept when another object is added.
         [Fact]
-        public void MoveAndViewTakeTheFocusedRowsOwnItem()
+        public void MoveAndViewTakeTheFocusedRowsOwnItemAndAddingKeepsGridEdits()
         {
             NewTemplate(3);
             Get<SimpleButton>(main, "btnMoveUp").PerformClick();
@@ -311,6 +312,11 @@ namespace SMTemplateGenerator.Tests
             Dialogs.On("Attribute", f => { shown = Get<LabelControl>(f, "lblItemInfo").Text; f.Close(); });
             ClickCell(main, "dgvTemplateItemList", 1, "col_attribute");
             Assert.Equal("[IC8]Clock(0.0.1.0.0.255)", shown);
+
+            // Adding an object rebuilds the list from the template, which first takes the grid's edits.
+            DoubleClickCatalogueRow("1.0.1.8.0.255");
+            Assert.Equal("Clock 2", repeat.Name);
+            Assert.Equal("Clock 2", Get<DataTable>(main, "DtbTemplateItemList").Rows[1]["itm_name"]);
         }
 
         // Each "all" box sits on its column's header, where a click reaches it, and the click ticks or unticks the whole column.
