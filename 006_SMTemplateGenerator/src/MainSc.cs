@@ -629,9 +629,6 @@ namespace SMTemplateGenerator
         private void btnViewAttribute_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             int idx = dgvTemplateItemList.GetFocusedDataSourceRowIndex();
-            string Obis = DtbTemplateItemList.Rows[idx]["itm_obis"].ToString();
-            string Name = DtbTemplateItemList.Rows[idx]["itm_name"].ToString();
-            string Group = DtbTemplateItemList.Rows[idx]["itm_group"].ToString();
             // The item is taken by the row's index, as rows and items stay in the same order, so
             // a name or group edited in the grid and not yet saved still finds it.
             var Item = Template.ItemList[idx];
@@ -643,9 +640,6 @@ namespace SMTemplateGenerator
         private void btnViewMethod_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             int idx = dgvTemplateItemList.GetFocusedDataSourceRowIndex();
-            string Obis = DtbTemplateItemList.Rows[idx]["itm_obis"].ToString();
-            string Name = DtbTemplateItemList.Rows[idx]["itm_name"].ToString();
-            string Group = DtbTemplateItemList.Rows[idx]["itm_group"].ToString();
             var Item = Template.ItemList[idx];
             MethodView frm = new MethodView(ref Item);
             frm.StartPosition = FormStartPosition.CenterParent;
@@ -679,7 +673,6 @@ namespace SMTemplateGenerator
             if (e.Column.Name.Contains("col_1p2w") || e.Column.Name.Contains("col_3p3w") || e.Column.Name.Contains("col_3p4w"))
             {
                 int idx = dgvTemplateItemList.GetDataSourceRowIndex(e.RowHandle);
-                string obis = DtbTemplateItemList.Rows[idx]["itm_obis"].ToString();
                 // Taken by index, so with duplicate OBIS codes the edit still goes to the edited row.
                 var item = Template.ItemList[idx];
 
